@@ -1,0 +1,176 @@
+using System;
+using System.Runtime.CompilerServices;
+using CkKxxlEc3EMqqBpxXkr;
+using alreTro.Sdk;
+using alreTro.Sdk.Objects;
+using mSARRw2GYbMPJ0QxJd;
+using qOSUpeoClnUr2rxuS2i;
+using Qvr0dSaC3onkukDbV5;
+
+namespace ApiConnectorSession
+{
+	/// <summary>
+	/// Handles the validation of the API credentials and holds the web service proxy.
+	/// </summary>
+	internal class ApiConnectorClient : alreTro.Common.InternalDisposeHelper
+	{
+		private readonly ServiceTraceSource traceSource;
+
+		private readonly ApiConnectorProxy proxy;
+
+		private readonly bool useSsl;
+
+		private readonly object syncRoot;
+
+		private string userName;
+
+		private string password;
+
+		private bool isValid;
+
+		private int timeoutSeconds;
+
+		private int maxAttempts;
+
+		private DmAccountInfo accountInfo;
+
+		private Exception lastException;
+
+		#region Public Properties
+
+		public string UserName
+		{
+			get { return userName; }
+			private set { userName = value; }
+		}
+
+		public string Password
+		{
+			get { return password; }
+			private set { password = value; }
+		}
+
+		public bool IsValid
+		{
+			get { return isValid; }
+			private set { isValid = value; }
+		}
+
+		public int TimeoutSeconds
+		{
+			get { return timeoutSeconds; }
+			private set { timeoutSeconds = value; }
+		}
+
+		public int MaxAttempts
+		{
+			get { return maxAttempts; }
+			private set { maxAttempts = value; }
+		}
+
+		public DmAccountInfo AccountInfo
+		{
+			get { return accountInfo; }
+			private set { accountInfo = value; }
+		}
+
+		public Exception LastException
+		{
+			get { return lastException; }
+			private set { lastException = value; }
+		}
+
+		/// <summary>
+		/// Gets the web service proxy.
+		/// </summary>
+		public ApiConnectorProxy Proxy
+		{
+			get { return this.proxy; }
+		}
+
+		#endregion // End of Public Properties
+
+		/// <summary>
+		/// Initializes a new instance of the ApiConnectorClient class.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ApiConnectorClient(string userName, string password, bool disableSsl, int timeoutSeconds, int maxAttempts)
+		{
+			this.useSsl = true;
+			this.traceSource = new ServiceTraceSource("WsService");
+			this.UserName = userName;
+			this.Password = password;
+			this.TimeoutSeconds = timeoutSeconds;
+			this.MaxAttempts = maxAttempts;
+			this.useSsl = (!disableSsl);
+			string url;
+			if (this.useSsl == true)
+				url = "https://soap-gateway.example/service.asmx";
+			else
+				url = "http://soap-gateway.example/service.asmx";
+			this.syncRoot = new object();
+			ApiConnectorProxy apiProxy = new ApiConnectorProxy();
+			apiProxy.SetEndpoint(url);
+			proxy = apiProxy;
+		}
+
+		/// <summary>
+		/// Begins the validation of the Username and Password against the API
+		/// </summary>
+		/// <returns>True or False</returns>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Boolean ValidateCredentials()
+		{
+			traceSource.TraceActivity(ActivityKind.Enter, "ValidateService");
+			lock (syncRoot)
+			{
+				try
+				{
+					this.IsValid = false;
+
+					if ( (string.IsNullOrEmpty(UserName) == false)
+					  && (string.IsNullOrEmpty(Password) == false) )
+					{
+						try
+						{
+							DmService dmService = DmService.CreateInternal(this);
+							using (AccountInfoRequest accountInfoRequest = new AccountInfoRequest(dmService))
+								this.AccountInfo = accountInfoRequest.Execute();
+
+							if (AccountInfo != null)
+							{
+								this.IsValid = true;
+								this.LastException = null;
+							}
+						}
+						catch (Exception e)
+						{
+							this.IsValid = false;
+							traceSource.Error("Validation failed", e);
+							this.LastException = e;
+						}
+					}
+				}
+				finally
+				{
+					traceSource.TraceActivity(ActivityKind.Exit, "ValidateService");
+				}
+				return IsValid;
+			}
+		}
+
+		#region CleanUpResources
+
+		/// <summary>dispose managed resources</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void DisposeManagedResources()
+		{
+			if ((this.proxy != null))
+			{
+				this.proxy.Dispose();
+			}
+		}
+
+		#endregion // End of CleanUpResources
+	}
+}

@@ -1,0 +1,92 @@
+namespace CampaignCollectionLoading
+{
+	using System;
+    using System.Web.Services.Protocols;
+    using System.Collections.Generic;
+    using System.Xml.Serialization;
+
+    using c5ZRqraGpjbNaXpw0mU;
+
+    using alreTro.Sdk.com.apiconnector;
+
+	internal sealed class CampaignCollectionLoader : fmyJUJIa0KXcfd4O4yH.AsyncPagedLoader<alreTro.Sdk.Collections.DmCampaignCollection>
+    {
+
+        #region External pagination methods
+        // GetPage (Internal) <-> External
+        protected override void GetPage(int maxResults, int startRow)
+        {
+            // No filter applies here: every campaign is listed, one page of maxResults at a time.
+            Service.WsService.GetApi().BeginListCampaigns2(Service.WsService.GetUserName(), Service.WsService.GetPassword(),
+                maxResults,
+                startRow,  // how many rows to skip to start with
+                CallComplete, null);
+        }
+        #endregion
+
+        #region Callback methods
+        protected override void GetPageComplete(IAsyncResult a)
+        {
+            try
+            {
+                // TASK:  return the results
+				APICampaign[] campaigns = (APICampaign[])Service.WsService.GetApi().EndListCampaigns2(a);
+
+				// Campaigns from every page gather in dmCollection and are handed over once, at
+				// completion.
+				if (campaigns != null)
+                {
+                    // TASK:  check if more results:  if campaigns.Length == 0, or campaigns.Length < PageSize ==> finish
+                    // TASK:  check if we're done:  if more, ask for the next page
+                    // TASK:  else we're finished so signal that we're done
+
+					if (campaigns.Length > 0)
+                    {
+                        // DATA:  what to do with the returned results... if none,then go straight to the command complete
+
+                        // TASK:  convert campaign objects to DmCampaigns
+                        // TASK:  return a collection of them
+						dmCollection.AddRange(Service.DmCampaignFactory.CreateCampaigns(campaigns));
+                    }
+
+
+					// An empty or short page ends paging; a full page means more may exist. For
+					// page size 50, a page of 50 fetches again and a page of 12 completes.
+					if (campaigns.Length < nPageSize)
+                    {
+                        // TASK:  command completed, therefore save the data
+						CommandComplete(dmCollection);
+                    }
+                    else
+                    {
+						// Starts the next request from inside the callback, so each page is
+						// requested only after the one before it finishes.
+						ThreadPoolExecute(null);
+                    }
+                }
+                else
+                {
+					// A null array is handled the same way as the last page: complete with the
+					// campaigns already gathered.
+					CommandComplete(dmCollection);
+                }
+
+            }
+            catch (SoapException soapex)
+            {
+                // Log the error
+                Logger.LogException("SOAP exception", soapex);
+                // Call the terminal event handler - we cannot process the results
+                HandleFailure(ExceptionFactory.FromSoapException("A SOAP exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", soapex));
+			}
+			catch(Exception ex)
+            {
+                // Log the error
+                Logger.LogException("Exception caught", ex);
+                // Call the terminal event handler - we cannot process the results
+                HandleFailure(ExceptionFactory.FromException("An exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", ex));
+            }
+        }
+        #endregion
+    }
+}

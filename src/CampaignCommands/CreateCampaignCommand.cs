@@ -1,0 +1,59 @@
+using System;
+using System.Web.Services.Protocols;
+using alreTro.Sdk;
+using alreTro.Sdk.Campaigns;
+using alreTro.Sdk.com.apiconnector;
+using alreTro.Sdk.Interfaces;
+using HKEoGJgpLxBk8lOBjCx;
+using c5ZRqraGpjbNaXpw0mU;
+namespace CampaignCommands
+{
+	internal sealed class CreateCampaignCommand : WZGlC3omJiMln7iBVt.AsyncCommand<alreTro.Sdk.Campaigns.DmCampaign>
+	{
+		private readonly alreTro.Sdk.Interfaces.IDmCampaign campaignToSave;
+
+		/// <summary>
+		/// Calls the complete.
+		/// </summary>
+		/// <param name="state">The state.</param>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void CallComplete(System.IAsyncResult state)
+		{
+			try
+			{
+				// EndCreateCampaign rethrows any failure of the SOAP call here, on the callback
+				// thread.
+				APICampaign result = Service.WsService.WebServiceProxy().EndCreateCampaign(state);
+
+				CommandComplete(Service.DmCampaignFactory.Create(result));
+			}
+
+			catch (System.Web.Services.Protocols.SoapException ex)
+			{
+				// SOAP faults are wrapped through ExceptionFactory before being handed to the
+				// waiting caller.
+				HandleFailure(ExceptionFactory.FromSoapException("Exception thrown by SOAP call", ex));
+			}
+
+			catch (System.Exception ex)
+			{
+				// Any other exception is logged and passed on unchanged, so Run always wakes
+				// instead of waiting for the timeout.
+				Logger.LogException("Unexpected Exception , Logging it here", ex);
+				HandleFailure(ex);
+			}
+		}
+
+		/// <summary>
+		/// Create campaign
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void ThreadPoolExecute(object state)
+		{
+			APICampaign camp = CampaignConverter.Request(campaignToSave);
+			// Only starts the call; completion arrives through CallComplete, and the thread-pool
+			// thread returns without waiting.
+			Service.WsService.WebServiceProxy().BeginCreateCampaign(Service.WsService.CredentialsParameter(), Service.WsService.HeaderParameter(), camp, new System.AsyncCallback(CallComplete), null);
+		}
+	}
+}

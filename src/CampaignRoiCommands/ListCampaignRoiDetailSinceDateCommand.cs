@@ -1,0 +1,104 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Web.Services.Protocols;
+using alreTro.Sdk;
+using alreTro.Sdk.Campaigns;
+using alreTro.Sdk.Collections;
+using alreTro.Sdk.com.apiconnector;
+using F2o287PA5s3upxmAGl;
+using Hd7MqlojdHZQFak4ySh;
+
+namespace CampaignRoiCommands
+{
+	/// <summary>
+	/// Gets the roi of the campaign since a given date.
+	/// </summary>
+	/// <remarks>
+	/// This command returns a <see cref="DmCampaignRoiDetailCollection"/>.
+	/// </remarks>
+	internal sealed class ListCampaignRoiDetailSinceDateCommand : PagedCommandBase<DmCampaignRoiDetailCollection>
+	{
+		/// <summary>
+		/// Contains the ID of campaign to get the roi of.
+		/// </summary>
+		private readonly Int32 campaignId;
+
+		/// <summary>
+		/// Contains the date to get the roi from.
+		/// </summary>
+		private readonly DateTime fromDate;
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="ListCampaignRoiDetailSinceDateCommand"/> class.
+		/// </summary>
+		/// <param name="service">The service to execute on.</param>
+		/// <param name="campaignId">The ID of campaign to get the roid of.</param>
+		/// <param name="fromDate">The earliest date to get ROI from.</param>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ListCampaignRoiDetailSinceDateCommand(DmService service, Int32 campaignId, DateTime fromDate) : base(service, "ListCampaignRoiDetailSinceDateCommand")
+		{
+			this.campaignId = campaignId;
+			if (fromDate < ServiceContext.MinAlreTroDate())
+			{
+				fromDate = ServiceContext.MinAlreTroDate();
+			}
+			this.fromDate = ServiceContext.ConvertToServerApiTime(fromDate);
+		}
+
+		#region PagedCommandBase Methods
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void GetPage(Int32 offset, Int32 count)
+		{
+			ServiceContext.WsService.Proxy.BeginListCampaignRoiDetailSinceDate(ServiceContext.WsService.UserName, ServiceContext.WsService.Password, campaignId, fromDate, offset, count, CallComplete, null);
+		}
+
+		/// <summary>
+		/// Completes the asynchronous operation.
+		/// </summary>
+		/// <remarks>This method can be called externally if the command is running synchronously.</remarks>
+		/// <param name="result">Contains the result of the async operation.</param>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void GetPageComplete(IAsyncResult result)
+		{
+			try
+			{
+				APICampaignROIDetail[] campaignRoiDetailArray = ServiceContext.WsService.Proxy.EndListCampaignRoiDetailSinceDate(result);
+				if (campaignRoiDetailArray != null)
+				{
+					if (campaignRoiDetailArray.Length > 0)
+					{
+						foreach (APICampaignROIDetail campaignRoiDetail in campaignRoiDetailArray)
+						{
+							DataReturned.Add(new DmCampaignRoiDetail(ServiceContext.WsService.AccountInfo.AccountId, campaignId, campaignRoiDetail));
+						}
+					}
+					if (campaignRoiDetailArray.Length < PageSize)
+					{
+						CommandComplete(DataReturned);
+					}
+					else
+					{
+						ThreadPoolExecute(null);
+					}
+				}
+				else
+				{
+					CommandComplete(DataReturned);
+				}
+			}
+			catch (SoapException soapException)
+			{
+				Logger.Error("ListCampaignRoiDetailSinceDateCommand failed", soapException);
+				CommandFailed(ErrorFactory.ServerErrorString("ListCampaignRoiDetailSinceDateCommand Failed", soapException));
+			}
+			catch (Exception e)
+			{
+				Logger.Error("ListCampaignRoiDetailSinceDateCommand failed", e);
+				CommandFailed(ErrorFactory.ExceptionString("ListCampaignRoiDetailSinceDateCommand Failed", e));
+			}
+		}
+
+		#endregion PagedCommandBase Methods
+	}
+}

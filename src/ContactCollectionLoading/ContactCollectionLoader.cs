@@ -1,0 +1,95 @@
+namespace ContactCollectionLoading
+{
+	using System;
+    using System.Web.Services.Protocols;
+    using System.Collections.Generic;
+    using System.Xml.Serialization;
+
+    using c5ZRqraGpjbNaXpw0mU;
+
+    using alreTro.Sdk.com.apiconnector;
+
+	internal sealed class ContactCollectionLoader : fmyJUJIa0KXcfd4O4yH.AsyncPagedLoader<alreTro.Sdk.Collections.DmContactCollection>
+    {
+		private readonly DateTime start;
+
+        #region External pagination methods
+        // GetPage (Internal) <-> External
+        protected override void GetPage(int maxResults, int startRow)
+        {
+            // Contacts modified since start, one page of at most maxResults, skipping startRow
+            // rows.
+            Service.WsService.GetApi().BeginListModifiedContacts2(Service.WsService.GetUserName(),  Service.WsService.GetPassword(),
+            	start,
+				maxResults,
+                startRow,  // how many rows to skip to start with
+                CallComplete, null);
+        }
+        #endregion
+
+        #region Callback methods
+        protected override void GetPageComplete(IAsyncResult a)
+        {
+            try
+            {
+                // TASK:  return the results
+                APIContact[] contacts = (APIContact[])Service.WsService.GetApi().EndListModifiedContacts2(a);
+
+                // Results from earlier pages remain in dmCollection, so a failure on a later page
+                // discards them through HandleFailure.
+                if (contacts != null)
+                {
+                    // TASK:  check if more results:  if contacts.Length == 0, or contacts.Length < PageSize ==> finish
+                    // TASK:  check if we're done:  if more, ask for the next page
+                    // TASK:  else we're finished so signal that we're done
+
+                    if (contacts.Length > 0)
+                    {
+                        // DATA:  what to do with the returned results... if none,then go straight to the command complete
+
+                        // TASK:  convert contact objects to DmContacts
+						// TASK:  return a collection of them
+						dmCollection.AddRange(Service.DmContactFactory.CreateContacts(contacts));
+                    }
+
+                    // A short page marks the end: with a page size of 100, a page of 100 fetches
+                    // again and a page of 37 completes. If the total is an exact multiple of the
+                    // page size, one more empty page is fetched before finishing.
+                    if (contacts.Length < nPageSize)
+                    {
+                        // TASK:  command completed, therefore save the data
+                        CommandComplete(dmCollection);
+                    }
+                    else
+                    {
+                        // Asks for the following page; this relies on the base class advancing the
+                        // start row between calls.
+                        ThreadPoolExecute(null);
+                    }
+                }
+                else
+                {
+					// A null reply ends the load normally with whatever was gathered, rather than
+					// failing.
+					CommandComplete(dmCollection);
+                }
+
+            }
+            catch (SoapException soapex)
+            {
+                // Log the error
+                Logger.LogException("SOAP exception", soapex);
+                // Call the terminal event handler - we cannot process the results
+                HandleFailure(ExceptionFactory.FromSoapException("A SOAP exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", soapex));
+			}
+			catch(Exception ex)
+            {
+                // Log the error
+                Logger.LogException("Exception caught", ex);
+                // Call the terminal event handler - we cannot process the results
+                HandleFailure(ExceptionFactory.FromException("An exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", ex));
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Globalization;
+using System.Web.Services.Protocols;
+using App.Errors;
+using alreTro.Sdk;
+using alreTro.Sdk.Collections;
+using alreTro.Sdk.com.apiconnector;
+using alreTro.Sdk.Contacts.DataFields;
+using p8LDwxGepUmWkxdI2jv;
+using YiPoS3d1M2JANtBEg3;
+namespace ContactDataFetch
+{
+    internal sealed class ContactDataFieldsFetcher : AsyncFetchBase<DmDataFieldValueCollection>
+    {
+        private readonly int contactId;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void CallComplete(IAsyncResult a)
+        {
+            if (!MessageTable.IsReady(60))
+            {
+                return;
+            }
+            Logger.Debug(MessageTable.GetString(6952), new object[0]);
+            try
+            {
+                // Get the API contact from the call back
+                APIContact b = Service.WsService.GetApiClient().EndGetContactById(a);
+
+                // Values are paired with keys by index, so the arrays must be the same length; if
+                // the service returns no data fields or mismatched arrays, CommandComplete is
+                // never called and no error is raised either.
+                if (b.DataFields != null && b.DataFields.Keys != null && b.DataFields.Values != null && b.DataFields.Keys.Length == b.DataFields.Values.Length)
+                {
+                    // Create a new data field value collection that will be returned to the user
+                    DmDataFieldValueCollection c = new DmDataFieldValueCollection();
+
+                    // Loop through each key field which contains the name of the field that we need to look up
+                    for (int d = 0; d < b.DataFields.Keys.Length; d++)
+                    {
+                        DmDataFieldDefinition e = null;
+
+                        // Search the local data field definitions for the corresponding name
+                        foreach (DmDataFieldDefinition o in Service.ContactFactory.DataFieldDefinitions)
+                        {
+                            // Names are matched case-insensitively using the current culture, so
+                            // the first local definition whose uppercased name equals the key
+                            // wins.
+                            if (o.Name.ToUpper(CultureInfo.CurrentCulture) != b.DataFields.Keys[d].ToUpper(CultureInfo.CurrentCulture))
+                            {
+                                continue;
+                            }
+                            // Set the data field definition object based on the found definition
+                            e = o;
+                            break;
+                        }
+
+                        // Keys with no matching local definition are dropped silently, so the
+                        // collection can hold fewer values than the service returned, or none at
+                        // all.
+                        if (e != null)
+                        {
+                            // Create a new data field value object from the retrieved definition and API contact as they are directly mapped
+                            DmDataFieldValue s = new DmDataFieldValue(b.DataFields.Values[d], e);
+                            // The account info is fetched again for every value that is added.
+                            s.AccountId = Service.WsService.GetAccountInfo().Id;
+                            c.Add(s);
+                        }
+                    }
+
+                    // Runs even when the collection is empty, as long as the key and value arrays
+                    // lined up.
+                    CommandComplete(c);
+                }
+            }
+            catch (SoapException @as)
+            {
+                // Only SOAP faults are caught here, so any other exception from EndGetContactById
+                // or the mapping escapes this callback.
+                Logger.Error("Account:Process() Unable to get Account information: {0}", @as);
+                this.OnError(DmExceptionFactory.CreateCodedException("Unable to get Account information: {0}", @as));
+            }
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void ThreadPoolExecute(object a)
+        {
+            // The call is asynchronous, and CallComplete receives its result on completion.
+            Service.WsService.GetApiClient().BeginGetContactById(Service.WsService.GetUsername(), Service.WsService.GetPassword(), contactId, CallComplete, null);
+        }
+    }
+}

@@ -1,0 +1,75 @@
+namespace O78BInxFAUfdL27Zedr
+{
+	using System;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+
+    using c5ZRqraGpjbNaXpw0mU;
+
+    using alreTro.Sdk.Campaigns;
+    using alreTro.Sdk.com.apiconnector;
+
+	internal sealed class CampaignContactForwardLoader : WZGlC3omJiMln7iBVt.AsyncCommand<alreTro.Sdk.Campaigns.DmCampaignContactForward>
+    {
+		private readonly int campaignId;
+		private readonly int contactId;
+		private readonly bool getEstimates;
+
+        #region Callback methods
+        protected override void CallComplete(IAsyncResult a)
+        {
+            // Every failure path ends in HandleFailure, so callers get exactly one terminal
+            // outcome: CommandComplete or failure.
+            try
+            {
+            	var stats = Service.WsService.GetApi().EndGetCampaignContactForwardInfo(a);
+
+                if (stats != null)
+                {
+            		// Only the forward count is carried over from the service result; the rest of
+            		// the summary is dropped.
+            		var cf = new DmCampaignContactForward(stats.numForwards);
+            		
+					CommandComplete(cf);
+                }
+                else
+                {
+                    // A null reply is raised as an exception so that the general catch below
+                    // reports it through HandleFailure.
+                    throw new NullReferenceException("No contact forward summary returned");
+                }
+            }
+            catch (SoapException soapex)
+            {
+                // Log the error
+                Logger.LogException("Soap Exception", soapex);
+                // Call the terminal event handler - we cannot process the results
+                HandleFailure(ExceptionFactory.FromSoapException("A SOAP exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", soapex));
+			}
+			catch(Exception ex)
+            {
+                // Log the error
+                Logger.LogException("Exception caught", ex);
+                // Call the terminal event handler - we cannot process the results
+                HandleFailure(ExceptionFactory.FromException("An exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", ex));
+            }
+        }
+        #endregion
+
+        #region Asynchronous operation execute
+        // call the server side method asynchronously
+
+        protected override void ThreadPoolExecute(object a)
+
+        {
+			// Credentials go with every call; CallComplete runs on completion, and no async state
+			// object is passed.
+			Service.WsService.GetApi().BeginGetCampaignContactForwardInfo(Service.WsService.GetUserName(),  Service.WsService.GetPassword(),
+				campaignId,
+				contactId, 
+				getEstimates,
+				CallComplete, null);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+
+namespace ServiceFaults
+{
+    /// <summary>
+    /// Exception raised by the SDK
+    /// </summary>
+    internal partial class SdkException : Exception
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public SdkException() : base()
+        {
+            // Only the parameterless constructor calls Initialize. The message and inner-exception
+            // constructors leave it out.
+            Initialize(this);
+        }
+
+        /// <summary>
+        /// Constructor - with a message
+        /// </summary>
+        /// <param name="message">Message text</param>
+        public SdkException(string message) : base(message) { }
+
+        /// <summary>
+        /// Constructor - with a message and inner exception
+        /// </summary>
+        /// <param name="message">Message text</param>
+        /// <param name="innerException">Passed in exception</param>
+        public SdkException(string message, Exception innerException) : base(message, innerException) { }
+    }
+}

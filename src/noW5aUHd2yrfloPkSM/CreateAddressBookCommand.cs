@@ -1,0 +1,89 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Web.Services.Protocols;
+using alreTro.Sdk;
+using alreTro.Sdk.AddressBook;
+using alreTro.Sdk.com.apiconnector;
+using alreTro.Sdk.Interfaces;
+using Hd7MqlojdHZQFak4ySh;
+using WebIVQXwUmUb7vJN7N;
+
+namespace noW5aUHd2yrfloPkSM
+{
+	/// <summary>
+	/// Creates an Address Book.
+	/// </summary>
+	/// <remarks>
+	/// This command will return a <see cref="DmAddressBook"/>.
+	/// </remarks>
+	internal sealed class CreateAddressBookCommand : CommandBase<DmAddressBook>
+	{
+		#region Fields
+
+		/// <summary>
+		/// Contains the address book used to create the new address book.
+		/// </summary>
+		private readonly IDmAddressBook address;
+		#endregion // End of Fields
+
+		#region Construction/Destruction
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="CreateAddressBookCommand"/> class.
+		/// </summary>
+		/// <param name="service">The service in which the command is being performed.</param>
+		/// <param name="addressBookToCreate">The address book to create.</param>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public CreateAddressBookCommand(DmService service, IDmAddressBook addressBookToCreate) : base(service, "CreateAddressBookCommand")
+		{
+			this.address = addressBookToCreate;
+		}
+
+		#endregion // End of Construction/Destruction
+
+		#region Methods > Begin
+
+		/// <summary>
+		/// Completes the command asynchronously.
+		/// </summary>
+		/// <remarks>This can be called directly if the service call returns synchronously.</remarks>
+		/// <param name="result">The result of the async call.</param>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void CallComplete(IAsyncResult result)
+		{
+			try
+			{
+				APIAddressBook apiAddBook;
+
+				apiAddBook = ServiceContext.WsService.Proxy.EndCreateAddressBook(result);
+
+				DmAddressBook localAddressBook = ServiceContext.InternalAddressBookFactory.CreateAddressBook(apiAddBook);
+				localAddressBook.IsNew = true;
+				CommandComplete(localAddressBook);
+			}
+			catch (SoapException soapException)
+			{
+				CommandFailed(ErrorFactory.ServerErrorString("CreateAddressBookCommand Failed", soapException));
+			}
+			catch (Exception e)
+			{
+				Logger.Error("Unexpected Error", e);
+				CommandFailed(e);
+			}
+		}
+		#endregion // End of Methods > Begin
+
+		#region Methods > Other
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void ThreadPoolExecute(Object stateObject)
+		{
+			APIAddressBook apiAddBook = new APIAddressBook();
+			apiAddBook.Name = address.Name;
+			apiAddBook.ID = address.Id;
+
+			ServiceContext.WsService.Proxy.BeginCreateAddressBook(ServiceContext.WsService.UserName, ServiceContext.WsService.Password, apiAddBook, CallComplete, null);
+		}
+		#endregion // End of Methods > Other
+	}
+}
