@@ -436,7 +436,7 @@ namespace ApiConnectorClient {
         
         /// <summary>
         /// This event raises completion of a ListSuppressedContacts request. Its backing field is
-        /// MQQBoorC7O, and both accessors below must keep referring to that one field.
+        /// listSuppressedContactsCompletedHandler, and both accessors below must keep referring to that one field.
         /// </summary>
         public event ListSuppressedContactsCompletedEventHandler ListSuppressedContactsCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -445,11 +445,11 @@ namespace ApiConnectorClient {
                 ListSuppressedContactsCompletedEventHandler b;
                 // This reads the field once before the loop. Each retry after that reuses the
                 // value CompareExchange returned rather than reading the field again.
-                a = this.MQQBoorC7O;
+                a = this.listSuppressedContactsCompletedHandler;
                 do {
                     b = a;
                     ListSuppressedContactsCompletedEventHandler c = ((ListSuppressedContactsCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.MQQBoorC7O, c, b);
+                    a = System.Threading.Interlocked.CompareExchange(ref this.listSuppressedContactsCompletedHandler, c, b);
                 } while ((ReferenceEquals(a, b) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -458,11 +458,11 @@ namespace ApiConnectorClient {
                 ListSuppressedContactsCompletedEventHandler b;
                 // The snapshot is taken the same way as in add, so a handler added concurrently is
                 // kept rather than dropped by this removal.
-                a = this.MQQBoorC7O;
+                a = this.listSuppressedContactsCompletedHandler;
                 do {
                     b = a;
                     ListSuppressedContactsCompletedEventHandler c = ((ListSuppressedContactsCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.MQQBoorC7O, c, b);
+                    a = System.Threading.Interlocked.CompareExchange(ref this.listSuppressedContactsCompletedHandler, c, b);
                 } while ((ReferenceEquals(a, b) == false));
             }
         }

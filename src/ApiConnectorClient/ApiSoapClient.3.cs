@@ -23,10 +23,10 @@ namespace ApiConnectorClient
         
         /// <remarks/>
         public event DeleteDataFieldCompletedEventHandler DeleteDataFieldCompleted {
-            // Both accessors must use the same backing field, tpIB9KSfow. If they pointed at
+            // Both accessors must use the same backing field, deleteDataFieldCompleted. If they pointed at
             // different fields, removed handlers would keep firing.
-            add { tpIB9KSfow += value; }
-            remove { tpIB9KSfow -= value; }
+            add { deleteDataFieldCompleted += value; }
+            remove { deleteDataFieldCompleted -= value; }
         }
         
         /// <remarks/>
@@ -83,10 +83,10 @@ namespace ApiConnectorClient
         
         /// <remarks/>
         public event AddContactsToAddressBookWithProgressCompletedEventHandler AddContactsToAddressBookWithProgressCompleted {
-            // Both accessors must use jXABAsswow, and the completion callback has to invoke that
+            // Both accessors must use addContactsToAddressBookWithProgressCompleted, and the completion callback has to invoke that
             // same field. If it raised a different field, subscribers would never be notified.
-            add { jXABAsswow += value; }
-            remove { jXABAsswow -= value; }
+            add { addContactsToAddressBookWithProgressCompleted += value; }
+            remove { addContactsToAddressBookWithProgressCompleted -= value; }
         }
         
         /// <remarks/>

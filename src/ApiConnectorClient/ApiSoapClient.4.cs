@@ -11,78 +11,78 @@ namespace ApiConnectorClient {
         /// RemoveHandler, so subscribing from several threads at once stays atomic.
         /// </summary>
         public event GetContactImportReportFaultsCompletedEventHandler GetContactImportReportFaultsCompleted {
-            add { CombineHandler(ref Nb6BUk7jM2, value); }
-            remove { RemoveHandler(ref Nb6BUk7jM2, value); }
+            add { CombineHandler(ref getContactImportReportFaultsCompletedHandler, value); }
+            remove { RemoveHandler(ref getContactImportReportFaultsCompletedHandler, value); }
         }
         
         public event ListAddressBooksCompletedEventHandler ListAddressBooksCompleted {
-            add { CombineHandler(ref lwtBf4QJMs, value); }
-            remove { RemoveHandler(ref lwtBf4QJMs, value); }
+            add { CombineHandler(ref listAddressBooksCompletedHandler, value); }
+            remove { RemoveHandler(ref listAddressBooksCompletedHandler, value); }
         }
         
         public event ListPublicAddressBooksCompletedEventHandler ListPublicAddressBooksCompleted {
-            add { CombineHandler(ref DVEBRx65TC, value); }
-            remove { RemoveHandler(ref DVEBRx65TC, value); }
+            add { CombineHandler(ref listPublicAddressBooksCompletedHandler, value); }
+            remove { RemoveHandler(ref listPublicAddressBooksCompletedHandler, value); }
         }
         
         public event ListPrivateAddressBooksCompletedEventHandler ListPrivateAddressBooksCompleted {
-            add { CombineHandler(ref sxTBnZUrCU, value); }
-            remove { RemoveHandler(ref sxTBnZUrCU, value); }
+            add { CombineHandler(ref listPrivateAddressBooksCompletedHandler, value); }
+            remove { RemoveHandler(ref listPrivateAddressBooksCompletedHandler, value); }
         }
         
         public event ListContactDataLabelsCompletedEventHandler ListContactDataLabelsCompleted {
-            add { CombineHandler(ref eTIBN74JQJ, value); }
-            remove { RemoveHandler(ref eTIBN74JQJ, value); }
+            add { CombineHandler(ref listContactDataLabelsCompletedHandler, value); }
+            remove { RemoveHandler(ref listContactDataLabelsCompletedHandler, value); }
         }
         
         public event ListAddressBooksForContactCompletedEventHandler ListAddressBooksForContactCompleted {
-            add { CombineHandler(ref Tt1Biyk5r0, value); }
-            remove { RemoveHandler(ref Tt1Biyk5r0, value); }
+            add { CombineHandler(ref listAddressBooksForContactCompletedHandler, value); }
+            remove { RemoveHandler(ref listAddressBooksForContactCompletedHandler, value); }
         }
         
         public event ListAddressBooksForCampaignCompletedEventHandler ListAddressBooksForCampaignCompleted {
-            add { CombineHandler(ref H98BPt6oIU, value); }
-            remove { RemoveHandler(ref H98BPt6oIU, value); }
+            add { CombineHandler(ref listAddressBooksForCampaignCompletedHandler, value); }
+            remove { RemoveHandler(ref listAddressBooksForCampaignCompletedHandler, value); }
         }
         
         public event ListCampaignsForAddressBookCompletedEventHandler ListCampaignsForAddressBookCompleted {
-            add { CombineHandler(ref i4TBrG1MAC, value); }
-            remove { RemoveHandler(ref i4TBrG1MAC, value); }
+            add { CombineHandler(ref listCampaignsForAddressBookCompletedHandler, value); }
+            remove { RemoveHandler(ref listCampaignsForAddressBookCompletedHandler, value); }
         }
         
         public event CreateAddressBookCompletedEventHandler CreateAddressBookCompleted {
-            add { CombineHandler(ref soyBubA8in, value); }
-            remove { RemoveHandler(ref soyBubA8in, value); }
+            add { CombineHandler(ref createAddressBookCompletedHandler, value); }
+            remove { RemoveHandler(ref createAddressBookCompletedHandler, value); }
         }
         
         public event DeleteAddressBookCompletedEventHandler DeleteAddressBookCompleted {
-            add { CombineHandler(ref QEvBwj0IOF, value); }
-            remove { RemoveHandler(ref QEvBwj0IOF, value); }
+            add { CombineHandler(ref deleteAddressBookCompletedHandler, value); }
+            remove { RemoveHandler(ref deleteAddressBookCompletedHandler, value); }
         }
         
         public event GetAddressBookContactCountCompletedEventHandler GetAddressBookContactCountCompleted {
-            add { CombineHandler(ref z2GBD9WArs, value); }
-            remove { RemoveHandler(ref z2GBD9WArs, value); }
+            add { CombineHandler(ref getAddressBookContactCountCompletedHandler, value); }
+            remove { RemoveHandler(ref getAddressBookContactCountCompletedHandler, value); }
         }
         
         public event ListCampaignContactRepliesCompletedEventHandler ListCampaignContactRepliesCompleted {
-            add { CombineHandler(ref PJnBxB4dQC, value); }
-            remove { RemoveHandler(ref PJnBxB4dQC, value); }
+            add { CombineHandler(ref listCampaignContactRepliesCompleted, value); }
+            remove { RemoveHandler(ref listCampaignContactRepliesCompleted, value); }
         }
         
         public event ListCampaignContactClicksCompletedEventHandler ListCampaignContactClicksCompleted {
-            add { CombineHandler(ref hyLBmrabE4, value); }
-            remove { RemoveHandler(ref hyLBmrabE4, value); }
+            add { CombineHandler(ref listCampaignContactClicksCompleted, value); }
+            remove { RemoveHandler(ref listCampaignContactClicksCompleted, value); }
         }
         
         public event ListCampaignContactClicks2CompletedEventHandler ListCampaignContactClicks2Completed {
-            add { CombineHandler(ref EySBlunECF, value); }
-            remove { RemoveHandler(ref EySBlunECF, value); }
+            add { CombineHandler(ref listCampaignContactClicks2Completed, value); }
+            remove { RemoveHandler(ref listCampaignContactClicks2Completed, value); }
         }
         
         public event ListCampaignContactPageViewsCompletedEventHandler ListCampaignContactPageViewsCompleted {
-            add { CombineHandler(ref iC4BLFrOx2, value); }
-            remove { RemoveHandler(ref iC4BLFrOx2, value); }
+            add { CombineHandler(ref listCampaignContactPageViewsCompleted, value); }
+            remove { RemoveHandler(ref listCampaignContactPageViewsCompleted, value); }
         }
         
         /// <summary>

@@ -1,5 +1,5 @@
 namespace ApiConnectorClient {
-    internal partial class ApiSoapClient : FXyyyP3AJwAMVUFEvx.SoapClientBase {
+    internal partial class ApiSoapClient : SoapClientBase {
         /// <summary>
         /// Handlers are kept in a private multicast delegate field and changed only through a
         /// lock-free compare-and-swap loop. Subscribing and unsubscribing from several threads at
@@ -337,25 +337,25 @@ namespace ApiConnectorClient {
         {
             add {
                 alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler previous;
-                // Backed by the field oe8BYNNDY7. The add and remove logic is the same as for the
+                // Backed by the field listAvailableCustomFromAddressesCompleted. The add and remove logic is the same as for the
                 // other events.
-                alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler current = oe8BYNNDY7;
+                alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler current = listAvailableCustomFromAddressesCompleted;
                 do {
                     previous = current;
                     alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler combined = ((alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref oe8BYNNDY7, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref listAvailableCustomFromAddressesCompleted, combined, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
                 alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler previous;
-                alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler current = oe8BYNNDY7;
+                alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler current = listAvailableCustomFromAddressesCompleted;
                 do {
                     previous = current;
                     alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler remaining = ((alreTro.Sdk.com.apiconnector.ListAvailableCustomFromAddressesCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    // Same conditional swap on oe8BYNNDY7. On a lost race the loop repeats with
+                    // Same conditional swap on listAvailableCustomFromAddressesCompleted. On a lost race the loop repeats with
                     // the returned value.
-                    current = System.Threading.Interlocked.CompareExchange(ref oe8BYNNDY7, remaining, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref listAvailableCustomFromAddressesCompleted, remaining, previous);
                 }
                 while ((object)current != (object)previous);
             }

@@ -181,11 +181,11 @@ namespace ApiConnectorClient {
             // The completion handler runs only when a subscriber exists; with none, the call's
             // result and any error are dropped unseen. The args carry Results, Error, Cancelled
             // and UserState straight from the protocol layer.
-            if ((this.nWiXXIE0CE != null)) {
+            if ((this.listContactsInAddressBookCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Reading Result on the wrapped args after a failure or cancel is expected to
                 // throw, so subscribers should check Error and Cancelled first.
-                this.nWiXXIE0CE(this, new ListContactsInAddressBookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listContactsInAddressBookCompletedHandler(this, new ListContactsInAddressBookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -361,6 +361,14 @@ namespace ApiConnectorClient {
                         addressBookID,
                         select,
                         skip}, this.listUnsubscribersAddressBookCompletedCallback, userState);
+        }
+        
+        private void OnListUnsubscribersAddressBookCompleted(object arg) {
+            // With no handler subscribed, the result and any error are dropped.
+            if ((this.listUnsubscribersAddressBookCompletedHandler != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.listUnsubscribersAddressBookCompletedHandler(this, invokeArgs);
+            }
         }
     }
 }

@@ -3,7 +3,7 @@ namespace ApiConnectorClient {
     using System;
     using System.Web.Services.Protocols;
     using System.Web.Services;
-    internal partial class ApiSoapClient : FXyyyP3AJwAMVUFEvx.SoapClientBase {
+    internal partial class ApiSoapClient : SoapClientBase {
 
         /// <summary>
         /// Runs through the SendOrPostCallback that InvokeAsync posts to the captured
@@ -59,7 +59,7 @@ namespace ApiConnectorClient {
             // The operation name and argument order here must stay in step with
             // ListCampaignContactClicks. End only sees the reply, so a mismatch shows up there as
             // a cast or deserialization failure.
-            return this.xLOCpZx3A("ListCampaignContactClicks", new object[] {
+            return this.BeginInvoke("ListCampaignContactClicks", new object[] {
                         username,
                         password,
                         campaignId,
@@ -153,7 +153,7 @@ namespace ApiConnectorClient {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginListCampaignContactClicks2(string username, string password, int campaignId, int contactId, int select, int skip, System.AsyncCallback callback, object asyncState) {
-            return this.xLOCpZx3A("ListCampaignContactClicks2", new object[] {
+            return this.BeginInvoke("ListCampaignContactClicks2", new object[] {
                         username,
                         password,
                         campaignId,
@@ -198,13 +198,13 @@ namespace ApiConnectorClient {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnListCampaignContactClicks2Completed(object a) {
-            // The completion of ListCampaignContactClicks2 is raised only through EySBlunECF. If
-            // EySBlunECF is null, the result and any error are dropped.
-            if ((this.EySBlunECF != null)) {
+            // The completion of ListCampaignContactClicks2 is raised only through listCampaignContactClicks2Completed. If
+            // listCampaignContactClicks2Completed is null, the result and any error are dropped.
+            if ((this.listCampaignContactClicks2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
                 // Error, Cancelled and UserState are passed through unchanged. Reading the result
                 // rethrows Error when it is set.
-                this.EySBlunECF(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactClicks2CompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                this.listCampaignContactClicks2Completed(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactClicks2CompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
             }
         }
         
@@ -232,7 +232,7 @@ namespace ApiConnectorClient {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginListCampaignContactPageViews(string username, string password, int campaignId, int contactId, int select, int skip, System.AsyncCallback callback, object asyncState) {
-            return this.xLOCpZx3A("ListCampaignContactPageViews", new object[] {
+            return this.BeginInvoke("ListCampaignContactPageViews", new object[] {
                         username,
                         password,
                         campaignId,
@@ -302,7 +302,7 @@ namespace ApiConnectorClient {
         public System.IAsyncResult BeginListCampaignPageViews(string username, string password, int campaignId, System.DateTime sinceDate, int select, int skip, System.AsyncCallback callback, object asyncState) {
             // sinceDate goes through the same serialization as in the synchronous call, so its
             // Kind matters here too.
-            return this.xLOCpZx3A("ListCampaignPageViews", new object[] {
+            return this.BeginInvoke("ListCampaignPageViews", new object[] {
                         username,
                         password,
                         campaignId,
@@ -370,7 +370,7 @@ namespace ApiConnectorClient {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginListCampaignContactOpens(string username, string password, int campaignId, int contactId, int select, int skip, System.AsyncCallback callback, object asyncState) {
             // Pair this with EndListCampaignContactOpens.
-            return this.xLOCpZx3A("ListCampaignContactOpens", new object[] {
+            return this.BeginInvoke("ListCampaignContactOpens", new object[] {
                         username,
                         password,
                         campaignId,
@@ -438,7 +438,7 @@ namespace ApiConnectorClient {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginListCampaignContactRoiDetail(string username, string password, int campaignId, int contactId, int select, int skip, System.AsyncCallback callback, object asyncState) {
             // Pair this with EndListCampaignContactRoiDetail.
-            return this.xLOCpZx3A("ListCampaignContactRoiDetail", new object[] {
+            return this.BeginInvoke("ListCampaignContactRoiDetail", new object[] {
                         username,
                         password,
                         campaignId,
@@ -505,7 +505,7 @@ namespace ApiConnectorClient {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginListCampaignRoiDetailSinceDate(string username, string password, int campaignId, System.DateTime sinceDate, int select, int skip, System.AsyncCallback callback, object asyncState) {
             // Pair this with EndListCampaignRoiDetailSinceDate.
-            return this.xLOCpZx3A("ListCampaignRoiDetailSinceDate", new object[] {
+            return this.BeginInvoke("ListCampaignRoiDetailSinceDate", new object[] {
                         username,
                         password,
                         campaignId,
@@ -574,7 +574,7 @@ namespace ApiConnectorClient {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginGetCampaignContactForwardInfo(string username, string password, int campaignId, int contactId, bool getEstimates, System.AsyncCallback callback, object asyncState) {
             // The five-entry array must match GetCampaignContactForwardInfo exactly.
-            return this.xLOCpZx3A("GetCampaignContactForwardInfo", new object[] {
+            return this.BeginInvoke("GetCampaignContactForwardInfo", new object[] {
                         username,
                         password,
                         campaignId,
@@ -639,7 +639,7 @@ namespace ApiConnectorClient {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginListCampaignContactSocialBookmarkViews(string username, string password, int campaignId, int contactId, int select, int skip, System.AsyncCallback callback, object asyncState) {
             // Pair this with EndListCampaignContactSocialBookmarkViews.
-            return this.xLOCpZx3A("ListCampaignContactSocialBookmarkViews", new object[] {
+            return this.BeginInvoke("ListCampaignContactSocialBookmarkViews", new object[] {
                         username,
                         password,
                         campaignId,
@@ -708,7 +708,7 @@ namespace ApiConnectorClient {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginListCampaignSocialBookmarkViews(string username, string password, int campaignId, int select, int skip, System.AsyncCallback callback, object asyncState) {
             // Pair this with EndListCampaignSocialBookmarkViews.
-            return this.xLOCpZx3A("ListCampaignSocialBookmarkViews", new object[] {
+            return this.BeginInvoke("ListCampaignSocialBookmarkViews", new object[] {
                         username,
                         password,
                         campaignId,
@@ -731,10 +731,10 @@ namespace ApiConnectorClient {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ListCampaignSocialBookmarkViewsAsync(string username, string password, int campaignId, int select, int skip, object userState) {
-            // The delegate is created once and bound to sRoy3jIiQF. Every completion of this
+            // The delegate is created once and bound to OnListCampaignSocialBookmarkViewsCompleted. Every completion of this
             // operation is posted to that method.
             if ((this.listCampaignSocialBookmarkViewsCallback == null)) {
-                this.listCampaignSocialBookmarkViewsCallback = new System.Threading.SendOrPostCallback(this.sRoy3jIiQF);
+                this.listCampaignSocialBookmarkViewsCallback = new System.Threading.SendOrPostCallback(this.OnListCampaignSocialBookmarkViewsCompleted);
             }
             // The five arguments must stay in the same order as the synchronous
             // ListCampaignSocialBookmarkViews.
@@ -744,6 +744,15 @@ namespace ApiConnectorClient {
                         campaignId,
                         select,
                         skip}, this.listCampaignSocialBookmarkViewsCallback, userState);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnListCampaignSocialBookmarkViewsCompleted(object a) {
+            // With no handler subscribed, the result and any error are dropped.
+            if ((this.listCampaignSocialBookmarkViewsCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
+                this.listCampaignSocialBookmarkViewsCompleted(this, b);
+            }
         }
     }
 }

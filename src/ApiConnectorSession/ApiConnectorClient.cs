@@ -1,22 +1,20 @@
 using System;
 using System.Runtime.CompilerServices;
-using CkKxxlEc3EMqqBpxXkr;
+using alreTro.Common.Logging;
 using alreTro.Sdk;
 using alreTro.Sdk.Objects;
-using mSARRw2GYbMPJ0QxJd;
-using qOSUpeoClnUr2rxuS2i;
-using Qvr0dSaC3onkukDbV5;
+using ApiConnectorClient;
 
 namespace ApiConnectorSession
 {
 	/// <summary>
 	/// Handles the validation of the API credentials and holds the web service proxy.
 	/// </summary>
-	internal class ApiConnectorClient : alreTro.Common.InternalDisposeHelper
+	internal class ApiConnectorClient : alreTro.Common.DisposeHelper
 	{
-		private readonly ServiceTraceSource traceSource;
+		private readonly Logger traceSource;
 
-		private readonly ApiConnectorProxy proxy;
+		private readonly ApiSoapClient proxy;
 
 		private readonly bool useSsl;
 
@@ -83,7 +81,7 @@ namespace ApiConnectorSession
 		/// <summary>
 		/// Gets the web service proxy.
 		/// </summary>
-		public ApiConnectorProxy Proxy
+		public ApiSoapClient Proxy
 		{
 			get { return this.proxy; }
 		}
@@ -97,7 +95,7 @@ namespace ApiConnectorSession
 		public ApiConnectorClient(string userName, string password, bool disableSsl, int timeoutSeconds, int maxAttempts)
 		{
 			this.useSsl = true;
-			this.traceSource = new ServiceTraceSource("WsService");
+			this.traceSource = new Logger("WsService");
 			this.UserName = userName;
 			this.Password = password;
 			this.TimeoutSeconds = timeoutSeconds;
@@ -109,8 +107,8 @@ namespace ApiConnectorSession
 			else
 				url = "http://soap-gateway.example/service.asmx";
 			this.syncRoot = new object();
-			ApiConnectorProxy apiProxy = new ApiConnectorProxy();
-			apiProxy.SetEndpoint(url);
+			ApiSoapClient apiProxy = new ApiSoapClient();
+			apiProxy.SetServiceUrl(url);
 			proxy = apiProxy;
 		}
 
@@ -121,7 +119,7 @@ namespace ApiConnectorSession
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Boolean ValidateCredentials()
 		{
-			traceSource.TraceActivity(ActivityKind.Enter, "ValidateService");
+			TraceScope.Current().Start("ValidateService");
 			lock (syncRoot)
 			{
 				try
@@ -135,7 +133,7 @@ namespace ApiConnectorSession
 						{
 							DmService dmService = DmService.CreateInternal(this);
 							using (AccountInfoRequest accountInfoRequest = new AccountInfoRequest(dmService))
-								this.AccountInfo = accountInfoRequest.Execute();
+								this.AccountInfo = accountInfoRequest.Run();
 
 							if (AccountInfo != null)
 							{
@@ -146,14 +144,14 @@ namespace ApiConnectorSession
 						catch (Exception e)
 						{
 							this.IsValid = false;
-							traceSource.Error("Validation failed", e);
+							traceSource.LogException("Validation failed", e);
 							this.LastException = e;
 						}
 					}
 				}
 				finally
 				{
-					traceSource.TraceActivity(ActivityKind.Exit, "ValidateService");
+					TraceScope.Current().Stop("ValidateService");
 				}
 				return IsValid;
 			}

@@ -3,7 +3,6 @@ using System.Threading;
 using alreTro.Common;
 using alreTro.Common.Logging;
 using alreTro.Sdk;
-using Vhct2lgERKwQirO96IA;
 namespace CommandCore
 {
 	/// <summary>
@@ -42,6 +41,19 @@ namespace CommandCore
 		/// The process identifier
 		/// </summary>
 		private readonly string processUniqueIdentifier;
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="AsyncCommand{T}"/> class.
+		/// </summary>
+		/// <param name="service">The service the command runs on.</param>
+		/// <param name="operationName">The operation name, used for logging and timing.</param>
+		protected AsyncCommand(DmService service, string operationName)
+		{
+			Service = service;
+			processUniqueIdentifier = operationName;
+			Logger = new Logger(operationName);
+			CompletionEvent = new AutoResetEvent(false);
+		}
 
 		/// <summary>
 		/// Gets the process unique identifier.
@@ -101,7 +113,7 @@ namespace CommandCore
 
 			// The wait is bounded by the service timeout in whole seconds; a zero timeout returns
 			// at once unless the event is already set.
-			if (CompletionEvent.WaitOne(new System.TimeSpan(0, 0, Service.WsService.TimeoutInSeconds())))
+			if (CompletionEvent.WaitOne(new System.TimeSpan(0, 0, Service.WsService.TimeoutSeconds)))
 			{
 				if (exceptionToThrow != null)
 				{
@@ -124,6 +136,13 @@ namespace CommandCore
 		/// </summary>
 		/// <param name="state">The state.</param>
 		protected abstract void ThreadPoolExecute(object state);
+
+		/// <summary>
+		/// When overridden in a derived class, ends the web service call and completes or fails
+		/// the command.
+		/// </summary>
+		/// <param name="result">The result of the asynchronous call.</param>
+		protected abstract void CallComplete(System.IAsyncResult result);
 
 		/// <summary>
 		/// Disposes the managed resources.

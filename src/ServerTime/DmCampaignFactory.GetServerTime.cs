@@ -1,9 +1,8 @@
 using System;
 using System.Web.Services.Protocols;
-using alreTro.Sdk.Campaigns;
-using alreTro.Sdk.Enums;
-using alreTro.Sdk.ErrorHandling;
-using alreTro.Sdk.InternalFactory;
+using alreTro.Sdk;
+using App.Errors;
+using CommandCore;
 
 namespace ServerTime
 {
@@ -12,14 +11,18 @@ namespace ServerTime
     /// </summary>
     internal sealed class ServerTimeLoader : AsyncCommand<DateTime?>
     {
+        public ServerTimeLoader(DmService service) : base(service, "ServerTimeLoader")
+        {
+        }
+
         // Internal implementation
         protected override void CallComplete(IAsyncResult result)
         {
             // Only SoapException is caught here, so any other failure while ending the call
-            // escapes this callback and is never passed to FailCommand.
+            // escapes this callback and is never passed to HandleFailure.
             try
             {
-                DateTime dateTime = ServiceHost.WsService.GetClient().EndGetServerTime(result);
+                DateTime dateTime = Service.WsService.Proxy.EndGetServerTime(result);
 
                 // The result type is nullable, but this path always completes with a value. Only a
                 // failure leaves the command without one.
@@ -28,7 +31,7 @@ namespace ServerTime
             catch (SoapException ex)
             {
                 Logger.LogException("MiroNex:: GetServerTime Soap call returned an Exception", ex);
-                FailCommand(ExceptionFactory.FromSoapException("MiroNex:: GetServerTime Soap call returned an Exception", ex));
+                HandleFailure(DmExceptionFactory.CreateCodedException("MiroNex:: GetServerTime Soap call returned an Exception", ex));
             }
         }
 
@@ -39,7 +42,7 @@ namespace ServerTime
 
             // Takes no credentials, unlike the ROI detail call, which sends the user name and
             // password.
-            ServiceHost.WsService.GetClient().BeginGetServerTime(new AsyncCallback(CallComplete), null);
+            Service.WsService.Proxy.BeginGetServerTime(new AsyncCallback(CallComplete), null);
         }
     }
 }

@@ -12,9 +12,6 @@ namespace ServiceFaults
         /// </summary>
         public SdkException() : base()
         {
-            // Only the parameterless constructor calls Initialize. The message and inner-exception
-            // constructors leave it out.
-            Initialize(this);
         }
 
         /// <summary>

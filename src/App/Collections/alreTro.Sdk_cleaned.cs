@@ -4,7 +4,6 @@ namespace App.Collections
     {
         public ObjectList()
         {
-            gPdB5pENEsUc81LCGgv(this);
         }
 
         public ObjectList(System.Collections.Generic.IEnumerable<object> collection)
@@ -13,8 +12,8 @@ namespace App.Collections
         }
 
         public ObjectList(int capacity)
+            : base(capacity)
         {
-            lWb9eYEcxjPPacCfJcU(this, capacity);
         }
     }
 }
@@ -29,7 +28,6 @@ namespace App.Retry
 
         public RetryState()
         {
-            AOMFvr1hupdhGr7QaRy(this);
             // A new state starts with one retry, not zero.
             Retries = 1;
         }
@@ -54,7 +52,7 @@ namespace App.Retry
 
         public override string ToString()
         {
-            return string.Format((string)p8LDwxGepUmWkxdI2jv.MessageTable.Vrcrl7PZbk(17330), new object[] { GetType().Name, Retries, Priority, IsActive });
+            return string.Format((string)p8LDwxGepUmWkxdI2jv.MessageTable.GetString(17330), new object[] { GetType().Name, Retries, Priority, IsActive });
         }
     }
 }
@@ -180,7 +178,7 @@ namespace App.Lazy
             {
                 if (!isLoaded)
                 {
-                    if (lazyLoadSupport.mObqSpWabj() && !qWNmyyGPDuOAMXV0jFC.FsIKCxGFfYQysOZR6Qr.aXy34kkMnA().SL73E55tOp())
+                    if (lazyLoadSupport.CanLazyLoad())
                     {
                         value = loadFunction();
                         // A load that yields the default value is not cached, so the next read
@@ -241,7 +239,6 @@ namespace alreTro.Sdk.Sending
 
         public SendOptions()
         {
-            h0UCdMk9VtZGU8qDsaI(this);
         }
     }
 }

@@ -179,3 +179,28 @@ namespace alreTro.Sdk.Enums
         NoMxRecord
     }
 }
+
+namespace alreTro.Sdk.Enums
+{
+    /// <summary>
+    ///     The error codes the web service names in its faults.
+    /// </summary>
+    public enum DMErrorCodes
+    {
+        ERROR_UNKNOWN,
+        ERROR_INVALID_LOGIN,
+        ERROR_API_DISCONNECTED,
+        ERROR_FEATURENOTACTIVE,
+        ERROR_CAMPAIGN_NOT_FOUND,
+        ERROR_IMPORT_PROGRESSUPDATE_TIMEDOUT
+    }
+
+    /// <summary>
+    ///     How a split-test campaign picks the winning version.
+    /// </summary>
+    public enum SplitTestSendMode
+    {
+        Opens,
+        Clicks
+    }
+}

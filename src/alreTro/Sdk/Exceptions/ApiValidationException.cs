@@ -15,21 +15,18 @@ namespace alreTro.Sdk.Exceptions
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ApiValidationException()
     {
-      MNoNXHvLqHLC91u478n.EJJt9fvDnckqymErhMG.faOYLlO6OlMbn();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ApiValidationException(string message)
       : base(message)
     {
-      MNoNXHvLqHLC91u478n.EJJt9fvDnckqymErhMG.faOYLlO6OlMbn();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ApiValidationException(string message, Exception inner)
       : base(message, inner)
     {
-      MNoNXHvLqHLC91u478n.EJJt9fvDnckqymErhMG.faOYLlO6OlMbn();
     }
   }
 }

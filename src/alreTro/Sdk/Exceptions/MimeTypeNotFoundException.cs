@@ -12,14 +12,12 @@ namespace alreTro.Sdk.Exceptions
     [MethodImpl(MethodImplOptions.NoInlining)]
     public MimeTypeNotFoundException()
     {
-      MNoNXHvLqHLC91u478n.EJJt9fvDnckqymErhMG.faOYLlO6OlMbn();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public MimeTypeNotFoundException(string message)
       : base(message)
     {
-      MNoNXHvLqHLC91u478n.EJJt9fvDnckqymErhMG.faOYLlO6OlMbn();
     }
 
     /// <summary>
@@ -29,7 +27,6 @@ namespace alreTro.Sdk.Exceptions
     public MimeTypeNotFoundException(string message, Exception inner)
       : base(message, inner)
     {
-      MNoNXHvLqHLC91u478n.EJJt9fvDnckqymErhMG.faOYLlO6OlMbn();
     }
   }
 }

@@ -1,5 +1,4 @@
 using alreTro.Sdk.com.apiconnector;
-using alreTro.Sdk.Serialization.Parameters;
 
 namespace alreTro.Sdk.Objects.Templates
 {

@@ -1,0 +1,7 @@
+namespace alreTro.Sdk
+{
+	/// <summary>
+	/// A function with no arguments that gives a value.
+	/// </summary>
+	public delegate T Func<T>();
+}

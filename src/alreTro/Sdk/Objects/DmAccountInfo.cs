@@ -1,0 +1,10 @@
+namespace alreTro.Sdk.Objects
+{
+	/// <summary>
+	/// The account the API login belongs to.
+	/// </summary>
+	public sealed class DmAccountInfo
+	{
+		public int Id { get; internal set; }
+	}
+}
