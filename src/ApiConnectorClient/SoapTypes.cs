@@ -196,6 +196,19 @@ namespace alreTro.Sdk.com.apiconnector
 
     public class APICampaign
     {
+        public int Id;
+
+        public string Name;
+
+        public string Subject;
+
+        public string FromName;
+
+        public string HtmlContent;
+
+        public string PlainTextContent;
+
+        public bool IsSplitTest;
     }
 
     public class APICampaignContactClick
