@@ -1,4 +1,6 @@
 using System;
+using alreTro.Sdk.Collections;
+using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.InternalFactory;
 using ServerTime;
 
@@ -22,6 +24,38 @@ namespace alreTro.Sdk.Campaigns
 			{
 				return loader.Run();
 			}
+		}
+	}
+
+		/// <summary>
+		/// Converts the service's campaign.
+		/// </summary>
+		internal DmCampaign Create(APICampaign apiCampaign)
+		{
+			return new DmCampaign
+			{
+				Id = apiCampaign.Id,
+				Name = apiCampaign.Name,
+				Subject = apiCampaign.Subject,
+				FromName = apiCampaign.FromName,
+				HtmlContent = apiCampaign.HtmlContent,
+				PlainTextContent = apiCampaign.PlainTextContent,
+				IsSplitTest = apiCampaign.IsSplitTest
+			};
+		}
+
+		/// <summary>
+		/// Converts the service's campaigns, in order.
+		/// </summary>
+		internal DmCampaignCollection CreateCampaigns(APICampaign[] apiCampaigns)
+		{
+			DmCampaignCollection campaigns = new DmCampaignCollection(Api);
+			foreach (APICampaign apiCampaign in apiCampaigns)
+			{
+				campaigns.Add(Create(apiCampaign));
+			}
+
+			return campaigns;
 		}
 	}
 }
