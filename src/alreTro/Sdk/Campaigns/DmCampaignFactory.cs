@@ -25,7 +25,6 @@ namespace alreTro.Sdk.Campaigns
 				return loader.Run();
 			}
 		}
-	}
 
 		/// <summary>
 		/// Converts the service's campaign.
