@@ -190,6 +190,13 @@ namespace alreTro.Sdk.com.apiconnector
         public int Id;
     }
 
+    public class APIAddressBook
+    {
+        public int ID;
+
+        public string Name;
+    }
+
     public class APIContact
     {
     }
