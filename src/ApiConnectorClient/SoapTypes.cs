@@ -199,6 +199,64 @@ namespace alreTro.Sdk.com.apiconnector
 
     public class APIContact
     {
+        public int ID;
+
+        public string Email;
+
+        public ContactAudienceTypes AudienceType;
+
+        public ContactDataFields DataFields;
+
+        public ContactOptInTypes OptInType;
+
+        public ContactEmailTypes EmailType;
+
+        public string Notes;
+    }
+
+    /// <summary>A contact's data field values, each paired by index with its data label's name.</summary>
+    public class ContactDataFields
+    {
+        public string[] Keys;
+
+        public object[] Values;
+    }
+
+    public enum ContactAudienceTypes
+    {
+        Unknown,
+        B2C,
+        B2B,
+        Mixed
+    }
+
+    public enum ContactOptInTypes
+    {
+        Unknown,
+        Single,
+        Double,
+        VerifiedDouble
+    }
+
+    public enum ContactEmailTypes
+    {
+        PlainText,
+        Html
+    }
+
+    /// <summary>A data label of the account: the name of a data field every contact has.</summary>
+    public class ContactDataLabel
+    {
+        public string Name;
+    }
+
+    public class APIContactSuppressionSummary
+    {
+        public APIContact SuppressedContact;
+
+        public DateTime DateRemoved;
+
+        public int Reason;
     }
 
     public class APICampaign

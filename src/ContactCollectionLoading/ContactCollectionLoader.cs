@@ -5,13 +5,21 @@ namespace ContactCollectionLoading
     using System.Collections.Generic;
     using System.Xml.Serialization;
 
-    using c5ZRqraGpjbNaXpw0mU;
+    using App.Errors;
+    using CommandCore;
 
     using alreTro.Sdk.com.apiconnector;
 
-	internal sealed class ContactCollectionLoader : fmyJUJIa0KXcfd4O4yH.AsyncPagedLoader<alreTro.Sdk.Collections.DmContactCollection>
+	internal sealed class ContactCollectionLoader : AsyncPagedLoader<alreTro.Sdk.Collections.DmContactCollection>
     {
 		private readonly DateTime start;
+
+        public ContactCollectionLoader(alreTro.Sdk.DmService service, DateTime start)
+            : base(service, "ContactCollectionLoader")
+        {
+            this.start = start;
+            Results = new alreTro.Sdk.Collections.DmContactCollection(service);
+        }
 
         #region External pagination methods
         // GetPage (Internal) <-> External
@@ -19,7 +27,7 @@ namespace ContactCollectionLoading
         {
             // Contacts modified since start, one page of at most maxResults, skipping startRow
             // rows.
-            Service.WsService.GetApi().BeginListModifiedContacts2(Service.WsService.GetUserName(),  Service.WsService.GetPassword(),
+            Service.WsService.Proxy.BeginListModifiedContacts2(Service.WsService.UserName,  Service.WsService.Password,
             	start,
 				maxResults,
                 startRow,  // how many rows to skip to start with
@@ -33,9 +41,9 @@ namespace ContactCollectionLoading
             try
             {
                 // TASK:  return the results
-                APIContact[] contacts = (APIContact[])Service.WsService.GetApi().EndListModifiedContacts2(a);
+                APIContact[] contacts = (APIContact[])Service.WsService.Proxy.EndListModifiedContacts2(a);
 
-                // Results from earlier pages remain in dmCollection, so a failure on a later page
+                // Results from earlier pages remain in Results, so a failure on a later page
                 // discards them through HandleFailure.
                 if (contacts != null)
                 {
@@ -49,16 +57,16 @@ namespace ContactCollectionLoading
 
                         // TASK:  convert contact objects to DmContacts
 						// TASK:  return a collection of them
-						dmCollection.AddRange(Service.DmContactFactory.CreateContacts(contacts));
+						Results.AddRange(Service.DmContactFactory.CreateContacts(contacts));
                     }
 
                     // A short page marks the end: with a page size of 100, a page of 100 fetches
                     // again and a page of 37 completes. If the total is an exact multiple of the
                     // page size, one more empty page is fetched before finishing.
-                    if (contacts.Length < nPageSize)
+                    if (contacts.Length < PageSize)
                     {
                         // TASK:  command completed, therefore save the data
-                        CommandComplete(dmCollection);
+                        CommandComplete(Results);
                     }
                     else
                     {
@@ -71,7 +79,7 @@ namespace ContactCollectionLoading
                 {
 					// A null reply ends the load normally with whatever was gathered, rather than
 					// failing.
-					CommandComplete(dmCollection);
+					CommandComplete(Results);
                 }
 
             }
@@ -80,14 +88,14 @@ namespace ContactCollectionLoading
                 // Log the error
                 Logger.LogException("SOAP exception", soapex);
                 // Call the terminal event handler - we cannot process the results
-                HandleFailure(ExceptionFactory.FromSoapException("A SOAP exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", soapex));
+                HandleFailure(DmExceptionFactory.CreateCodedException("A SOAP exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", soapex));
 			}
 			catch(Exception ex)
             {
                 // Log the error
                 Logger.LogException("Exception caught", ex);
                 // Call the terminal event handler - we cannot process the results
-                HandleFailure(ExceptionFactory.FromException("An exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", ex));
+                HandleFailure(DmExceptionFactory.WrapException("An exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", ex));
             }
         }
         #endregion

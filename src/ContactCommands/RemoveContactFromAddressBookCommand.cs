@@ -3,15 +3,15 @@ using System.Runtime.CompilerServices;
 using System.Web.Services.Protocols;
 using alreTro.Sdk;
 using alreTro.Sdk.com.apiconnector;
-using Hd7MqlojdHZQFak4ySh;
-using WebIVQXwUmUb7vJN7N;
+using App.Errors;
+using CommandCore;
 
 namespace ContactCommands
 {
 	/// <summary>
 	/// Removes a contact from an Address Book
 	/// </summary>
-	internal sealed class RemoveContactFromAddressBookCommand : CommandBase<Boolean>
+	internal sealed class RemoveContactFromAddressBookCommand : AsyncCommand<Boolean>
 	{
 		#region Fields
 
@@ -45,17 +45,17 @@ namespace ContactCommands
 		{
 			try
 			{
-				ServiceContext.WsService.Proxy.EndRemoveContactFromAddressBook(result);
+				Service.WsService.Proxy.EndRemoveContactFromAddressBook(result);
 				CommandComplete(true);
 			}
 			catch (SoapException soapException)
 			{
-				CommandFailed(ErrorFactory.ServerErrorString("RemoveContactFromAddressBookCommand Failed", soapException));
+				HandleFailure(DmExceptionFactory.CreateCodedException("RemoveContactFromAddressBookCommand Failed", soapException));
 			}
 			catch (Exception e)
 			{
-				Logger.Error("Unexpected Error", e);
-				CommandFailed(e);
+				Logger.LogException("Unexpected Error", e);
+				HandleFailure(e);
 			}
 		}
 		#endregion // End of Methods > Begin
@@ -68,7 +68,7 @@ namespace ContactCommands
 			APIContact apiContact = new APIContact();
 			apiContact.Email = contactEmail;
 
-			ServiceContext.WsService.Proxy.BeginRemoveContactFromAddressBook(ServiceContext.WsService.UserName, ServiceContext.WsService.Password, apiContact, addressBookId, hardRemove, removeFromDatabase, CallComplete, null);
+			Service.WsService.Proxy.BeginRemoveContactFromAddressBook(Service.WsService.UserName, Service.WsService.Password, apiContact, addressBookId, hardRemove, removeFromDatabase, CallComplete, null);
 		}
 		#endregion // End of Methods > Other
 	}

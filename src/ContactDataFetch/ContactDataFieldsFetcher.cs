@@ -7,12 +7,18 @@ using alreTro.Sdk.Collections;
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Contacts.DataFields;
 using p8LDwxGepUmWkxdI2jv;
-using YiPoS3d1M2JANtBEg3;
+using CommandCore;
 namespace ContactDataFetch
 {
-    internal sealed class ContactDataFieldsFetcher : AsyncFetchBase<DmDataFieldValueCollection>
+    internal sealed class ContactDataFieldsFetcher : AsyncCommand<DmDataFieldValueCollection>
     {
         private readonly int contactId;
+
+        public ContactDataFieldsFetcher(DmService service, int contactId)
+            : base(service, "ContactDataFieldsFetcher")
+        {
+            this.contactId = contactId;
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void CallComplete(IAsyncResult a)
@@ -21,11 +27,11 @@ namespace ContactDataFetch
             {
                 return;
             }
-            Logger.Debug(MessageTable.GetString(6952), new object[0]);
+            Logger.Log(MessageTable.GetString(6952), new object[0]);
             try
             {
                 // Get the API contact from the call back
-                APIContact b = Service.WsService.GetApiClient().EndGetContactById(a);
+                APIContact b = Service.WsService.Proxy.EndGetContactById(a);
 
                 // Values are paired with keys by index, so the arrays must be the same length; if
                 // the service returns no data fields or mismatched arrays, CommandComplete is
@@ -41,7 +47,7 @@ namespace ContactDataFetch
                         DmDataFieldDefinition e = null;
 
                         // Search the local data field definitions for the corresponding name
-                        foreach (DmDataFieldDefinition o in Service.ContactFactory.DataFieldDefinitions)
+                        foreach (DmDataFieldDefinition o in Service.DmContactFactory.DataFieldDefinitions)
                         {
                             // Names are matched case-insensitively using the current culture, so
                             // the first local definition whose uppercased name equals the key
@@ -63,7 +69,7 @@ namespace ContactDataFetch
                             // Create a new data field value object from the retrieved definition and API contact as they are directly mapped
                             DmDataFieldValue s = new DmDataFieldValue(b.DataFields.Values[d], e);
                             // The account info is fetched again for every value that is added.
-                            s.AccountId = Service.WsService.GetAccountInfo().Id;
+                            s.AccountId = Service.WsService.AccountInfo.Id;
                             c.Add(s);
                         }
                     }
@@ -77,15 +83,15 @@ namespace ContactDataFetch
             {
                 // Only SOAP faults are caught here, so any other exception from EndGetContactById
                 // or the mapping escapes this callback.
-                Logger.Error("Account:Process() Unable to get Account information: {0}", @as);
-                this.OnError(DmExceptionFactory.CreateCodedException("Unable to get Account information: {0}", @as));
+                Logger.LogException("Account:Process() Unable to get Account information: {0}", @as);
+                this.HandleFailure(DmExceptionFactory.CreateCodedException("Unable to get Account information: {0}", @as));
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void ThreadPoolExecute(object a)
         {
             // The call is asynchronous, and CallComplete receives its result on completion.
-            Service.WsService.GetApiClient().BeginGetContactById(Service.WsService.GetUsername(), Service.WsService.GetPassword(), contactId, CallComplete, null);
+            Service.WsService.Proxy.BeginGetContactById(Service.WsService.UserName, Service.WsService.Password, contactId, CallComplete, null);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using alreTro.Common;
 using alreTro.Sdk.Campaigns;
+using alreTro.Sdk.Contacts;
 
 namespace alreTro.Sdk
 {
@@ -12,6 +13,8 @@ namespace alreTro.Sdk
 		private readonly ApiConnectorSession.ApiConnectorClient wsService;
 
 		private readonly DmCampaignFactory campaignFactory;
+
+		private readonly DmContactFactory contactFactory;
 
 		/// <summary>
 		/// Connects with the API user name and password and validates them.
@@ -30,6 +33,7 @@ namespace alreTro.Sdk
 		{
 			wsService = client;
 			campaignFactory = new DmCampaignFactory(this);
+			contactFactory = new DmContactFactory(this);
 		}
 
 		/// <summary>
@@ -48,6 +52,11 @@ namespace alreTro.Sdk
 		public DmCampaignFactory DmCampaignFactory
 		{
 			get { return campaignFactory; }
+		}
+
+		public DmContactFactory DmContactFactory
+		{
+			get { return contactFactory; }
 		}
 
 		/// <summary>

@@ -1,4 +1,6 @@
 using System;
+using App.Errors;
+using CommandCore;
 
 namespace App.Commands.ModifiedContacts
 {
@@ -6,7 +8,7 @@ namespace App.Commands.ModifiedContacts
     /// Pages through the contacts changed since a given time, collecting them the same way as the
     /// full-data listing.
     /// </summary>
-    internal class ListModifiedContactsCommand : u04SRFeB0fPN3liuBp.PagedCommandBase<alreTro.Sdk.Collections.DmContactCollection>
+    internal class ListModifiedContactsCommand : AsyncPagedLoader<alreTro.Sdk.Collections.DmContactCollection>
     {
         private readonly DateTime modifiedSince;
         private readonly int addressBookId;
@@ -15,22 +17,22 @@ namespace App.Commands.ModifiedContacts
             : base(service, "ListModifiedContactsInAddressBook2Command")
         {
             // Dates before the service's minimum are raised to that minimum before being sent.
-            if (modifiedSince < AlreTroServiceFacade.MinAlreTroDate())
+            if (modifiedSince < Service.MinAlreTroDate())
             {
-                modifiedSince = AlreTroServiceFacade.MinAlreTroDate();
+                modifiedSince = Service.MinAlreTroDate();
             }
 
             // Clamping comes first and conversion to server time second, so the stored value is
             // always in server API time.
-            this.modifiedSince = AlreTroServiceFacade.ConvertToServerApiTime(modifiedSince);
+            this.modifiedSince = Service.ConvertToServerApiTime(modifiedSince);
             this.addressBookId = addressBookId;
-            this.BsyooQKAKe = new alreTro.Sdk.Collections.DmContactCollection(service);
+            this.Results = new alreTro.Sdk.Collections.DmContactCollection(service);
         }
 
         protected override void GetPage(int startIndex, int pageSize)
         {
             // The converted date goes with every page request, so all pages share one cutoff.
-            this.AlreTroServiceFacade.WsService.NBiWwDXC74().mBklh37eXB( this.AlreTroServiceFacade.WsService.KR4WGx2LXW(), this.AlreTroServiceFacade.WsService.A1wW7R30Wy(),
+            this.Service.WsService.Proxy.BeginListModifiedContactsInAddressBook2( this.Service.WsService.UserName, this.Service.WsService.Password,
                 this.addressBookId, this.modifiedSince, startIndex, pageSize, new AsyncCallback(this.CallComplete), null );
         }
 
@@ -38,7 +40,7 @@ namespace App.Commands.ModifiedContacts
         {
 	        try
 	        {
-		        alreTro.Sdk.com.apiconnector.APIContact[] r = this.AlreTroServiceFacade.WsService.NBiWwDXC74().IgYl3Djbyn(result);
+		        alreTro.Sdk.com.apiconnector.APIContact[] r = this.Service.WsService.Proxy.EndListModifiedContactsInAddressBook2(result);
 
 		        if(r != null)
 		        {
@@ -46,15 +48,15 @@ namespace App.Commands.ModifiedContacts
 			        {
 				        foreach(alreTro.Sdk.com.apiconnector.APIContact apiContact in r)
 				        {
-					        this.BsyooQKAKe.Add(this.AlreTroServiceFacade.InternalContactFactory.g4G9GtRCAm( apiContact ));
+					        this.Results.Add(this.Service.DmContactFactory.CreateContact( apiContact ));
 				        }
 			        }
 
 			        // Fewer rows than the page size ends paging; a full page triggers another
 			        // request.
-			        if(r.Length < this.m7PogU4A3m)
+			        if(r.Length < this.PageSize)
 			        {
-				        this.CommandComplete(this.BsyooQKAKe);
+				        this.CommandComplete(this.Results);
 			        }
 			        else
 			        {
@@ -64,18 +66,18 @@ namespace App.Commands.ModifiedContacts
 		        else
 		        {
 			        // A null page completes with the rows already gathered instead of failing.
-			        this.CommandComplete(this.BsyooQKAKe);
+			        this.CommandComplete(this.Results);
 		        }
 	        }
 	        catch (System.Web.Services.Protocols.SoapException soapException)
 	        {
-		        this.Logger.awdLEfZlU("ListModifiedContactsInAddressBook2Command failed", soapException);
-		        this.CommandFailed( PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.sGMgIafn2K("ListModifiedContactsInAddressBook2Command Failed", soapException ));
+		        this.Logger.LogException("ListModifiedContactsInAddressBook2Command failed", soapException);
+		        this.HandleFailure( DmExceptionFactory.CreateCodedException("ListModifiedContactsInAddressBook2Command Failed", soapException ));
 	        }
             catch (System.Exception e)
             {
-                this.Logger.awdLEfZlU("ListModifiedContactsInAddressBook2Command failed", e);
-                this.CommandFailed( PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.DGuggdvGs7("ListModifiedContactsInAddressBook2Command Failed", e));
+                this.Logger.LogException("ListModifiedContactsInAddressBook2Command failed", e);
+                this.HandleFailure( DmExceptionFactory.WrapException("ListModifiedContactsInAddressBook2Command Failed", e));
             }
         }
     }

@@ -26,7 +26,7 @@ namespace alreTro.Sdk.Objects.Contacts
 			// here, because this object is itself the contact being created.
 			DmContact contact;
 
-			contact = api.InternalContactFactory.CreateContact(suppressionSummary.SuppressedContact);
+			contact = api.DmContactFactory.CreateContact(suppressionSummary.SuppressedContact);
 			Id = contact.Id;
 			Audience = contact.Audience;
 			Email = contact.Email;
