@@ -218,6 +218,21 @@ namespace alreTro.Sdk.com.apiconnector
         public bool IsSplitTest;
     }
 
+    public class APITemplate
+    {
+        public int Id;
+
+        public string Name;
+
+        public string Subject;
+
+        public string FromName;
+
+        public string HtmlContent;
+
+        public string PlainTextContent;
+    }
+
     public class APICampaignContactClick
     {
     }

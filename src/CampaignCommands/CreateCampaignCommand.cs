@@ -4,13 +4,18 @@ using alreTro.Sdk;
 using alreTro.Sdk.Campaigns;
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Interfaces;
-using HKEoGJgpLxBk8lOBjCx;
-using c5ZRqraGpjbNaXpw0mU;
+using App.Errors;
+using CommandCore;
 namespace CampaignCommands
 {
-	internal sealed class CreateCampaignCommand : WZGlC3omJiMln7iBVt.AsyncCommand<alreTro.Sdk.Campaigns.DmCampaign>
+	internal sealed class CreateCampaignCommand : AsyncCommand<alreTro.Sdk.Campaigns.DmCampaign>
 	{
 		private readonly alreTro.Sdk.Interfaces.IDmCampaign campaignToSave;
+
+		public CreateCampaignCommand(DmService service, IDmCampaign campaignToSave) : base(service, "CreateCampaignCommand")
+		{
+			this.campaignToSave = campaignToSave;
+		}
 
 		/// <summary>
 		/// Calls the complete.
@@ -23,16 +28,16 @@ namespace CampaignCommands
 			{
 				// EndCreateCampaign rethrows any failure of the SOAP call here, on the callback
 				// thread.
-				APICampaign result = Service.WsService.WebServiceProxy().EndCreateCampaign(state);
+				APICampaign result = Service.WsService.Proxy.EndCreateCampaign(state);
 
 				CommandComplete(Service.DmCampaignFactory.Create(result));
 			}
 
 			catch (System.Web.Services.Protocols.SoapException ex)
 			{
-				// SOAP faults are wrapped through ExceptionFactory before being handed to the
+				// SOAP faults are wrapped through DmExceptionFactory before being handed to the
 				// waiting caller.
-				HandleFailure(ExceptionFactory.FromSoapException("Exception thrown by SOAP call", ex));
+				HandleFailure(DmExceptionFactory.CreateCodedException("Exception thrown by SOAP call", ex));
 			}
 
 			catch (System.Exception ex)
@@ -50,10 +55,10 @@ namespace CampaignCommands
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void ThreadPoolExecute(object state)
 		{
-			APICampaign camp = CampaignConverter.Request(campaignToSave);
+			APICampaign camp = Service.DmCampaignFactory.ToApiCampaign(campaignToSave);
 			// Only starts the call; completion arrives through CallComplete, and the thread-pool
 			// thread returns without waiting.
-			Service.WsService.WebServiceProxy().BeginCreateCampaign(Service.WsService.CredentialsParameter(), Service.WsService.HeaderParameter(), camp, new System.AsyncCallback(CallComplete), null);
+			Service.WsService.Proxy.BeginCreateCampaign(Service.WsService.UserName, Service.WsService.Password, camp, new System.AsyncCallback(CallComplete), null);
 		}
 	}
 }

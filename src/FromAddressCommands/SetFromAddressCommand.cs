@@ -2,6 +2,9 @@ using System;
 using System.Web.Services.Protocols;
 using alreTro.Sdk.Interfaces;
 using alreTro.Common.Logging;
+using alreTro.Sdk;
+using App.Errors;
+using CommandCore;
 
 namespace FromAddressCommands {
     /// <summary>
@@ -12,16 +15,21 @@ namespace FromAddressCommands {
         private readonly int campaignId;
         private readonly int fromAddressId;
 
+        public SetFromAddressCommand(DmService service, int campaignId, int fromAddressId) : base(service, "SetFromAddressCommand") {
+            this.campaignId = campaignId;
+            this.fromAddressId = fromAddressId;
+        }
+
         protected override void CallComplete(IAsyncResult result) {
             try {
                 // Service faults are rethrown by this End call, so completion is only signalled
                 // after it returns.
-                Service.WsService.GetApi().EndSetCampaignCustomFromAddress(result);
+                Service.WsService.Proxy.EndSetCampaignCustomFromAddress(result);
                 CommandComplete(true);
             } catch(SoapException ex) {
                 // The same message as a mailing update is used, so callers cannot tell the two
                 // failures apart by text.
-                HandleFailure(ExceptionFactory.FromSoapException("The campaign could not be updated.", ex));
+                HandleFailure(DmExceptionFactory.CreateCodedException("The campaign could not be updated.", ex));
             } catch(Exception e) {
                 Logger.LogException("Error occured in DmService_Campaign_SetCustomFromAddressAsync => SetCampaignCustomFromAddress", e);
                 HandleFailure(e);
@@ -30,7 +38,7 @@ namespace FromAddressCommands {
 
         protected override void ThreadPoolExecute(object state) {
             // Only the two ids are sent, and no check of either is made before the call.
-            Service.WsService.GetApi().BeginSetCampaignCustomFromAddress(Service.WsService.GetUserName(), Service.WsService.GetPassword(), campaignId, fromAddressId, new AsyncCallback(CallComplete), null);
+            Service.WsService.Proxy.BeginSetCampaignCustomFromAddress(Service.WsService.UserName, Service.WsService.Password, campaignId, fromAddressId, new AsyncCallback(CallComplete), null);
         }
     }
 }

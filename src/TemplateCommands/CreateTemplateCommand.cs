@@ -3,15 +3,15 @@ using System.Runtime.CompilerServices;
 using System.Web.Services.Protocols;
 using alreTro.Sdk;
 using alreTro.Sdk.com.apiconnector;
-using Hd7MqlojdHZQFak4ySh;
-using WebIVQXwUmUb7vJN7N;
+using App.Errors;
+using CommandCore;
 
 namespace TemplateCommands
 {
 	/// <summary>
 	/// Creates a new email template.
 	/// </summary>
-	internal class CreateTemplateCommand : CommandBase<APITemplate>
+	internal class CreateTemplateCommand : AsyncCommand<APITemplate>
 	{
 		#region Fields
 
@@ -34,7 +34,7 @@ namespace TemplateCommands
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void ThreadPoolExecute(Object stateObject)
 		{
-			ServiceContext.WsService.Proxy.BeginCreateTemplate(ServiceContext.WsService.UserName, ServiceContext.WsService.Password, templateToCreate, CallComplete, null);
+			Service.WsService.Proxy.BeginCreateTemplate(Service.WsService.UserName, Service.WsService.Password, templateToCreate, CallComplete, null);
 		}
 
 		#endregion // End of Methods > Other
@@ -48,18 +48,18 @@ namespace TemplateCommands
 			{
 				APITemplate apiTemplate;
 
-				apiTemplate = ServiceContext.WsService.Proxy.EndCreateTemplate(result);
+				apiTemplate = Service.WsService.Proxy.EndCreateTemplate(result);
 
 				CommandComplete(apiTemplate);
 			}
 			catch (SoapException soapException)
 			{
-				CommandFailed(ErrorFactory.ServerErrorString("CreateTemplateCommand Failed", soapException));
+				HandleFailure(DmExceptionFactory.CreateCodedException("CreateTemplateCommand Failed", soapException));
 			}
 			catch (Exception e)
 			{
-				Logger.Error("Unexpected Error", e);
-				CommandFailed(e);
+				Logger.LogException("Unexpected Error", e);
+				HandleFailure(e);
 			}
 		}
 		#endregion // End of Methods > Begin

@@ -5,8 +5,8 @@ using alreTro.Sdk;
 using alreTro.Sdk.AddressBook;
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Interfaces;
-using Hd7MqlojdHZQFak4ySh;
-using WebIVQXwUmUb7vJN7N;
+using App.Errors;
+using CommandCore;
 
 namespace noW5aUHd2yrfloPkSM
 {
@@ -16,7 +16,7 @@ namespace noW5aUHd2yrfloPkSM
 	/// <remarks>
 	/// This command will return a <see cref="DmAddressBook"/>.
 	/// </remarks>
-	internal sealed class CreateAddressBookCommand : CommandBase<DmAddressBook>
+	internal sealed class CreateAddressBookCommand : AsyncCommand<DmAddressBook>
 	{
 		#region Fields
 
@@ -55,20 +55,20 @@ namespace noW5aUHd2yrfloPkSM
 			{
 				APIAddressBook apiAddBook;
 
-				apiAddBook = ServiceContext.WsService.Proxy.EndCreateAddressBook(result);
+				apiAddBook = Service.WsService.Proxy.EndCreateAddressBook(result);
 
-				DmAddressBook localAddressBook = ServiceContext.InternalAddressBookFactory.CreateAddressBook(apiAddBook);
+				DmAddressBook localAddressBook = Service.DmAddressBookFactory.CreateAddressBook(apiAddBook);
 				localAddressBook.IsNew = true;
 				CommandComplete(localAddressBook);
 			}
 			catch (SoapException soapException)
 			{
-				CommandFailed(ErrorFactory.ServerErrorString("CreateAddressBookCommand Failed", soapException));
+				HandleFailure(DmExceptionFactory.CreateCodedException("CreateAddressBookCommand Failed", soapException));
 			}
 			catch (Exception e)
 			{
-				Logger.Error("Unexpected Error", e);
-				CommandFailed(e);
+				Logger.LogException("Unexpected Error", e);
+				HandleFailure(e);
 			}
 		}
 		#endregion // End of Methods > Begin
@@ -82,7 +82,7 @@ namespace noW5aUHd2yrfloPkSM
 			apiAddBook.Name = address.Name;
 			apiAddBook.ID = address.Id;
 
-			ServiceContext.WsService.Proxy.BeginCreateAddressBook(ServiceContext.WsService.UserName, ServiceContext.WsService.Password, apiAddBook, CallComplete, null);
+			Service.WsService.Proxy.BeginCreateAddressBook(Service.WsService.UserName, Service.WsService.Password, apiAddBook, CallComplete, null);
 		}
 		#endregion // End of Methods > Other
 	}

@@ -1,6 +1,8 @@
 using System;
 using alreTro.Common;
+using alreTro.Sdk.AddressBook;
 using alreTro.Sdk.Campaigns;
+using alreTro.Sdk.Objects.Templates;
 
 namespace alreTro.Sdk
 {
@@ -12,6 +14,10 @@ namespace alreTro.Sdk
 		private readonly ApiConnectorSession.ApiConnectorClient wsService;
 
 		private readonly DmCampaignFactory campaignFactory;
+
+		private readonly DmTemplateFactory templateFactory;
+
+		private readonly DmAddressBookFactory addressBookFactory;
 
 		/// <summary>
 		/// Connects with the API user name and password and validates them.
@@ -30,6 +36,8 @@ namespace alreTro.Sdk
 		{
 			wsService = client;
 			campaignFactory = new DmCampaignFactory(this);
+			templateFactory = new DmTemplateFactory(this);
+			addressBookFactory = new DmAddressBookFactory(this);
 		}
 
 		/// <summary>
@@ -48,6 +56,16 @@ namespace alreTro.Sdk
 		public DmCampaignFactory DmCampaignFactory
 		{
 			get { return campaignFactory; }
+		}
+
+		public DmTemplateFactory DmTemplateFactory
+		{
+			get { return templateFactory; }
+		}
+
+		public DmAddressBookFactory DmAddressBookFactory
+		{
+			get { return addressBookFactory; }
 		}
 
 		/// <summary>

@@ -1,12 +1,14 @@
 using System;
+using App.Errors;
+using CommandCore;
 
 namespace App.Commands.TemplateUpdate
 {
     /// <summary>
     /// Sends a template update; the result is true on success, and failures come through
-    /// CommandFailed rather than false.
+    /// HandleFailure rather than false.
     /// </summary>
-    internal class UpdateTemplateCommand : kIhgsFbdUSGLSB5P9b.CommandBase<bool>
+    internal class UpdateTemplateCommand : AsyncCommand<bool>
     {
         private readonly alreTro.Sdk.com.apiconnector.APITemplate apiTemplate;
 
@@ -20,7 +22,7 @@ namespace App.Commands.TemplateUpdate
 
         protected override void ThreadPoolExecute(object state)
         {
-            this.AlreTroServiceFacade.WsService.NBiWwDXC74().QayeV41lZE( this.AlreTroServiceFacade.WsService.KR4WGx2LXW(), this.AlreTroServiceFacade.WsService.A1wW7R30Wy(), this.apiTemplate, new AsyncCallback(this.CallComplete), null );
+            this.Service.WsService.Proxy.BeginUpdateTemplate( this.Service.WsService.UserName, this.Service.WsService.Password, this.apiTemplate, new AsyncCallback(this.CallComplete), null );
         }
 
         protected override void CallComplete(IAsyncResult result)
@@ -29,19 +31,19 @@ namespace App.Commands.TemplateUpdate
             {
                 // The call returns nothing useful; finishing it only rethrows any fault the server
                 // raised.
-                this.AlreTroServiceFacade.WsService.NBiWwDXC74().y27e4pvW8k(result);
+                this.Service.WsService.Proxy.EndUpdateTemplate(result);
 
                 this.CommandComplete(true);
             }
             catch (System.Web.Services.Protocols.SoapException soapException)
             {
                 // SOAP faults are not logged here, only wrapped and reported.
-                this.CommandFailed(PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.sGMgIafn2K("UpdateTemplateCommand Failed", soapException ));
+                this.HandleFailure(DmExceptionFactory.CreateCodedException("UpdateTemplateCommand Failed", soapException ));
             }
             catch (System.Exception ex)
             {
-                this.Logger.awdLEfZlU("Unexpected Error", ex);
-                this.CommandFailed(ex);
+                this.Logger.LogException("Unexpected Error", ex);
+                this.HandleFailure(ex);
             }
         }
     }

@@ -1,0 +1,40 @@
+using alreTro.Sdk.com.apiconnector;
+using alreTro.Sdk.Interfaces;
+using alreTro.Sdk.InternalFactory;
+using noW5aUHd2yrfloPkSM;
+
+namespace alreTro.Sdk.AddressBook
+{
+	/// <summary>
+	/// The address book jobs, and the conversion of the service's address book type.
+	/// </summary>
+	public sealed class DmAddressBookFactory : BaseFactory
+	{
+		internal DmAddressBookFactory(DmService service) : base(service)
+		{
+		}
+
+		/// <summary>
+		/// Creates the address book; returns it with the id the service gave it.
+		/// </summary>
+		public DmAddressBook Create(IDmAddressBook addressBook)
+		{
+			using (CreateAddressBookCommand command = new CreateAddressBookCommand(Api, addressBook))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// Converts the service's address book.
+		/// </summary>
+		internal DmAddressBook CreateAddressBook(APIAddressBook apiAddressBook)
+		{
+			return new DmAddressBook
+			{
+				Id = apiAddressBook.ID,
+				Name = apiAddressBook.Name
+			};
+		}
+	}
+}
