@@ -13,6 +13,7 @@ namespace Example
 			using (DmService service = new DmService(args[0], args[1], true, 30, 1))
 			{
 				Console.WriteLine("Server time: {0:u}", service.DmCampaignFactory.GetServerTime());
+				foreach (alreTro.Sdk.Campaigns.DmCampaign campaign in service.DmCampaignFactory.ListCampaigns()) Console.WriteLine("Campaign {0}: {1}", campaign.Id, campaign.Name);
 			}
 		}
 	}

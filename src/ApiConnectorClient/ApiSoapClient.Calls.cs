@@ -45,5 +45,235 @@ namespace ApiConnectorClient {
             return ((System.DateTime)(results[0]));
         }
         
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaigns", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign[] ListCampaigns(string username, string password, int select, int skip) {
+            object[] results = this.Invoke("ListCampaigns", new object[] {
+                        username,
+                        password,
+                        select,
+                        skip});
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaigns(string username, string password, int select, int skip, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaigns", new object[] {
+                        username,
+                        password,
+                        select,
+                        skip}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign[] EndListCampaigns(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaigns2", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign[] ListCampaigns2(string username, string password, int select, int skip) {
+            object[] results = this.Invoke("ListCampaigns2", new object[] {
+                        username,
+                        password,
+                        select,
+                        skip});
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaigns2(string username, string password, int select, int skip, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaigns2", new object[] {
+                        username,
+                        password,
+                        select,
+                        skip}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign[] EndListCampaigns2(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaignsForAddressBook", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign[] ListCampaignsForAddressBook(string username, string password, int addressBookId) {
+            object[] results = this.Invoke("ListCampaignsForAddressBook", new object[] {
+                        username,
+                        password,
+                        addressBookId});
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaignsForAddressBook(string username, string password, int addressBookId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaignsForAddressBook", new object[] {
+                        username,
+                        password,
+                        addressBookId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign[] EndListCampaignsForAddressBook(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListSentCampaignsWithActivitySinceDate", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign[] ListSentCampaignsWithActivitySinceDate(string username, string password, System.DateTime sinceDate) {
+            object[] results = this.Invoke("ListSentCampaignsWithActivitySinceDate", new object[] {
+                        username,
+                        password,
+                        sinceDate});
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListSentCampaignsWithActivitySinceDate(string username, string password, System.DateTime sinceDate, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListSentCampaignsWithActivitySinceDate", new object[] {
+                        username,
+                        password,
+                        sinceDate}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign[] EndListSentCampaignsWithActivitySinceDate(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetCampaign", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign GetCampaign(string username, string password, int campaignId) {
+            object[] results = this.Invoke("GetCampaign", new object[] {
+                        username,
+                        password,
+                        campaignId});
+            return ((APICampaign)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginGetCampaign(string username, string password, int campaignId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetCampaign", new object[] {
+                        username,
+                        password,
+                        campaignId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign EndGetCampaign(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetCampaignSummary", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaignSummary GetCampaignSummary(string username, string password, int campaignId) {
+            object[] results = this.Invoke("GetCampaignSummary", new object[] {
+                        username,
+                        password,
+                        campaignId});
+            return ((APICampaignSummary)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginGetCampaignSummary(string username, string password, int campaignId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetCampaignSummary", new object[] {
+                        username,
+                        password,
+                        campaignId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaignSummary EndGetCampaignSummary(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaignSummary)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/IsSplitTestCampaign", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool IsSplitTestCampaign(string username, string password, int campaignId) {
+            object[] results = this.Invoke("IsSplitTestCampaign", new object[] {
+                        username,
+                        password,
+                        campaignId});
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginIsSplitTestCampaign(string username, string password, int campaignId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("IsSplitTestCampaign", new object[] {
+                        username,
+                        password,
+                        campaignId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public bool EndIsSplitTestCampaign(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaignActivities", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaignContactSummary[] ListCampaignActivities(string username, string password, int campaignId, int select, int skip) {
+            object[] results = this.Invoke("ListCampaignActivities", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        select,
+                        skip});
+            return ((APICampaignContactSummary[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaignActivities(string username, string password, int campaignId, int select, int skip, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaignActivities", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        select,
+                        skip}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaignContactSummary[] EndListCampaignActivities(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaignContactSummary[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaignContactReplies", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaignContactReply[] ListCampaignContactReplies(string username, string password, int campaignId, int contactId, int select, int skip) {
+            object[] results = this.Invoke("ListCampaignContactReplies", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        contactId,
+                        select,
+                        skip});
+            return ((APICampaignContactReply[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaignContactReplies(string username, string password, int campaignId, int contactId, int select, int skip, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaignContactReplies", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        contactId,
+                        select,
+                        skip}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaignContactReply[] EndListCampaignContactReplies(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaignContactReply[])(results[0]));
+        }
+        
     }
 }

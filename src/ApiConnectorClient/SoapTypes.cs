@@ -236,18 +236,77 @@ namespace alreTro.Sdk.com.apiconnector
 
     public class APICampaignContactForward
     {
+        public int numForwards;
     }
 
     public class APICampaignROIDetail
     {
+        public int ContactId;
+
+        public string ContactEmail;
+
+        public string MarkerName;
+
+        public string MarkerValue;
+
+        public DateTime DateEntered;
     }
 
     public class APICampaignContactROIDetail
     {
+        public string MarkerName;
+
+        public string MarkerValue;
+
+        public DateTime DateEntered;
     }
 
     public class APICampaignPageView
     {
+        public int ContactId;
+
+        public string ContactEmail;
+
+        public string PageUrl;
+
+        public DateTime DateViewed;
+    }
+
+    /// <summary>The counts of one campaign's sends.</summary>
+    public class APICampaignSummary
+    {
+        public DateTime DateSent;
+
+        public int NumTotalSent;
+
+        public int NumOpens;
+
+        public int NumClicks;
+
+        public int NumHardBounces;
+    }
+
+    /// <summary>One contact's activity on a campaign.</summary>
+    public class APICampaignContactSummary
+    {
+        public int ContactId;
+
+        public string Email;
+
+        public int NumOpens;
+
+        public int NumClicks;
+
+        public bool HardBounced;
+    }
+
+    public class APICampaignContactReply
+    {
+        public string Subject;
+
+        public string Body;
+
+        public DateTime DateReplied;
     }
 
     public class APICampaignContactPageView

@@ -5,19 +5,24 @@ namespace CampaignCollectionLoading
     using System.Collections.Generic;
     using System.Xml.Serialization;
 
-    using c5ZRqraGpjbNaXpw0mU;
+    using alreTro.Sdk;
+    using App.Errors;
 
     using alreTro.Sdk.com.apiconnector;
 
-	internal sealed class CampaignCollectionLoader : fmyJUJIa0KXcfd4O4yH.AsyncPagedLoader<alreTro.Sdk.Collections.DmCampaignCollection>
+	internal sealed class CampaignCollectionLoader : CommandCore.AsyncPagedLoader<alreTro.Sdk.Collections.DmCampaignCollection>
     {
+        public CampaignCollectionLoader(DmService service) : base(service, "CampaignCollectionLoader")
+        {
+            Results = new alreTro.Sdk.Collections.DmCampaignCollection(service);
+        }
 
         #region External pagination methods
         // GetPage (Internal) <-> External
         protected override void GetPage(int maxResults, int startRow)
         {
             // No filter applies here: every campaign is listed, one page of maxResults at a time.
-            Service.WsService.GetApi().BeginListCampaigns2(Service.WsService.GetUserName(), Service.WsService.GetPassword(),
+            Service.WsService.Proxy.BeginListCampaigns2(Service.WsService.UserName, Service.WsService.Password,
                 maxResults,
                 startRow,  // how many rows to skip to start with
                 CallComplete, null);
@@ -30,9 +35,9 @@ namespace CampaignCollectionLoading
             try
             {
                 // TASK:  return the results
-				APICampaign[] campaigns = (APICampaign[])Service.WsService.GetApi().EndListCampaigns2(a);
+				APICampaign[] campaigns = (APICampaign[])Service.WsService.Proxy.EndListCampaigns2(a);
 
-				// Campaigns from every page gather in dmCollection and are handed over once, at
+				// Campaigns from every page gather in Results and are handed over once, at
 				// completion.
 				if (campaigns != null)
                 {
@@ -46,16 +51,16 @@ namespace CampaignCollectionLoading
 
                         // TASK:  convert campaign objects to DmCampaigns
                         // TASK:  return a collection of them
-						dmCollection.AddRange(Service.DmCampaignFactory.CreateCampaigns(campaigns));
+						Results.AddRange(Service.DmCampaignFactory.CreateCampaigns(campaigns));
                     }
 
 
 					// An empty or short page ends paging; a full page means more may exist. For
 					// page size 50, a page of 50 fetches again and a page of 12 completes.
-					if (campaigns.Length < nPageSize)
+					if (campaigns.Length < PageSize)
                     {
                         // TASK:  command completed, therefore save the data
-						CommandComplete(dmCollection);
+						CommandComplete(Results);
                     }
                     else
                     {
@@ -68,7 +73,7 @@ namespace CampaignCollectionLoading
                 {
 					// A null array is handled the same way as the last page: complete with the
 					// campaigns already gathered.
-					CommandComplete(dmCollection);
+					CommandComplete(Results);
                 }
 
             }
@@ -77,14 +82,14 @@ namespace CampaignCollectionLoading
                 // Log the error
                 Logger.LogException("SOAP exception", soapex);
                 // Call the terminal event handler - we cannot process the results
-                HandleFailure(ExceptionFactory.FromSoapException("A SOAP exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", soapex));
+                HandleFailure(DmExceptionFactory.CreateCodedException("A SOAP exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", soapex));
 			}
 			catch(Exception ex)
             {
                 // Log the error
                 Logger.LogException("Exception caught", ex);
                 // Call the terminal event handler - we cannot process the results
-                HandleFailure(ExceptionFactory.FromException("An exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", ex));
+                HandleFailure(DmExceptionFactory.WrapException("An exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", ex));
             }
         }
         #endregion

@@ -5,15 +5,15 @@ using alreTro.Sdk;
 using alreTro.Sdk.Campaigns;
 using alreTro.Sdk.Collections;
 using alreTro.Sdk.com.apiconnector;
-using Hd7MqlojdHZQFak4ySh;
-using WebIVQXwUmUb7vJN7N;
+using App.Errors;
+using CommandCore;
 
 namespace CampaignCommands
 {
 	/// <summary>
 	/// Get all campaigns sent to a given address book
 	/// </summary>
-	internal class ListCampaignsForAddressBookCommand : CommandBase<DmCampaignCollection>
+	internal class ListCampaignsForAddressBookCommand : AsyncCommand<DmCampaignCollection>
 	{
 		private readonly int addressBookId;
 
@@ -43,17 +43,17 @@ namespace CampaignCommands
 		{
 			try
 			{
-				APICampaign[] apiCampaigns = ServiceContext.WsService.Proxy.EndListCampaignsForAddressBook(result);
-				CommandComplete(ServiceContext.InternalCampaignFactory.CreateCampaignCollection(apiCampaigns));
+				APICampaign[] apiCampaigns = Service.WsService.Proxy.EndListCampaignsForAddressBook(result);
+				CommandComplete(Service.DmCampaignFactory.CreateCampaigns(apiCampaigns));
 			}
 			catch (SoapException soapException)
 			{
-				CommandFailed(ErrorFactory.ServerErrorString("ListCampaignsForAddressBookCommand Failed", soapException));
+				HandleFailure(DmExceptionFactory.CreateCodedException("ListCampaignsForAddressBookCommand Failed", soapException));
 			}
 			catch (Exception e)
 			{
-				Logger.Error("Unexpected Error", e);
-				CommandFailed(e);
+				Logger.LogException("Unexpected Error", e);
+				HandleFailure(e);
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace CampaignCommands
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void ThreadPoolExecute(Object stateObject)
 		{
-			ServiceContext.WsService.Proxy.BeginListCampaignsForAddressBook(ServiceContext.WsService.UserName, ServiceContext.WsService.Password, addressBookId, CallComplete, null);
+			Service.WsService.Proxy.BeginListCampaignsForAddressBook(Service.WsService.UserName, Service.WsService.Password, addressBookId, CallComplete, null);
 		}
 
 		#endregion

@@ -2,6 +2,7 @@
 using System;
 using System.Web.Services.Protocols;
 using App.Errors;
+using CommandCore;
 using alreTro.Sdk;
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Objects.Collections;
@@ -12,7 +13,7 @@ namespace CampaignPageSync
     /// <summary>
     /// Process to list Campaign Page Views
     /// </summary>
-    internal sealed class CampaignPageViewFetcher : PagedCommand<DmCampaignPageViewCollection>
+    internal sealed class CampaignPageViewFetcher : AsyncPagedLoader<DmCampaignPageViewCollection>
     {
         private readonly int _campaignId;
         private readonly DateTime _sinceDate;
@@ -24,13 +25,14 @@ namespace CampaignPageSync
         /// <param name="campaignId">The campaign Id</param>
         /// <param name="sinceDate">The filter date</param>
         public CampaignPageViewFetcher(DmService dmService, int campaignId, DateTime sinceDate)
-            : base(dmService)
+            : base(dmService, "CampaignPageViewFetcher")
         {
             _campaignId = campaignId;
             // Dates earlier than the service minimum are raised to it before conversion to server
             // API time, so the request never carries a date the service would reject.
-            var minDate = _service.MinAlreTroDate();
-            _sinceDate = _service.ConvertToServerApiTime(sinceDate < minDate ? minDate : sinceDate);
+            var minDate = Service.MinAlreTroDate();
+            _sinceDate = Service.ConvertToServerApiTime(sinceDate < minDate ? minDate : sinceDate);
+            Results = new DmCampaignPageViewCollection();
         }
 
         /// <summary>
@@ -40,10 +42,10 @@ namespace CampaignPageSync
         /// <param name="skip">The index in the dataset that the request should return data from (used when paging)</param>
         protected override void GetPage(int select, int skip)
         {
-            this._service
+            this.Service
                 .WsService
-                .GetApi()
-                .BeginListCampaignPageViews(this._service.WsService.GetUsername(), this._service.WsService.GetPassword(), this._campaignId, this._sinceDate, select, skip, this.CallComplete, null);
+                .Proxy
+                .BeginListCampaignPageViews(this.Service.WsService.UserName, this.Service.WsService.Password, this._campaignId, this._sinceDate, select, skip, this.CallComplete, null);
         }
 
         /// <summary>
@@ -56,7 +58,7 @@ namespace CampaignPageSync
             {
                 // Must be called on the same API object that began the request, with the same
                 // async result.
-                var data = (APICampaignPageView[])this._service.WsService.GetApi().EndListCampaignPageViews(r);
+                var data = (APICampaignPageView[])this.Service.WsService.Proxy.EndListCampaignPageViews(r);
 
                 if (data != null)
                 {
@@ -66,15 +68,15 @@ namespace CampaignPageSync
                         {
                             // Each record is stamped with the current account Id and this campaign
                             // Id, which the API rows are not read for here.
-                            this._results.Add(new DmCampaignPageView(this._service.WsService.GetAccountInfo().Id, this._campaignId, _APICampaignPageView));
+                            this.Results.Add(new DmCampaignPageView(this.Service.WsService.AccountInfo.Id, this._campaignId, _APICampaignPageView));
                         }
                     }
                     // A page shorter than the batch size is taken as the last one; a full page
                     // schedules another request, so a total that is an exact multiple of the batch
                     // size costs one extra, empty call.
-                    if (data.Length < _batchSize)
+                    if (data.Length < PageSize)
                     {
-                        this.CommandComplete(this._results);
+                        this.CommandComplete(this.Results);
                     }
                     else
                     {
@@ -87,7 +89,7 @@ namespace CampaignPageSync
                 {
                     // A null array is treated as the end of the data, completing with whatever
                     // pages were already collected.
-                    this.CommandComplete(this._results);
+                    this.CommandComplete(this.Results);
                 }
             }
 
@@ -95,13 +97,13 @@ namespace CampaignPageSync
             {
                 // SOAP faults are reported as the server-side limit error; any other failure is
                 // wrapped as a page-view request error.
-                this._log.LogError(ApiMessages.ListApiLimitServerSideError, ex);
-                this.CommandFailed(DmExceptionFactory.CreateCodedException(ApiMessages.ListApiLimitServerSideError, ex));
+                this.Logger.LogException(ApiMessages.ListApiLimitServerSideError, ex);
+                this.HandleFailure(DmExceptionFactory.CreateCodedException(ApiMessages.ListApiLimitServerSideError, ex));
             }
             catch (Exception ex)
             {
-                this._log.LogError(ApiMessages.ListApiLRequestingCampaignPageViewsError, ex);
-                this.CommandFailed(DmExceptionFactory.WrapException(ApiMessages.ListApiLRequestingCampaignPageViewsError, ex));
+                this.Logger.LogException(ApiMessages.ListApiLRequestingCampaignPageViewsError, ex);
+                this.HandleFailure(DmExceptionFactory.WrapException(ApiMessages.ListApiLRequestingCampaignPageViewsError, ex));
             }
         }
     }

@@ -5,8 +5,8 @@ using alreTro.Sdk;
 using alreTro.Sdk.Campaigns;
 using alreTro.Sdk.Collections;
 using alreTro.Sdk.com.apiconnector;
-using F2o287PA5s3upxmAGl;
-using Hd7MqlojdHZQFak4ySh;
+using App.Errors;
+using CommandCore;
 
 namespace CampaignRoiCommands
 {
@@ -16,7 +16,7 @@ namespace CampaignRoiCommands
 	/// <remarks>
 	/// This command returns a <see cref="DmCampaignRoiDetailCollection"/>.
 	/// </remarks>
-	internal sealed class ListCampaignRoiDetailSinceDateCommand : PagedCommandBase<DmCampaignRoiDetailCollection>
+	internal sealed class ListCampaignRoiDetailSinceDateCommand : AsyncPagedLoader<DmCampaignRoiDetailCollection>
 	{
 		/// <summary>
 		/// Contains the ID of campaign to get the roi of.
@@ -38,11 +38,12 @@ namespace CampaignRoiCommands
 		public ListCampaignRoiDetailSinceDateCommand(DmService service, Int32 campaignId, DateTime fromDate) : base(service, "ListCampaignRoiDetailSinceDateCommand")
 		{
 			this.campaignId = campaignId;
-			if (fromDate < ServiceContext.MinAlreTroDate())
+			if (fromDate < Service.MinAlreTroDate())
 			{
-				fromDate = ServiceContext.MinAlreTroDate();
+				fromDate = Service.MinAlreTroDate();
 			}
-			this.fromDate = ServiceContext.ConvertToServerApiTime(fromDate);
+			this.fromDate = Service.ConvertToServerApiTime(fromDate);
+			Results = new DmCampaignRoiDetailCollection();
 		}
 
 		#region PagedCommandBase Methods
@@ -50,7 +51,7 @@ namespace CampaignRoiCommands
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void GetPage(Int32 offset, Int32 count)
 		{
-			ServiceContext.WsService.Proxy.BeginListCampaignRoiDetailSinceDate(ServiceContext.WsService.UserName, ServiceContext.WsService.Password, campaignId, fromDate, offset, count, CallComplete, null);
+			Service.WsService.Proxy.BeginListCampaignRoiDetailSinceDate(Service.WsService.UserName, Service.WsService.Password, campaignId, fromDate, offset, count, CallComplete, null);
 		}
 
 		/// <summary>
@@ -63,19 +64,19 @@ namespace CampaignRoiCommands
 		{
 			try
 			{
-				APICampaignROIDetail[] campaignRoiDetailArray = ServiceContext.WsService.Proxy.EndListCampaignRoiDetailSinceDate(result);
+				APICampaignROIDetail[] campaignRoiDetailArray = Service.WsService.Proxy.EndListCampaignRoiDetailSinceDate(result);
 				if (campaignRoiDetailArray != null)
 				{
 					if (campaignRoiDetailArray.Length > 0)
 					{
 						foreach (APICampaignROIDetail campaignRoiDetail in campaignRoiDetailArray)
 						{
-							DataReturned.Add(new DmCampaignRoiDetail(ServiceContext.WsService.AccountInfo.AccountId, campaignId, campaignRoiDetail));
+							Results.Add(new DmCampaignRoiDetail(Service.WsService.AccountInfo.Id, campaignId, campaignRoiDetail));
 						}
 					}
 					if (campaignRoiDetailArray.Length < PageSize)
 					{
-						CommandComplete(DataReturned);
+						CommandComplete(Results);
 					}
 					else
 					{
@@ -84,18 +85,18 @@ namespace CampaignRoiCommands
 				}
 				else
 				{
-					CommandComplete(DataReturned);
+					CommandComplete(Results);
 				}
 			}
 			catch (SoapException soapException)
 			{
-				Logger.Error("ListCampaignRoiDetailSinceDateCommand failed", soapException);
-				CommandFailed(ErrorFactory.ServerErrorString("ListCampaignRoiDetailSinceDateCommand Failed", soapException));
+				Logger.LogException("ListCampaignRoiDetailSinceDateCommand failed", soapException);
+				HandleFailure(DmExceptionFactory.CreateCodedException("ListCampaignRoiDetailSinceDateCommand Failed", soapException));
 			}
 			catch (Exception e)
 			{
-				Logger.Error("ListCampaignRoiDetailSinceDateCommand failed", e);
-				CommandFailed(ErrorFactory.ExceptionString("ListCampaignRoiDetailSinceDateCommand Failed", e));
+				Logger.LogException("ListCampaignRoiDetailSinceDateCommand failed", e);
+				HandleFailure(DmExceptionFactory.WrapException("ListCampaignRoiDetailSinceDateCommand Failed", e));
 			}
 		}
 

@@ -1,11 +1,12 @@
 using System;
 using System.Web.Services.Protocols;
+using alreTro.Sdk;
 using alreTro.Sdk.Campaigns;
 using alreTro.Sdk.Collections;
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Enums;
-using alreTro.Sdk.ErrorHandling;
-using alreTro.Sdk.InternalFactory;
+using App.Errors;
+using CommandCore;
 
 namespace CampaignRoiSync
 {
@@ -20,33 +21,39 @@ namespace CampaignRoiSync
         /// </summary>
         private readonly int _campaignId;
         private readonly DateTime _sinceDate;
+        public CampaignRoiDetailPager(DmService service, int campaignId, DateTime sinceDate) : base(service, "CampaignRoiDetailPager")
+        {
+            _campaignId = campaignId;
+            _sinceDate = sinceDate;
+            Results = new DmCampaignRoiDetailCollection();
+        }
         protected override void GetPage(int select, int skip)
         {
-            ServiceHost.WsService.GetClient().BeginListCampaignRoiDetailSinceDate(ServiceHost.WsService.GetUserName(), ServiceHost.WsService.GetPassword(), _campaignId, _sinceDate, select, skip, new AsyncCallback(CallComplete), null);
+            Service.WsService.Proxy.BeginListCampaignRoiDetailSinceDate(Service.WsService.UserName, Service.WsService.Password, _campaignId, _sinceDate, select, skip, new AsyncCallback(CallComplete), null);
         }
         /// <summary>
-        /// Runs on the callback thread, so a failure is passed on through FailCommand rather than
+        /// Runs on the callback thread, so a failure is passed on through HandleFailure rather than
         /// thrown to the caller.
         /// </summary>
         protected override void GetPageComplete(IAsyncResult result)
         {
             try
             {
-                APICampaignROIDetail[] apiCampaignRoiDetailArray = ServiceHost.WsService.GetClient().EndListCampaignRoiDetailSinceDate(result);
+                APICampaignROIDetail[] apiCampaignRoiDetailArray = Service.WsService.Proxy.EndListCampaignRoiDetailSinceDate(result);
                 if (apiCampaignRoiDetailArray != null)
                 {
                     if (apiCampaignRoiDetailArray.Length > 0)
                     {
                         foreach (APICampaignROIDetail apiCampaignRoiDetail in apiCampaignRoiDetailArray)
                         {
-                            Results.Add(CampaignConverter.ToCampaignRoiDetail(apiCampaignRoiDetail));
+                            Results.Add(Service.DmCampaignFactory.ToCampaignRoiDetail(apiCampaignRoiDetail));
                         }
                     }
 
                     int page = apiCampaignRoiDetailArray.Length;
-                    // A page shorter than Size is taken as the last one. When a full page comes
+                    // A page shorter than PageSize is taken as the last one. When a full page comes
                     // back, one more request is made, which can come back empty.
-                    if (page < Size)
+                    if (page < PageSize)
                     {
                         CommandComplete(Results);
                     }
@@ -69,12 +76,12 @@ namespace CampaignRoiSync
                 Logger.LogException("MiroNex:: ROI Campaign Detail Soap call returned an Exception", ex);
                 // A SOAP fault is logged and then wrapped by the SOAP-specific factory method. Any
                 // other exception goes through the generic one below.
-                FailCommand(ExceptionFactory.FromSoapException("MiroNex:: ROI Campaign Detail Soap call returned an Exception", ex));
+                HandleFailure(DmExceptionFactory.CreateCodedException("MiroNex:: ROI Campaign Detail Soap call returned an Exception", ex));
             }
             catch (Exception ex)
             {
                 Logger.LogException("MiroNex:: ROI Campaign Detail returned an Exception", ex);
-                FailCommand(ExceptionFactory.FromException("MiroNex:: ROI Campaign Detail returned an Exception", ex));
+                HandleFailure(DmExceptionFactory.WrapException("MiroNex:: ROI Campaign Detail returned an Exception", ex));
             }
         }
     }

@@ -2,9 +2,10 @@ using System;
 using System.Reflection;
 using System.Web.Services.Protocols;
 using App.Errors;
+using alreTro.Sdk;
 using alreTro.Sdk.Collections;
 using alreTro.Sdk.com.apiconnector;
-using fFUL89CQnNtIp20DFh;
+using CommandCore;
 using p8LDwxGepUmWkxdI2jv;
 
 namespace MemberDescriptors
@@ -107,7 +108,7 @@ namespace ContactRoiPaging
 	/// <summary>
 	/// Fetches the Campaign Contact ROI Details of a contact page by page.
 	/// </summary>
-	internal sealed class ContactRoiDetailPager : PagedCommand<DmCampaignContactRoiDetailCollection>
+	internal sealed class ContactRoiDetailPager : AsyncPagedLoader<DmCampaignContactRoiDetailCollection>
 	{
 		/// <summary>
 		/// The campaign identifier for the campaign.
@@ -118,6 +119,13 @@ namespace ContactRoiPaging
 		/// </summary>
 		private readonly int contactId;
 
+		public ContactRoiDetailPager(DmService service, int campaignId, int contactId) : base(service, "ContactRoiDetailPager")
+		{
+			this.campaignId = campaignId;
+			this.contactId = contactId;
+			Results = new DmCampaignContactRoiDetailCollection();
+		}
+
 		/// <summary>
 		/// Method to fetch a page of Campaign Contact ROI Details, it is used internally to support paging.
 		/// </summary>
@@ -127,7 +135,7 @@ namespace ContactRoiPaging
 		{
 			// Starts an asynchronous call with the stored campaign and contact, sending the
 			// credentials on every page. GetPageComplete receives the reply through CallComplete.
-			Service.WsService.GetApiClient().BeginListCampaignContactRoiDetail(Service.WsService.GetUsername(), Service.WsService.GetPassword(), campaignId, contactId, skip, select, new AsyncCallback(CallComplete), null);
+			Service.WsService.Proxy.BeginListCampaignContactRoiDetail(Service.WsService.UserName, Service.WsService.Password, campaignId, contactId, skip, select, new AsyncCallback(CallComplete), null);
 		}
 
 		/// <summary>
@@ -138,11 +146,11 @@ namespace ContactRoiPaging
 		protected override void GetPageComplete(IAsyncResult ar)
 		{
 			// When this check fails, the callback neither completes nor fails the command.
-			if (MessageTable.IsAvailable(344))
+			if (MessageTable.IsReady(344))
 			{
 				try
 				{
-					APICampaignContactROIDetail[] details = Service.WsService.GetApiClient().EndListCampaignContactRoiDetail(ar);
+					APICampaignContactROIDetail[] details = Service.WsService.Proxy.EndListCampaignContactRoiDetail(ar);
 					if (details != null)
 					{
 						// Only non-empty pages add results, but an empty array still falls through
@@ -151,12 +159,12 @@ namespace ContactRoiPaging
 						{
 							Results.AddRange(Service.DmCampaignFactory.CreateContactRoiDetails(this.campaignId, this.contactId, details));
 						}
-						// A page shorter than SelectBlockSize is taken as the last page, so the
+						// A page shorter than PageSize is taken as the last page, so the
 						// gathered results are reported. A full page means more rows may follow,
 						// so the next page is requested. If the total is an exact multiple of the
 						// block size, one more request returns an empty page and ends the loop
 						// there.
-						if (details.Length < SelectBlockSize)
+						if (details.Length < PageSize)
 						{
 							this.CommandComplete(Results);
 						}
@@ -177,13 +185,13 @@ namespace ContactRoiPaging
 				}
 				catch (SoapException soapException)
 				{
-					ErrorLog.LogError(MessageTable.GetString(51756), soapException);
-					this.CommandFailed(DmExceptionFactory.CreateCodedException(MessageTable.GetString(51844), soapException));
+					Logger.LogException(MessageTable.GetString(51756), soapException);
+					this.HandleFailure(DmExceptionFactory.CreateCodedException(MessageTable.GetString(51844), soapException));
 				}
 				catch (Exception exception)
 				{
-					ErrorLog.LogError(MessageTable.GetString(51932), exception);
-					this.CommandFailed(DmExceptionFactory.WrapException(MessageTable.GetString(52020), exception));
+					Logger.LogException(MessageTable.GetString(51932), exception);
+					this.HandleFailure(DmExceptionFactory.WrapException(MessageTable.GetString(52020), exception));
 				}
 			}
 		}

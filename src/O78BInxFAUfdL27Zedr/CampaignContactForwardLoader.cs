@@ -4,16 +4,24 @@ namespace O78BInxFAUfdL27Zedr
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
 
-    using c5ZRqraGpjbNaXpw0mU;
+    using alreTro.Sdk;
+    using App.Errors;
 
     using alreTro.Sdk.Campaigns;
     using alreTro.Sdk.com.apiconnector;
 
-	internal sealed class CampaignContactForwardLoader : WZGlC3omJiMln7iBVt.AsyncCommand<alreTro.Sdk.Campaigns.DmCampaignContactForward>
+	internal sealed class CampaignContactForwardLoader : CommandCore.AsyncCommand<alreTro.Sdk.Campaigns.DmCampaignContactForward>
     {
 		private readonly int campaignId;
 		private readonly int contactId;
 		private readonly bool getEstimates;
+
+		public CampaignContactForwardLoader(DmService service, int campaignId, int contactId, bool getEstimates) : base(service, "CampaignContactForwardLoader")
+		{
+			this.campaignId = campaignId;
+			this.contactId = contactId;
+			this.getEstimates = getEstimates;
+		}
 
         #region Callback methods
         protected override void CallComplete(IAsyncResult a)
@@ -22,7 +30,7 @@ namespace O78BInxFAUfdL27Zedr
             // outcome: CommandComplete or failure.
             try
             {
-            	var stats = Service.WsService.GetApi().EndGetCampaignContactForwardInfo(a);
+            	var stats = Service.WsService.Proxy.EndGetCampaignContactForwardInfo(a);
 
                 if (stats != null)
                 {
@@ -44,14 +52,14 @@ namespace O78BInxFAUfdL27Zedr
                 // Log the error
                 Logger.LogException("Soap Exception", soapex);
                 // Call the terminal event handler - we cannot process the results
-                HandleFailure(ExceptionFactory.FromSoapException("A SOAP exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", soapex));
+                HandleFailure(DmExceptionFactory.CreateCodedException("A SOAP exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", soapex));
 			}
 			catch(Exception ex)
             {
                 // Log the error
                 Logger.LogException("Exception caught", ex);
                 // Call the terminal event handler - we cannot process the results
-                HandleFailure(ExceptionFactory.FromException("An exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", ex));
+                HandleFailure(DmExceptionFactory.WrapException("An exception occurred in CallComplete, processing results have been aborted (see inner exception for details)", ex));
             }
         }
         #endregion
@@ -64,7 +72,7 @@ namespace O78BInxFAUfdL27Zedr
         {
 			// Credentials go with every call; CallComplete runs on completion, and no async state
 			// object is passed.
-			Service.WsService.GetApi().BeginGetCampaignContactForwardInfo(Service.WsService.GetUserName(),  Service.WsService.GetPassword(),
+			Service.WsService.Proxy.BeginGetCampaignContactForwardInfo(Service.WsService.UserName,  Service.WsService.Password,
 				campaignId,
 				contactId, 
 				getEstimates,

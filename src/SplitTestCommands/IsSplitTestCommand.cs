@@ -2,15 +2,15 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Web.Services.Protocols;
 using alreTro.Sdk;
-using Hd7MqlojdHZQFak4ySh;
-using WebIVQXwUmUb7vJN7N;
+using App.Errors;
+using CommandCore;
 
 namespace SplitTestCommands
 {
 	/// <summary>
 	/// Returns whether the campaign is a split test campaign.
 	/// </summary>
-	internal sealed class IsSplitTestCommand : CommandBase<Boolean>
+	internal sealed class IsSplitTestCommand : AsyncCommand<Boolean>
 	{
 		#region Fields
 
@@ -43,23 +43,23 @@ namespace SplitTestCommands
 		{
 			try
 			{
-				CommandComplete(ServiceContext.WsService.Proxy.EndIsSplitTest(result));
+				CommandComplete(Service.WsService.Proxy.EndIsSplitTestCampaign(result));
 			}
 			catch (SoapException soapException)
 			{
-				CommandFailed(ErrorFactory.ServerErrorString("IsSplitTestCommand Failed", soapException));
+				HandleFailure(DmExceptionFactory.CreateCodedException("IsSplitTestCommand Failed", soapException));
 			}
 			catch (Exception e)
 			{
-				Logger.Error("Unexpected Error", e);
-				CommandFailed(e);
+				Logger.LogException("Unexpected Error", e);
+				HandleFailure(e);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void ThreadPoolExecute(Object stateObject)
 		{
-			ServiceContext.WsService.Proxy.BeginIsSplitTest(ServiceContext.WsService.UserName, ServiceContext.WsService.Password, campaignId, CallComplete, null);
+			Service.WsService.Proxy.BeginIsSplitTestCampaign(Service.WsService.UserName, Service.WsService.Password, campaignId, CallComplete, null);
 		}
 
 		#endregion Methods > Base Command

@@ -1,11 +1,13 @@
 using System;
+using App.Errors;
+using CommandCore;
 
 namespace App.Commands.AddressBookCampaigns
 {
     /// <summary>
     /// Lists the campaigns of one address book in a single unpaged call.
     /// </summary>
-    internal class ListCampaignsForAddressBookCommand : kIhgsFbdUSGLSB5P9b.CommandBase<alreTro.Sdk.Collections.DmCampaignCollection>
+    internal class ListCampaignsForAddressBookCommand : AsyncCommand<alreTro.Sdk.Collections.DmCampaignCollection>
     {
         private readonly int addressBookId;
 
@@ -19,27 +21,27 @@ namespace App.Commands.AddressBookCampaigns
 	    {
 		    try
 		    {
-			    alreTro.Sdk.com.apiconnector.APICampaign[] r = this.AlreTroServiceFacade.WsService.NBiWwDXC74().BrgTxZG4PD(result);
+			    alreTro.Sdk.com.apiconnector.APICampaign[] r = this.Service.WsService.Proxy.EndListCampaignsForAddressBook(result);
 
 			    // The whole response array is converted in one step by the campaign factory.
-			    this.CommandComplete(this.AlreTroServiceFacade.InternalCampaignFactory.STtgm6PBi3(r));
+			    this.CommandComplete(this.Service.DmCampaignFactory.CreateCampaigns(r));
 		    }
 		    catch (System.Web.Services.Protocols.SoapException soapException)
 		    {
 			    // Only unexpected exceptions are logged here; SOAP faults are reported without a
 			    // log entry.
-			    this.CommandFailed( PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.sGMgIafn2K("ListCampaignsForAddressBookCommand Failed", soapException ));
+			    this.HandleFailure( DmExceptionFactory.CreateCodedException("ListCampaignsForAddressBookCommand Failed", soapException ));
 		    }
             catch (Exception ex)
             {
-                this.Logger.awdLEfZlU("Unexpected Error", ex);
-                this.CommandFailed(ex);
+                this.Logger.LogException("Unexpected Error", ex);
+                this.HandleFailure(ex);
             }
 	    }
 
 	    protected override void ThreadPoolExecute(object state)
 	    {
-            this.AlreTroServiceFacade.WsService.NBiWwDXC74().laTTDPQkgI(this.AlreTroServiceFacade.WsService.KR4WGx2LXW(), this.AlreTroServiceFacade.WsService.A1wW7R30Wy(), this.addressBookId, new AsyncCallback(this.CallComplete), null );
+            this.Service.WsService.Proxy.BeginListCampaignsForAddressBook(this.Service.WsService.UserName, this.Service.WsService.Password, this.addressBookId, new AsyncCallback(this.CallComplete), null );
 	    }
     }
 }

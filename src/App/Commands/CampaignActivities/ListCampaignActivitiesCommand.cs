@@ -1,11 +1,13 @@
 using System;
+using App.Errors;
+using CommandCore;
 
 namespace App.Commands.CampaignActivities
 {
     /// <summary>
     /// Pages through the per-contact activity of one campaign.
     /// </summary>
-    internal sealed class ListCampaignActivitiesCommand : u04SRFeB0fPN3liuBp.PagedCommandBase<alreTro.Sdk.Collections.DmCampaignContactActivityCollection>
+    internal sealed class ListCampaignActivitiesCommand : AsyncPagedLoader<alreTro.Sdk.Collections.DmCampaignContactActivityCollection>
     {
         private readonly int campaignId;
 
@@ -13,14 +15,13 @@ namespace App.Commands.CampaignActivities
             alreTro.Sdk.DmService service,
             int campaignId) : base(service, "ListCampaignActivitiesCommand")
         {
-            // Unlike the other paged listings, this constructor creates no accumulator collection,
-            // so one must already exist before the first page is added.
             this.campaignId = campaignId;
+            this.Results = new alreTro.Sdk.Collections.DmCampaignContactActivityCollection();
         }
 
         protected override void GetPage(int startIndex, int pageSize)
         {
-            this.AlreTroServiceFacade.WsService.NBiWwDXC74().XpmLowVFyv( this.AlreTroServiceFacade.WsService.KR4WGx2LXW(), this.AlreTroServiceFacade.WsService.A1wW7R30Wy(),
+            this.Service.WsService.Proxy.BeginListCampaignActivities( this.Service.WsService.UserName, this.Service.WsService.Password,
                 this.campaignId, startIndex, pageSize, new AsyncCallback(this.CallComplete), null );
         }
 
@@ -28,7 +29,7 @@ namespace App.Commands.CampaignActivities
         {
             try
             {
-                alreTro.Sdk.com.apiconnector.APICampaignContactSummary[] r = this.AlreTroServiceFacade.WsService.NBiWwDXC74().U7MLISbqCx(result);
+                alreTro.Sdk.com.apiconnector.APICampaignContactSummary[] r = this.Service.WsService.Proxy.EndListCampaignActivities(result);
 
                 if (r != null)
                 {
@@ -38,14 +39,14 @@ namespace App.Commands.CampaignActivities
                         {
                             // Each summary is wrapped directly rather than going through a
                             // factory.
-                            this.BsyooQKAKe.Add(new alreTro.Sdk.Campaigns.DmCampaignContactActivity( apiActivity ));
+                            this.Results.Add(new alreTro.Sdk.Campaigns.DmCampaignContactActivity( apiActivity ));
                         }
                     }
 
                     // A page shorter than the page size marks the last page.
-                    if (r.Length < this.m7PogU4A3m)
+                    if (r.Length < this.PageSize)
                     {
-                        this.CommandComplete(this.BsyooQKAKe);
+                        this.CommandComplete(this.Results);
                     }
                     else
                     {
@@ -55,18 +56,18 @@ namespace App.Commands.CampaignActivities
                 else
                 {
                     // A null page finishes with the rows already collected.
-                    this.CommandComplete(this.BsyooQKAKe);
+                    this.CommandComplete(this.Results);
                 }
             }
             catch (System.Web.Services.Protocols.SoapException soapException)
             {
-                this.Logger.awdLEfZlU("ListCampaignActivitiesCommand failed", soapException);
-                this.CommandFailed(PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.sGMgIafn2K("ListCampaignActivitiesCommand Failed", soapException ));
+                this.Logger.LogException("ListCampaignActivitiesCommand failed", soapException);
+                this.HandleFailure(DmExceptionFactory.CreateCodedException("ListCampaignActivitiesCommand Failed", soapException ));
             }
             catch (System.Exception e)
             {
-                this.Logger.awdLEfZlU("ListCampaignActivitiesCommand failed", e);
-                this.CommandFailed(PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.DGuggdvGs7("ListCampaignActivitiesCommand Failed", e));
+                this.Logger.LogException("ListCampaignActivitiesCommand failed", e);
+                this.HandleFailure(DmExceptionFactory.WrapException("ListCampaignActivitiesCommand Failed", e));
             }
         }
     }

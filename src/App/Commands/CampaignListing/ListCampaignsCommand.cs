@@ -1,23 +1,25 @@
 using System;
+using App.Errors;
+using CommandCore;
 
 namespace App.Commands.CampaignListing
 {
     /// <summary>
     /// Pages through all campaigns in pages of 500.
     /// </summary>
-    internal sealed class ListCampaignsCommand : u04SRFeB0fPN3liuBp.PagedCommandBase<alreTro.Sdk.Collections.DmCampaignCollection>
+    internal sealed class ListCampaignsCommand : AsyncPagedLoader<alreTro.Sdk.Collections.DmCampaignCollection>
     {
         public ListCampaignsCommand(alreTro.Sdk.DmService service) : base(service, "ListCampaignsCommand")
         {
             // This overrides the page size, and the stop check below compares against it. For
             // example, a 499-row page ends paging and a 500-row page asks for more.
-            this.m7PogU4A3m = 500;
-        this.BsyooQKAKe = new alreTro.Sdk.Collections.DmCampaignCollection( service );
+            this.PageSize = 500;
+        this.Results = new alreTro.Sdk.Collections.DmCampaignCollection( service );
         }
 
         protected override void GetPage(int startIndex, int pageSize)
         {
-            this.AlreTroServiceFacade.WsService.NBiWwDXC74().paYy5UbX2J( this.AlreTroServiceFacade.WsService.KR4WGx2LXW(), this.AlreTroServiceFacade.WsService.A1wW7R30Wy(),
+            this.Service.WsService.Proxy.BeginListCampaigns( this.Service.WsService.UserName, this.Service.WsService.Password,
                 startIndex, pageSize, new AsyncCallback( this.CallComplete ), null );
         }
 
@@ -25,19 +27,19 @@ namespace App.Commands.CampaignListing
         {
             try
             {
-                alreTro.Sdk.com.apiconnector.APICampaign[] r = this.AlreTroServiceFacade.WsService.NBiWwDXC74().HcZys4fUX6(result);
+                alreTro.Sdk.com.apiconnector.APICampaign[] r = this.Service.WsService.Proxy.EndListCampaigns(result);
 
                 if(r != null)
                 {
                     if(r.Length > 0)
                     {
 		                // Each non-empty page is converted as a batch and appended in order.
-		                this.BsyooQKAKe.AddRange( this.AlreTroServiceFacade.InternalCampaignFactory.STtgm6PBi3(r) );
+		                this.Results.AddRange( this.Service.DmCampaignFactory.CreateCampaigns(r) );
                     }
 
-                    if(r.Length < this.m7PogU4A3m)
+                    if(r.Length < this.PageSize)
                     {
-                        this.CommandComplete(this.BsyooQKAKe);
+                        this.CommandComplete(this.Results);
                     }
                     else
                     {
@@ -47,18 +49,18 @@ namespace App.Commands.CampaignListing
                 else
                 {
                     // A null response completes with the pages gathered so far.
-                    this.CommandComplete(this.BsyooQKAKe);
+                    this.CommandComplete(this.Results);
                 }
             }
             catch (System.Web.Services.Protocols.SoapException soapException)
             {
-                this.Logger.awdLEfZlU("ListCampaignsCommand failed", soapException);
-                this.CommandFailed(PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.sGMgIafn2K( "ListCampaignsCommand Failed", soapException ));
+                this.Logger.LogException("ListCampaignsCommand failed", soapException);
+                this.HandleFailure(DmExceptionFactory.CreateCodedException( "ListCampaignsCommand Failed", soapException ));
             }
             catch (System.Exception ex)
             {
-                this.Logger.awdLEfZlU("ListCampaignsCommand failed", ex);
-                this.CommandFailed(PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.DGuggdvGs7("ListCampaignsCommand Failed", ex) );
+                this.Logger.LogException("ListCampaignsCommand failed", ex);
+                this.HandleFailure(DmExceptionFactory.WrapException("ListCampaignsCommand Failed", ex) );
             }
         }
     }

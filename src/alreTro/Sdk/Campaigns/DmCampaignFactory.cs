@@ -1,8 +1,23 @@
 using System;
+using System.Collections.Generic;
+using System.Web.Services.Protocols;
 using alreTro.Sdk.Collections;
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.InternalFactory;
+using alreTro.Sdk.Objects.Collections;
+using App.Commands.CampaignActivities;
+using App.Commands.CampaignListing;
+using App.Commands.CampaignSummary;
+using App.Commands.SentCampaigns;
+using App.Errors;
+using CampaignCommands;
+using CampaignPageSync;
+using CampaignRoiCommands;
+using ContactReplyCommands;
+using ContactRoiPaging;
+using O78BInxFAUfdL27Zedr;
 using ServerTime;
+using SplitTestCommands;
 
 namespace alreTro.Sdk.Campaigns
 {
@@ -23,6 +38,143 @@ namespace alreTro.Sdk.Campaigns
 			using (ServerTimeLoader loader = new ServerTimeLoader(Api))
 			{
 				return loader.Run();
+			}
+		}
+
+		/// <summary>
+		/// All campaigns of the account.
+		/// </summary>
+		public DmCampaignCollection ListCampaigns()
+		{
+			using (ListCampaignsCommand command = new ListCampaignsCommand(Api))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// The campaigns sent to an address book.
+		/// </summary>
+		public DmCampaignCollection ListCampaignsForAddressBook(int addressBookId)
+		{
+			using (ListCampaignsForAddressBookCommand command = new ListCampaignsForAddressBookCommand(Api, addressBookId))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// The sent campaigns with activity since a date.
+		/// </summary>
+		public DmCampaignCollection ListSentCampaigns(DateTime sinceDate)
+		{
+			using (ListSentCampaignsCommand command = new ListSentCampaignsCommand(Api, sinceDate))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// One campaign.
+		/// </summary>
+		public DmCampaign Get(int campaignId)
+		{
+			try
+			{
+				return Create(Api.WsService.Proxy.GetCampaign(Api.WsService.UserName, Api.WsService.Password, campaignId));
+			}
+			catch (SoapException ex)
+			{
+				Logger.LogException("GetCampaign failed", ex);
+				throw DmExceptionFactory.CreateCodedException("GetCampaign failed", ex);
+			}
+		}
+
+		/// <summary>
+		/// The counts of a campaign's sends.
+		/// </summary>
+		public DmCampaignSummary GetCampaignSummary(int campaignId)
+		{
+			using (GetCampaignSummaryCommand command = new GetCampaignSummaryCommand(Api, campaignId))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// Whether a campaign is a split test.
+		/// </summary>
+		public bool IsSplitTest(int campaignId)
+		{
+			using (IsSplitTestCommand command = new IsSplitTestCommand(Api, campaignId))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// The activity of each contact a campaign went to.
+		/// </summary>
+		public DmCampaignContactActivityCollection ListCampaignActivities(int campaignId)
+		{
+			using (ListCampaignActivitiesCommand command = new ListCampaignActivitiesCommand(Api, campaignId))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// The ROI markers a campaign's contacts reached since a date.
+		/// </summary>
+		public DmCampaignRoiDetailCollection ListCampaignRoiDetailSinceDate(int campaignId, DateTime sinceDate)
+		{
+			using (ListCampaignRoiDetailSinceDateCommand command = new ListCampaignRoiDetailSinceDateCommand(Api, campaignId, sinceDate))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// The ROI markers one contact reached after a campaign.
+		/// </summary>
+		public DmCampaignContactRoiDetailCollection ListContactRoiDetails(int campaignId, int contactId)
+		{
+			using (ContactRoiDetailPager command = new ContactRoiDetailPager(Api, campaignId, contactId))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// The pages a campaign's contacts viewed since a date.
+		/// </summary>
+		public DmCampaignPageViewCollection ListCampaignPageViews(int campaignId, DateTime sinceDate)
+		{
+			using (CampaignPageViewFetcher command = new CampaignPageViewFetcher(Api, campaignId, sinceDate))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// The replies a contact sent to a campaign.
+		/// </summary>
+		public DmCampaignContactReplyCollection GetContactReplies(int campaignId, int contactId)
+		{
+			using (CampaignContactRepliesPager command = new CampaignContactRepliesPager(Api, campaignId, contactId))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// How often a contact forwarded a campaign, with the estimated forwards when asked.
+		/// </summary>
+		public DmCampaignContactForward GetContactForwardInfo(int campaignId, int contactId, bool getEstimates)
+		{
+			using (CampaignContactForwardLoader command = new CampaignContactForwardLoader(Api, campaignId, contactId, getEstimates))
+			{
+				return command.Run();
 			}
 		}
 
@@ -55,6 +207,70 @@ namespace alreTro.Sdk.Campaigns
 			}
 
 			return campaigns;
+		}
+
+		/// <summary>
+		/// Converts the service's summary of the campaign asked for.
+		/// </summary>
+		internal DmCampaignSummary CreateCampaignSummary(int campaignId, APICampaignSummary apiSummary)
+		{
+			return new DmCampaignSummary
+			{
+				CampaignId = campaignId,
+				DateSent = apiSummary.DateSent,
+				NumTotalSent = apiSummary.NumTotalSent,
+				NumOpens = apiSummary.NumOpens,
+				NumClicks = apiSummary.NumClicks,
+				NumHardBounces = apiSummary.NumHardBounces
+			};
+		}
+
+		/// <summary>
+		/// Converts one ROI row; the row names no campaign, so CampaignId stays 0.
+		/// </summary>
+		internal DmCampaignRoiDetail ToCampaignRoiDetail(APICampaignROIDetail apiDetail)
+		{
+			return new DmCampaignRoiDetail(Api.WsService.AccountInfo.Id, 0, apiDetail);
+		}
+
+		/// <summary>
+		/// Converts a contact's ROI rows of a campaign, in order.
+		/// </summary>
+		internal IEnumerable<DmCampaignContactRoiDetail> CreateContactRoiDetails(int campaignId, int contactId, APICampaignContactROIDetail[] apiDetails)
+		{
+			List<DmCampaignContactRoiDetail> details = new List<DmCampaignContactRoiDetail>();
+			foreach (APICampaignContactROIDetail apiDetail in apiDetails)
+			{
+				details.Add(new DmCampaignContactRoiDetail
+				{
+					CampaignId = campaignId,
+					ContactId = contactId,
+					MarkerName = apiDetail.MarkerName,
+					MarkerValue = apiDetail.MarkerValue,
+					DateEntered = apiDetail.DateEntered
+				});
+			}
+
+			return details;
+		}
+
+		/// <summary>
+		/// Converts a contact's replies, in order.
+		/// </summary>
+		internal IEnumerable<DmCampaignContactReply> ToContactReplies(APICampaignContactReply[] apiReplies)
+		{
+			List<DmCampaignContactReply> replies = new List<DmCampaignContactReply>();
+			foreach (APICampaignContactReply apiReply in apiReplies)
+			{
+				replies.Add(new DmCampaignContactReply
+				{
+					Subject = apiReply.Subject,
+					Body = apiReply.Body,
+					DateReplied = apiReply.DateReplied
+				});
+			}
+
+			return replies;
 		}
 	}
 }
