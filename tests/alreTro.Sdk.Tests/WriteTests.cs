@@ -41,9 +41,11 @@ namespace alreTro.Sdk.Tests
                 Assert.Equal(new[] { 8, 9 }, new[] { first.Id, second.Id });
                 Assert.Equal("Hot deals", first.Subject);
                 Assert.True(first.IsSplitTest);
-                // once issue 3 is in: ListCampaigns() and Get(id) show both
-                Assert.Equal(new[] { "Spring", "Summer", "Autumn" }, account.Campaigns.ConvertAll(c => c.Name));
-                Assert.Equal("<p>Hi</p>", account.Campaigns[1].HtmlContent);
+                var names = new List<string>();
+                foreach (DmCampaign campaign in service.DmCampaignFactory.ListCampaigns())
+                    names.Add(campaign.Name);
+                Assert.Equal(new[] { "Spring", "Summer", "Autumn" }, names);
+                Assert.Equal("<p>Hi</p>", service.DmCampaignFactory.Get(8).HtmlContent);
             }
         }
 
@@ -54,8 +56,7 @@ namespace alreTro.Sdk.Tests
             using (DmService service = Connect(account))
             {
                 Assert.True(service.DmCampaignFactory.Save(new DmCampaign { Id = 3, Name = "Spring", Subject = "New subject" }));
-                // once issue 3 is in: Get(3).Subject
-                Assert.Equal("New subject", account.Campaigns[0].Subject);
+                Assert.Equal("New subject", service.DmCampaignFactory.Get(3).Subject);
 
                 var ex = Assert.Throws<DmException>(() => service.DmCampaignFactory.Save(new DmCampaign { Id = 4 }));
                 Assert.Equal(DMErrorCodes.ERROR_CAMPAIGN_NOT_FOUND, ex.Code);
@@ -111,7 +112,7 @@ namespace alreTro.Sdk.Tests
                 Assert.Equal("Prospects", book.Name);
                 Assert.True(book.IsNew);
                 Assert.Equal(new[] { 20, 21 }, account.AddressBooks.ConvertAll(b => b.ID));
-                // once issue 3 is in: ListCampaignsForAddressBook(book.Id) is empty
+                Assert.Equal(0, service.DmCampaignFactory.ListCampaignsForAddressBook(book.Id).Count);
             }
         }
     }
