@@ -28,6 +28,146 @@ namespace ApiConnectorClient {
         }
         
         /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/CreateCampaign", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign CreateCampaign(string username, string password, APICampaign campaign) {
+            object[] results = this.Invoke("CreateCampaign", new object[] {
+                        username,
+                        password,
+                        campaign});
+            return ((APICampaign)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginCreateCampaign(string username, string password, APICampaign campaign, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("CreateCampaign", new object[] {
+                        username,
+                        password,
+                        campaign}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign EndCreateCampaign(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/UpdateCampaign", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void UpdateCampaign(string username, string password, APICampaign campaign) {
+            this.Invoke("UpdateCampaign", new object[] {
+                        username,
+                        password,
+                        campaign});
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginUpdateCampaign(string username, string password, APICampaign campaign, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("UpdateCampaign", new object[] {
+                        username,
+                        password,
+                        campaign}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public void EndUpdateCampaign(System.IAsyncResult asyncResult) {
+            this.EndInvoke(asyncResult);
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/SetCampaignCustomFromAddress", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void SetCampaignCustomFromAddress(string username, string password, int campaignId, int fromAddressId) {
+            this.Invoke("SetCampaignCustomFromAddress", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        fromAddressId});
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginSetCampaignCustomFromAddress(string username, string password, int campaignId, int fromAddressId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("SetCampaignCustomFromAddress", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        fromAddressId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public void EndSetCampaignCustomFromAddress(System.IAsyncResult asyncResult) {
+            this.EndInvoke(asyncResult);
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/CreateTemplate", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APITemplate CreateTemplate(string username, string password, APITemplate template) {
+            object[] results = this.Invoke("CreateTemplate", new object[] {
+                        username,
+                        password,
+                        template});
+            return ((APITemplate)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginCreateTemplate(string username, string password, APITemplate template, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("CreateTemplate", new object[] {
+                        username,
+                        password,
+                        template}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APITemplate EndCreateTemplate(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APITemplate)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/UpdateTemplate", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void UpdateTemplate(string username, string password, APITemplate template) {
+            this.Invoke("UpdateTemplate", new object[] {
+                        username,
+                        password,
+                        template});
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginUpdateTemplate(string username, string password, APITemplate template, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("UpdateTemplate", new object[] {
+                        username,
+                        password,
+                        template}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public void EndUpdateTemplate(System.IAsyncResult asyncResult) {
+            this.EndInvoke(asyncResult);
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/CreateAddressBook", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APIAddressBook CreateAddressBook(string username, string password, APIAddressBook addressBook) {
+            object[] results = this.Invoke("CreateAddressBook", new object[] {
+                        username,
+                        password,
+                        addressBook});
+            return ((APIAddressBook)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginCreateAddressBook(string username, string password, APIAddressBook addressBook, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("CreateAddressBook", new object[] {
+                        username,
+                        password,
+                        addressBook}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APIAddressBook EndCreateAddressBook(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APIAddressBook)(results[0]));
+        }
+        
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetServerTime", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.DateTime GetServerTime() {
             object[] results = this.Invoke("GetServerTime", new object[0]);
@@ -43,6 +183,236 @@ namespace ApiConnectorClient {
         public System.DateTime EndGetServerTime(System.IAsyncResult asyncResult) {
             object[] results = this.EndInvoke(asyncResult);
             return ((System.DateTime)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaigns", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign[] ListCampaigns(string username, string password, int select, int skip) {
+            object[] results = this.Invoke("ListCampaigns", new object[] {
+                        username,
+                        password,
+                        select,
+                        skip});
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaigns(string username, string password, int select, int skip, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaigns", new object[] {
+                        username,
+                        password,
+                        select,
+                        skip}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign[] EndListCampaigns(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaigns2", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign[] ListCampaigns2(string username, string password, int select, int skip) {
+            object[] results = this.Invoke("ListCampaigns2", new object[] {
+                        username,
+                        password,
+                        select,
+                        skip});
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaigns2(string username, string password, int select, int skip, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaigns2", new object[] {
+                        username,
+                        password,
+                        select,
+                        skip}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign[] EndListCampaigns2(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaignsForAddressBook", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign[] ListCampaignsForAddressBook(string username, string password, int addressBookId) {
+            object[] results = this.Invoke("ListCampaignsForAddressBook", new object[] {
+                        username,
+                        password,
+                        addressBookId});
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaignsForAddressBook(string username, string password, int addressBookId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaignsForAddressBook", new object[] {
+                        username,
+                        password,
+                        addressBookId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign[] EndListCampaignsForAddressBook(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListSentCampaignsWithActivitySinceDate", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign[] ListSentCampaignsWithActivitySinceDate(string username, string password, System.DateTime sinceDate) {
+            object[] results = this.Invoke("ListSentCampaignsWithActivitySinceDate", new object[] {
+                        username,
+                        password,
+                        sinceDate});
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListSentCampaignsWithActivitySinceDate(string username, string password, System.DateTime sinceDate, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListSentCampaignsWithActivitySinceDate", new object[] {
+                        username,
+                        password,
+                        sinceDate}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign[] EndListSentCampaignsWithActivitySinceDate(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetCampaign", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaign GetCampaign(string username, string password, int campaignId) {
+            object[] results = this.Invoke("GetCampaign", new object[] {
+                        username,
+                        password,
+                        campaignId});
+            return ((APICampaign)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginGetCampaign(string username, string password, int campaignId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetCampaign", new object[] {
+                        username,
+                        password,
+                        campaignId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaign EndGetCampaign(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaign)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetCampaignSummary", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaignSummary GetCampaignSummary(string username, string password, int campaignId) {
+            object[] results = this.Invoke("GetCampaignSummary", new object[] {
+                        username,
+                        password,
+                        campaignId});
+            return ((APICampaignSummary)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginGetCampaignSummary(string username, string password, int campaignId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetCampaignSummary", new object[] {
+                        username,
+                        password,
+                        campaignId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaignSummary EndGetCampaignSummary(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaignSummary)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/IsSplitTestCampaign", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool IsSplitTestCampaign(string username, string password, int campaignId) {
+            object[] results = this.Invoke("IsSplitTestCampaign", new object[] {
+                        username,
+                        password,
+                        campaignId});
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginIsSplitTestCampaign(string username, string password, int campaignId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("IsSplitTestCampaign", new object[] {
+                        username,
+                        password,
+                        campaignId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public bool EndIsSplitTestCampaign(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaignActivities", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaignContactSummary[] ListCampaignActivities(string username, string password, int campaignId, int select, int skip) {
+            object[] results = this.Invoke("ListCampaignActivities", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        select,
+                        skip});
+            return ((APICampaignContactSummary[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaignActivities(string username, string password, int campaignId, int select, int skip, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaignActivities", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        select,
+                        skip}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaignContactSummary[] EndListCampaignActivities(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaignContactSummary[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaignContactReplies", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APICampaignContactReply[] ListCampaignContactReplies(string username, string password, int campaignId, int contactId, int select, int skip) {
+            object[] results = this.Invoke("ListCampaignContactReplies", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        contactId,
+                        select,
+                        skip});
+            return ((APICampaignContactReply[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginListCampaignContactReplies(string username, string password, int campaignId, int contactId, int select, int skip, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("ListCampaignContactReplies", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        contactId,
+                        select,
+                        skip}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APICampaignContactReply[] EndListCampaignContactReplies(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APICampaignContactReply[])(results[0]));
         }
         
         /// <remarks/>

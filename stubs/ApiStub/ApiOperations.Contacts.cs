@@ -77,15 +77,13 @@ namespace ApiStub
         /// <summary>The contacts modified at or after the date; a date the service cannot store faults.</summary>
         private static List<StoredContact> ModifiedSince(List<StoredContact> contacts, DateTime startDate)
         {
-            DateTime since = startDate.ToUniversalTime();
-            if (since < new DateTime(1753, 1, 1, 0, 0, 0, DateTimeKind.Utc))
-                throw new ApiFault("ERROR_DATE_OUT_OF_RANGE");
+            DateTime since = Since(startDate);
             return contacts.FindAll(c => c.Modified.ToUniversalTime() >= since);
         }
 
         private static APIContact[] ContactPage(List<StoredContact> contacts, int select, int skip)
         {
-            return contacts.Skip(skip).Take(select).Select(c => WithDataFields(c.Contact)).ToArray();
+            return Page(contacts.Select(c => WithDataFields(c.Contact)), select, skip);
         }
 
         /// <summary>The contact as sent: its data fields always present, keys and values paired.</summary>

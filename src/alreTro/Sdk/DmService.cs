@@ -1,7 +1,9 @@
 using System;
 using alreTro.Common;
+using alreTro.Sdk.AddressBook;
 using alreTro.Sdk.Campaigns;
 using alreTro.Sdk.Contacts;
+using alreTro.Sdk.Objects.Templates;
 
 namespace alreTro.Sdk
 {
@@ -13,6 +15,10 @@ namespace alreTro.Sdk
 		private readonly ApiConnectorSession.ApiConnectorClient wsService;
 
 		private readonly DmCampaignFactory campaignFactory;
+
+		private readonly DmTemplateFactory templateFactory;
+
+		private readonly DmAddressBookFactory addressBookFactory;
 
 		private readonly DmContactFactory contactFactory;
 
@@ -33,6 +39,8 @@ namespace alreTro.Sdk
 		{
 			wsService = client;
 			campaignFactory = new DmCampaignFactory(this);
+			templateFactory = new DmTemplateFactory(this);
+			addressBookFactory = new DmAddressBookFactory(this);
 			contactFactory = new DmContactFactory(this);
 		}
 
@@ -52,6 +60,16 @@ namespace alreTro.Sdk
 		public DmCampaignFactory DmCampaignFactory
 		{
 			get { return campaignFactory; }
+		}
+
+		public DmTemplateFactory DmTemplateFactory
+		{
+			get { return templateFactory; }
+		}
+
+		public DmAddressBookFactory DmAddressBookFactory
+		{
+			get { return addressBookFactory; }
 		}
 
 		public DmContactFactory DmContactFactory
