@@ -82,7 +82,9 @@ namespace ApiStub
             try
             {
                 var request = new XmlDocument();
-                request.Load(context.Request.InputStream);
+                // The whole body is read first, so the connection is left ready for the next call.
+                using (var body = new StreamReader(context.Request.InputStream))
+                    request.LoadXml(body.ReadToEnd());
                 reply = Call(request);
                 context.Response.StatusCode = 200;
             }
