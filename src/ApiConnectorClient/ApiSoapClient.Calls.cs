@@ -358,6 +358,120 @@ namespace ApiConnectorClient {
         }
         
         /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/SendCampaignToAddressBooksWithProgress", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Guid SendCampaignToAddressBooksWithProgress(string username, string password, int campaignId, int[] addressBookIds, System.DateTime sendDate) {
+            object[] results = this.Invoke("SendCampaignToAddressBooksWithProgress", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        addressBookIds,
+                        sendDate});
+            return ((System.Guid)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginSendCampaignToAddressBooksWithProgress(string username, string password, int campaignId, int[] addressBookIds, System.DateTime sendDate, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("SendCampaignToAddressBooksWithProgress", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        addressBookIds,
+                        sendDate}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public System.Guid EndSendCampaignToAddressBooksWithProgress(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((System.Guid)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/SendSplitTestCampaignToAddressBookWithProgress", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Guid SendSplitTestCampaignToAddressBookWithProgress(string username, string password, int campaignId, int[] addressBookIds, System.DateTime sendDate, int splitTestPercent, int splitTestPeriodHours, SplitTestMetric splitTestMetric) {
+            object[] results = this.Invoke("SendSplitTestCampaignToAddressBookWithProgress", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        addressBookIds,
+                        sendDate,
+                        splitTestPercent,
+                        splitTestPeriodHours,
+                        splitTestMetric});
+            return ((System.Guid)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginSendSplitTestCampaignToAddressBookWithProgress(string username, string password, int campaignId, int[] addressBookIds, System.DateTime sendDate, int splitTestPercent, int splitTestPeriodHours, SplitTestMetric splitTestMetric, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("SendSplitTestCampaignToAddressBookWithProgress", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        addressBookIds,
+                        sendDate,
+                        splitTestPercent,
+                        splitTestPeriodHours,
+                        splitTestMetric}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public System.Guid EndSendSplitTestCampaignToAddressBookWithProgress(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((System.Guid)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/SendCampaignToContact", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool SendCampaignToContact(string username, string password, int campaignId, int contactId, System.DateTime sendDate) {
+            object[] results = this.Invoke("SendCampaignToContact", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        contactId,
+                        sendDate});
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginSendCampaignToContact(string username, string password, int campaignId, int contactId, System.DateTime sendDate, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("SendCampaignToContact", new object[] {
+                        username,
+                        password,
+                        campaignId,
+                        contactId,
+                        sendDate}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public bool EndSendCampaignToContact(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetCampaignSendProgress", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public CampaignSendProgress GetCampaignSendProgress(string username, string password, System.Guid progressId) {
+            object[] results = this.Invoke("GetCampaignSendProgress", new object[] {
+                        username,
+                        password,
+                        progressId});
+            return ((CampaignSendProgress)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginGetCampaignSendProgress(string username, string password, System.Guid progressId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetCampaignSendProgress", new object[] {
+                        username,
+                        password,
+                        progressId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public CampaignSendProgress EndGetCampaignSendProgress(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((CampaignSendProgress)(results[0]));
+        }
+        
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListCampaignActivities", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public APICampaignContactSummary[] ListCampaignActivities(string username, string password, int campaignId, int select, int skip) {
             object[] results = this.Invoke("ListCampaignActivities", new object[] {

@@ -276,6 +276,20 @@ namespace alreTro.Sdk.com.apiconnector
         public bool IsSplitTest;
     }
 
+    /// <summary>How far a campaign send has got: sending until its send date has passed.</summary>
+    public enum CampaignSendProgress
+    {
+        Sending,
+        Finished
+    }
+
+    /// <summary>What decides the winning version of a split-test campaign.</summary>
+    public enum SplitTestMetric
+    {
+        Opens,
+        Clicks
+    }
+
     public class APITemplate
     {
         public int Id;

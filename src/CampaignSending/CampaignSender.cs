@@ -6,10 +6,13 @@ using System.Web.Services.Protocols;
 using alreTro.Sdk.Campaigns;
 using alreTro.Sdk.Collections;
 using alreTro.Sdk.Enums;
-using alreTro.Sdk.ErrorHandling;
+using App.Errors;
 using alreTro.Sdk.Sending;
 using alreTro.Sdk.Contacts;
 using alreTro.Sdk.Interfaces;
+using alreTro.Common.Logging;
+using alreTro.Sdk;
+using p8LDwxGepUmWkxdI2jv;
 
 namespace CampaignSending
 {
@@ -17,8 +20,12 @@ namespace CampaignSending
     /// Sends campaigns to address books or single contacts and waits on the status of each send.
     /// Each call blocks until its job has finished.
     /// </summary>
-    internal sealed class CampaignSender : BaseFactory
+    public sealed class CampaignSender : BaseFactory
     {
+        internal CampaignSender(DmService service) : base(service)
+        {
+        }
+
         #region Internal methods
 
         #region SendCampaign
@@ -29,7 +36,7 @@ namespace CampaignSending
         public SendResult SendCampaign(SendOptions options, int campaignId, IEnumerable<IDmAddressBook> addressBooks, DateTime campaignSendDate)
         {
             Logger.Log("In: Api.DmSendFactory.SendCampaign");
-            TraceScope.Instance().Start("Api.DmSendFactory.SendCampaign");
+            TraceScope.Current().Start("Api.DmSendFactory.SendCampaign");
             var result = new SendResult();
             result.ObjectSentId = campaignId;
             // Exceptions are not caught here. Only the finally block runs, so the caller sees the
@@ -40,7 +47,7 @@ namespace CampaignSending
                 var campaign = Api.DmCampaignFactory.Get(campaignId);
                 if (campaign == null)
                 {
-                    throw ExceptionFactory.Create("Campaign could not be found", DMErrorCodes.ERROR_CAMPAIGN_NOT_FOUND);
+                    throw DmExceptionFactory.CreateWithErrorCode("Campaign could not be found", DMErrorCodes.ERROR_CAMPAIGN_NOT_FOUND);
                 }
 
                 //Prepare send and send immediately
@@ -60,7 +67,7 @@ namespace CampaignSending
                 if (campaign.IsSplitTest == false)
                 {
                     var campaignAsync = new SingleSendJob(Api, campaignId, lstAdrbIds, campaignSendDate);
-                    result.SendGuid = campaignAsync.EndExecute();
+                    result.SendGuid = campaignAsync.Run();
                 }
                 else
                 {
@@ -72,14 +79,14 @@ namespace CampaignSending
 
                     // Split-test settings come from options and are used only on this branch, so
                     // options may be unused for a standard campaign.
-                    result.SendGuid = campaignAsync.EndExecute();
+                    result.SendGuid = campaignAsync.Run();
                 }
                 
                 return result;
             }
             finally
             {
-                TraceScope.Instance().Stop("Api.DmSendFactory.SendCampaign");
+                TraceScope.Current().Stop("Api.DmSendFactory.SendCampaign");
             }
         }
 
@@ -92,8 +99,8 @@ namespace CampaignSending
         /// </summary>
         public void ProcessResults(SendResultCollection sendResults)
         {
-            Logger.Log(LocalizedStrings.GetString(15178));
-            TraceScope.Instance().Start("Api.SendCampaign.WaitForSendsComplete");
+            Logger.Log(MessageTable.GetString(15178));
+            TraceScope.Current().Start("Api.SendCampaign.WaitForSendsComplete");
             try
             {
                 foreach (var result in sendResults)
@@ -103,7 +110,7 @@ namespace CampaignSending
             }
             finally
             {
-                TraceScope.Instance().Stop("Api.SendCampaign.WaitForSendsComplete");
+                TraceScope.Current().Stop("Api.SendCampaign.WaitForSendsComplete");
             }
         }
 
@@ -112,17 +119,17 @@ namespace CampaignSending
             // Log in case they select syncronous with only one recipient list/campaign
             Logger.Log("\nWARNING! AlreTro API is NOT set to sync (global variable MiroNexUtility.AsyncDisabled = false)");
 
-            TraceScope.Instance().Start("Api.SendCampaign.Wait");
+            TraceScope.Current().Start("Api.SendCampaign.Wait");
             try
             {
                 // Looks up status by the send GUID. Results built by SendToContacts carry
                 // Guid.Empty.
                 var statusQuery = new SendStatusQuery(Api, result.SendGuid);
-                result.Status = statusQuery.EndExecute();
+                result.Status = statusQuery.Run();
             }
             finally
             {
-                TraceScope.Instance().Stop("Api.SendCampaign.Wait");
+                TraceScope.Current().Stop("Api.SendCampaign.Wait");
             }
         }
         #endregion
@@ -134,8 +141,8 @@ namespace CampaignSending
 
             var sendResults = new SendResultCollection();
 
-            Logger.Log(LocalizedStrings.GetString(15394));
-            TraceScope.Instance().Start("Api.SendCampaign.SendToSingleRecipient");
+            Logger.Log(MessageTable.GetString(15394));
+            TraceScope.Current().Start("Api.SendCampaign.SendToSingleRecipient");
 
             try
             {
@@ -158,7 +165,7 @@ namespace CampaignSending
                         {
                             // Any contact that fails resolution aborts the whole loop. Results
                             // gathered so far are not returned.
-                            throw ExceptionFactory.FromSoapException("Contact with Id and email passed in has no record in alreTro", null);
+                            throw DmExceptionFactory.WrapException("Contact with Id and email passed in has no record in alreTro", null);
                         }
                     }
 
@@ -170,7 +177,7 @@ namespace CampaignSending
                     {
                         // This is reached by a contact with no positive Id, not only a null one. A
                         // null contact fails earlier, when contact.Email is read.
-                        throw ExceptionFactory.FromSoapException("Contact is passed as null", null);
+                        throw DmExceptionFactory.WrapException("Contact is passed as null", null);
                     }
 
                     var sendCampaign = new ContactSendJob(Api, campaignId, contactId, campaignSendDate);
@@ -180,7 +187,7 @@ namespace CampaignSending
                     var sendResult = new SendResult(contactId, Guid.Empty)
                     {
                         ObjectIds = new List<int> { contactId },
-                        Status = sendCampaign.EndExecute() ? EmailSendProgress.Complete : EmailSendProgress.Complete
+                        Status = sendCampaign.Run() ? EmailSendProgress.Complete : EmailSendProgress.Complete
                     };
 
                     sendResults.Add(sendResult);
@@ -190,7 +197,7 @@ namespace CampaignSending
             }
             finally
             {
-                TraceScope.Instance().Stop("Api.SendCampaign.SendToSingleRecipient");
+                TraceScope.Current().Stop("Api.SendCampaign.SendToSingleRecipient");
             }
 
         }

@@ -22,6 +22,8 @@ namespace alreTro.Sdk
 
 		private readonly DmContactFactory contactFactory;
 
+		private readonly CampaignSending.CampaignSender sendFactory;
+
 		/// <summary>
 		/// Connects with the API user name and password and validates them.
 		/// </summary>
@@ -42,6 +44,7 @@ namespace alreTro.Sdk
 			templateFactory = new DmTemplateFactory(this);
 			addressBookFactory = new DmAddressBookFactory(this);
 			contactFactory = new DmContactFactory(this);
+			sendFactory = new CampaignSending.CampaignSender(this);
 		}
 
 		/// <summary>
@@ -75,6 +78,11 @@ namespace alreTro.Sdk
 		public DmContactFactory DmContactFactory
 		{
 			get { return contactFactory; }
+		}
+
+		public CampaignSending.CampaignSender DmSendFactory
+		{
+			get { return sendFactory; }
 		}
 
 		/// <summary>
