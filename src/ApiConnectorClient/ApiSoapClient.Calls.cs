@@ -623,5 +623,105 @@ namespace ApiConnectorClient {
             return ((ContactDataLabel[])(results[0]));
         }
         
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/AddContactsToAddressBookWithProgress", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Guid AddContactsToAddressBookWithProgress(string username, string password, int addressBookId, byte[] data, string dataType) {
+            object[] results = this.Invoke("AddContactsToAddressBookWithProgress", new object[] {
+                        username,
+                        password,
+                        addressBookId,
+                        data,
+                        dataType});
+            return ((System.Guid)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginAddContactsToAddressBookWithProgress(string username, string password, int addressBookId, byte[] data, string dataType, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("AddContactsToAddressBookWithProgress", new object[] {
+                        username,
+                        password,
+                        addressBookId,
+                        data,
+                        dataType}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public System.Guid EndAddContactsToAddressBookWithProgress(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((System.Guid)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetContactImportProgress", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public ImportStatus GetContactImportProgress(string username, string password, System.Guid progressId) {
+            object[] results = this.Invoke("GetContactImportProgress", new object[] {
+                        username,
+                        password,
+                        progressId});
+            return ((ImportStatus)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginGetContactImportProgress(string username, string password, System.Guid progressId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetContactImportProgress", new object[] {
+                        username,
+                        password,
+                        progressId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public ImportStatus EndGetContactImportProgress(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((ImportStatus)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetContactImportReport", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public APIImportReport GetContactImportReport(string username, string password, System.Guid progressId) {
+            object[] results = this.Invoke("GetContactImportReport", new object[] {
+                        username,
+                        password,
+                        progressId});
+            return ((APIImportReport)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginGetContactImportReport(string username, string password, System.Guid progressId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetContactImportReport", new object[] {
+                        username,
+                        password,
+                        progressId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public APIImportReport EndGetContactImportReport(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((APIImportReport)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetContactImportReportFaults", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public byte[] GetContactImportReportFaults(string username, string password, System.Guid progressId) {
+            object[] results = this.Invoke("GetContactImportReportFaults", new object[] {
+                        username,
+                        password,
+                        progressId});
+            return ((byte[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginGetContactImportReportFaults(string username, string password, System.Guid progressId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetContactImportReportFaults", new object[] {
+                        username,
+                        password,
+                        progressId}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public byte[] EndGetContactImportReportFaults(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((byte[])(results[0]));
+        }
+        
     }
 }

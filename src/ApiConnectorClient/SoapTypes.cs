@@ -389,4 +389,26 @@ namespace alreTro.Sdk.com.apiconnector
     public class APICampaignContactOpen
     {
     }
+
+    /// <summary>How far the service has got with an import.</summary>
+    public enum ImportStatus
+    {
+        NotFinished,
+        Finished,
+        RejectedByWatchdog,
+        InvalidFileFormat,
+        Unknown,
+        Failed,
+        ExceedsAllowedContactLimit
+    }
+
+    /// <summary>What an import did: the contacts it added and updated, and the lines it could not take.</summary>
+    public class APIImportReport
+    {
+        public int NewContacts;
+
+        public int UpdatedContacts;
+
+        public int InvalidEntries;
+    }
 }

@@ -6,7 +6,7 @@ using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Contacts.DataFields;
 using alreTro.Sdk.Contacts.Importing;
 using alreTro.Sdk.Interfaces;
-using alreTro.Sdk.Utilities;
+using alreTro.Common.Logging;
 using System.Text;
 using System.Threading;
 using Delegates;
@@ -22,7 +22,7 @@ namespace ContactImport
     internal sealed class ContactImportTask
     {
         private readonly DmService _dmService;
-        private readonly ServiceTraceSource _log;
+        private readonly Logger _log;
         private readonly ImportSucceededHandler _onComplete;
         private readonly ImportFailedHandler _onError;
 
@@ -59,7 +59,7 @@ namespace ContactImport
             ImportContactOptions options, int addressBookId, long importId, List<IDmContact> contacts,
             List<string> populatedDataFields, string header)
         {
-            _log = new ServiceTraceSource(string.Format("ImportTask:{0}", importId));
+            _log = new Logger(string.Format("ImportTask:{0}", importId));
             _dmService = dmService;
             SetImportId(importId);
             _contacts = contacts;
@@ -78,7 +78,7 @@ namespace ContactImport
         /// </summary>
         private byte[] GenerateCsvData()
         {
-            _log.TraceActivity(ActivityKind.Enter, "GenerateCsvData");
+            TraceScope.Current().Start("GenerateCsvData");
             try
             {
                 using (var memoryStream = new MemoryStream())
@@ -159,7 +159,7 @@ namespace ContactImport
                         // overwriting each other, for example CSV7_638000000000000000.csv.
                         var csvFileName = string.Format("{0}\\CSV{1}_{2}.csv", _options.SaveCsvPath,
                             GetImportId(), DateTime.Now.Ticks);
-                        _log.Info("Saving Csv Data [{0}]", csvFileName);
+                        _log.Log("Saving Csv Data [{0}]", csvFileName);
                         using (var fileStream = File.Create(csvFileName))
                         {
                             fileStream.Write(csvData, 0, csvData.Length);
@@ -172,17 +172,27 @@ namespace ContactImport
             }
             finally
             {
-                _log.TraceActivity(ActivityKind.Exit, "GenerateCsvData");
+                TraceScope.Current().Stop("GenerateCsvData");
             }
         }
 
         /// <summary>
-        /// CSV generation sits outside the try, so a failure while building or saving the file
-        /// never reaches the error callback and escapes on the worker thread.
+        /// A failure while building or saving the file reaches the error callback, as one while
+        /// uploading does.
         /// </summary>
         private void Process(object state)
         {
-            var csvData = GenerateCsvData();
+            byte[] csvData;
+            try
+            {
+                csvData = GenerateCsvData();
+            }
+            catch (Exception ex)
+            {
+                _onError(GetImportId(), ex);
+                return;
+            }
+
             if (!_options.DontUpload)
             {
                 try
@@ -192,7 +202,7 @@ namespace ContactImport
                     {
                         // The token is passed on together with the import id and the number of
                         // contacts sent.
-                        var tokenGuid = importProcessor.Execute();
+                        var tokenGuid = importProcessor.Run();
                         _onComplete(tokenGuid, GetImportId(), _contacts.Count);
                     }
                 }

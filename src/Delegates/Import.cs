@@ -1,5 +1,4 @@
 using alreTro.Sdk.com.apiconnector;
-using alreTro.Sdk.Serialization.Parameters;
 
 namespace Delegates
 {
@@ -15,4 +14,18 @@ namespace Delegates
     /// The exception.
     /// </param>
     internal delegate void ImportFailedHandler(long importCount, Exception importException);
+
+    /// <summary>
+    /// Called when the contacts of an import were sent, or the upload was skipped.
+    /// </summary>
+    /// <param name="importGuid">
+    /// The service's id of the import; all zero when nothing was sent.
+    /// </param>
+    /// <param name="importCount">
+    /// The id of the current import.
+    /// </param>
+    /// <param name="contactCount">
+    /// The number of contacts in the import.
+    /// </param>
+    internal delegate void ImportSucceededHandler(Guid importGuid, long importCount, int contactCount);
 }

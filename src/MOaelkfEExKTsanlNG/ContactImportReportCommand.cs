@@ -5,7 +5,7 @@ namespace MOaelkfEExKTsanlNG
     /// <summary>
     /// Fetches one import report by its id in a single asynchronous call; no paging is involved.
     /// </summary>
-    internal sealed class ContactImportReportCommand : kIhgsFbdUSGLSB5P9b.CommandBase<alreTro.Sdk.Contacts.Importing.ImportReport>
+    internal sealed class ContactImportReportCommand : CommandCore.AsyncCommand<alreTro.Sdk.Contacts.Importing.ImportReport>
     {
         private readonly Guid importId;
 
@@ -20,7 +20,7 @@ namespace MOaelkfEExKTsanlNG
 		    {
 			    // Ending the call here rethrows any server fault, which lands in the SoapException
 			    // handler below.
-			    alreTro.Sdk.com.apiconnector.APIImportReport r = this.AlreTroServiceFacade.WsService.NBiWwDXC74().JC7qpsfcwr(result);
+			    alreTro.Sdk.com.apiconnector.APIImportReport r = this.Service.WsService.Proxy.EndGetContactImportReport(result);
 
 			    this.CommandComplete(new alreTro.Sdk.Contacts.Importing.ImportReport(r));
 		    }
@@ -28,19 +28,19 @@ namespace MOaelkfEExKTsanlNG
 		    {
 			    // Server faults are wrapped by the error factory; other exceptions are logged and
 			    // passed on unwrapped.
-			    this.CommandFailed( PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.sGMgIafn2K("GetContactImportReportCommand Failed", soapException ));
+			    this.HandleFailure( App.Errors.DmExceptionFactory.CreateCodedException("GetContactImportReportCommand Failed", soapException ));
 		    }
             catch (Exception ex)
             {
-                this.Logger.awdLEfZlU("Unexpected Error", ex);
-                this.CommandFailed(ex);
+                this.Logger.LogException("Unexpected Error", ex);
+                this.HandleFailure(ex);
             }
 	    }
 
 	    protected override void ThreadPoolExecute(object state)
 	    {
 		    // The callback runs on completion, so the result is never read on this thread.
-		    this.AlreTroServiceFacade.WsService.NBiWwDXC74().ki5qOIB8MW( this.AlreTroServiceFacade.WsService.KR4WGx2LXW(), this.AlreTroServiceFacade.WsService.A1wW7R30Wy(), this.importId, new AsyncCallback(this.CallComplete), null );
+		    this.Service.WsService.Proxy.BeginGetContactImportReport( this.Service.WsService.UserName, this.Service.WsService.Password, this.importId, new AsyncCallback(this.CallComplete), null );
 	    }
     }
 }

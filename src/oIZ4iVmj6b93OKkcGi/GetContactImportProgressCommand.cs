@@ -6,16 +6,15 @@ using alreTro.Sdk;
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Contacts.Importing;
 using alreTro.Sdk.Enums;
-using Hd7MqlojdHZQFak4ySh;
-using WDydbFhWqNKSDkcW82d;
-using WebIVQXwUmUb7vJN7N;
+using App.Errors;
+using CommandCore;
 
 namespace oIZ4iVmj6b93OKkcGi
 {
 	/// <summary>
 	/// Gets the status of the import.
 	/// </summary>
-	internal sealed class GetContactImportProgressCommand : CommandBase<ImportContactSessionCollection>
+	internal sealed class GetContactImportProgressCommand : AsyncCommand<ImportContactSessionCollection>
 	{
 		/// <summary>
 		/// Defines the number of milliseconds to wait for a result of an asynchronous call.
@@ -66,12 +65,12 @@ namespace oIZ4iVmj6b93OKkcGi
 			try
 			{
 				Guid guid = (Guid)result.AsyncState;
-				ImportStatus status = ServiceContext.WsService.Proxy.EndGetContactImportProgress(result);
+				ImportStatus status = Service.WsService.Proxy.EndGetContactImportProgress(result);
 				foreach (ImportContactSession session in this.sessionsToPoll)
 				{
 					if (session.ImportGuid == guid)
 					{
-						ImportContactSession updatedSession = new ImportContactSession(ServiceContext.WsService.AccountInfo.Id);
+						ImportContactSession updatedSession = new ImportContactSession(Service.WsService.AccountInfo.Id);
 						updatedSession.EstimateComplete = session.EstimateComplete;
 						updatedSession.ImportGuid = guid;
 						updatedSession.LastProgressReturned = DateTime.Now;
@@ -79,7 +78,7 @@ namespace oIZ4iVmj6b93OKkcGi
 						updatedSession.Status = (ContactImportStatus)status;
 						updatedSession.PollIntervalSeconds = session.PollIntervalSeconds;
 
-						Logger.Debug("Status {0} {1}", guid, updatedSession.Status);
+						Logger.Log("Status {0} {1}", guid, updatedSession.Status);
 						ImportContactSessionCollection checkSessions = new ImportContactSessionCollection { updatedSession };
 						if ((checkSessions.GetOverallStatus() != AddContactResultStatus.CompleteError)
 						 && (checkSessions.GetOverallStatus() != AddContactResultStatus.CompleteNoError))
@@ -90,7 +89,7 @@ namespace oIZ4iVmj6b93OKkcGi
 							{
 								updatedSession.PollIntervalSeconds = MaxPollTimeSs;
 							}
-							Logger.Debug("\t Increasing poll interval for session to {0} seconds", updatedSession.PollIntervalSeconds);
+							Logger.Log("\t Increasing poll interval for session to {0} seconds", updatedSession.PollIntervalSeconds);
 						}
 						updatedSessions.Add(updatedSession);
 						break;
@@ -100,13 +99,13 @@ namespace oIZ4iVmj6b93OKkcGi
 			}
 			catch (SoapException soapException)
 			{
-				Logger.Error("GetContactImportProgressCommand failed", soapException);
-				CommandFailed(ErrorFactory.ServerErrorString("GetCampaignContactForwardInfoCommand Failed", soapException));
+				Logger.LogException("GetContactImportProgressCommand failed", soapException);
+				HandleFailure(DmExceptionFactory.CreateCodedException("GetCampaignContactForwardInfoCommand Failed", soapException));
 			}
 			catch (Exception error)
 			{
-				Logger.Error("GetContactImportProgressCommand failed", error);
-				CommandFailed(ErrorFactory.ExceptionString("GetCampaignContactForwardInfoCommand Failed", error));
+				Logger.LogException("GetContactImportProgressCommand failed", error);
+				HandleFailure(DmExceptionFactory.WrapException("GetCampaignContactForwardInfoCommand Failed", error));
 			}
 		}
 
@@ -126,11 +125,11 @@ namespace oIZ4iVmj6b93OKkcGi
 				    && sr.TotalSeconds >= session.PollIntervalSeconds
 				    && session.Status == ContactImportStatus.Inprogress)
 				{
-					ServiceContext.WsService.Proxy.BeginGetContactImportProgress(ServiceContext.WsService.UserName, ServiceContext.WsService.Password, session.ImportGuid, CallComplete, session.ImportGuid);
+					Service.WsService.Proxy.BeginGetContactImportProgress(Service.WsService.UserName, Service.WsService.Password, session.ImportGuid, CallComplete, session.ImportGuid);
 					bool success = waitHandle.WaitOne(AsyncWaitMs);
 					if (success == false)
 					{
-						CommandFailed(ErrorFactory.DmErrorString("Import Result command timed out", DMErrorCodes.ERROR_IMPORT_PROGRESSUPDATE_TIMEDOUT));
+						HandleFailure(DmExceptionFactory.CreateWithErrorCode("Import Result command timed out", DMErrorCodes.ERROR_IMPORT_PROGRESSUPDATE_TIMEDOUT));
 					}
 				}
 				else

@@ -5,7 +5,7 @@ namespace App.Commands.ContactImportFaults
     /// <summary>
     /// Yields an ImportReport that carries only the faults payload, not the full report.
     /// </summary>
-    internal sealed class ContactImportFaultsCommand : kIhgsFbdUSGLSB5P9b.CommandBase<alreTro.Sdk.Contacts.Importing.ImportReport>
+    internal sealed class ContactImportFaultsCommand : CommandCore.AsyncCommand<alreTro.Sdk.Contacts.Importing.ImportReport>
     {
         private readonly Guid importId;
 
@@ -18,7 +18,7 @@ namespace App.Commands.ContactImportFaults
 	    {
 		    try
 		    {
-			    Byte[] r = this.AlreTroServiceFacade.WsService.NBiWwDXC74().MFhq5ttiJl(result);
+			    Byte[] r = this.Service.WsService.Proxy.EndGetContactImportReportFaults(result);
 
 			    alreTro.Sdk.Contacts.Importing.ImportReport report = new alreTro.Sdk.Contacts.Importing.ImportReport();
 
@@ -26,28 +26,28 @@ namespace App.Commands.ContactImportFaults
                 // command.
                 if (r != null)
                 {
-                    report.WFMURfkoae(r);
+                    report.LoadFaults(r);
                 }
 
 			    this.CommandComplete(report);
 		    }
 		    catch (System.Web.Services.Protocols.SoapException soapException)
 		    {
-			    this.Logger.awdLEfZlU("GetContactImportReportFaultsCommand failed", soapException);
+			    this.Logger.LogException("GetContactImportReportFaultsCommand failed", soapException);
 			    // Both handlers log before failing; SOAP faults and other errors go through
 			    // different factory methods.
-			    this.CommandFailed(PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.sGMgIafn2K("GetContactImportReportFaultsCommand Failed", soapException ));
+			    this.HandleFailure(App.Errors.DmExceptionFactory.CreateCodedException("GetContactImportReportFaultsCommand Failed", soapException ));
 		    }
             catch (System.Exception e)
             {
-                this.Logger.awdLEfZlU("GetContactImportReportFaultsCommand failed", e);
-                this.CommandFailed(PZO4ZWGK6ffAvfoIhtx.CommandErrorFactory.DGuggdvGs7("GetContactImportReportFaultsCommand Failed", e));
+                this.Logger.LogException("GetContactImportReportFaultsCommand failed", e);
+                this.HandleFailure(App.Errors.DmExceptionFactory.WrapException("GetContactImportReportFaultsCommand Failed", e));
             }
 	    }
 
 	    protected override void ThreadPoolExecute(object state)
 	    {
-            this.AlreTroServiceFacade.WsService.NBiWwDXC74().cbbqaxJeKc(this.AlreTroServiceFacade.WsService.KR4WGx2LXW(), this.AlreTroServiceFacade.WsService.A1wW7R30Wy(), this.importId, new AsyncCallback(this.CallComplete), null );
+            this.Service.WsService.Proxy.BeginGetContactImportReportFaults(this.Service.WsService.UserName, this.Service.WsService.Password, this.importId, new AsyncCallback(this.CallComplete), null );
 	    }
     }
 }

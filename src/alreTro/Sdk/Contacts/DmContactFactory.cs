@@ -1,19 +1,27 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Web.Services.Protocols;
 using alreTro.Sdk.Collections;
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Contacts.DataFields;
+using alreTro.Sdk.Contacts.Importing;
+using alreTro.Sdk.Enums;
 using alreTro.Sdk.Interfaces;
 using alreTro.Sdk.InternalFactory;
 using App.Commands.AddressBookContacts;
 using App.Commands.BouncingContacts;
 using App.Commands.ModifiedContacts;
+using App.Commands.ContactImportFaults;
 using App.Errors;
 using ContactCollectionLoading;
 using ContactCommands;
 using ContactDataFetch;
+using ContactImport;
 using ContactUpdates;
+using Delegates;
+using MOaelkfEExKTsanlNG;
+using oIZ4iVmj6b93OKkcGi;
 
 namespace alreTro.Sdk.Contacts
 {
@@ -25,6 +33,16 @@ namespace alreTro.Sdk.Contacts
 		private readonly object definitionsLock = new object();
 
 		private DmDataFieldDefinitionCollection dataFieldDefinitions;
+
+		/// <summary>
+		/// The seconds a new import waits between progress polls, before any back-off.
+		/// </summary>
+		private const int FirstPollIntervalSeconds = 5;
+
+		/// <summary>
+		/// The id of the last import started, which names its log and its saved CSV.
+		/// </summary>
+		private long lastImportId;
 
 		internal DmContactFactory(DmService service) : base(service)
 		{
@@ -158,6 +176,100 @@ namespace alreTro.Sdk.Contacts
 				Logger.LogException("GetContactByEmail failed", ex);
 				throw DmExceptionFactory.CreateCodedException("GetContactByEmail failed", ex);
 			}
+		}
+
+		/// <summary>
+		/// Imports the contacts into the address book as CSV: their e-mail, settings and notes, and
+		/// each data field some contact has set. Returns the import's session, never polled yet;
+		/// with DontUpload nothing is sent and its id is all zero.
+		/// </summary>
+		public ImportContactSession ImportContacts(int addressBookId, IEnumerable<IDmContact> contacts, ImportContactOptions options)
+		{
+			List<IDmContact> contactList = new List<IDmContact>(contacts);
+			List<string> populatedDataFields = new List<string> { "email", "audience", "emailtype", "optin", "notes" };
+			foreach (DmDataFieldDefinition definition in DataFieldDefinitions)
+			{
+				if (contactList.Exists(contact => IsPopulated(contact.DataFields.GetDataFieldByName(definition.Name))))
+				{
+					populatedDataFields.Add(definition.Name);
+				}
+			}
+
+			string header = string.Join(", ", populatedDataFields);
+			long importId = Interlocked.Increment(ref lastImportId);
+			ImportContactSession session = null;
+			Exception failure = null;
+			using (ManualResetEvent done = new ManualResetEvent(false))
+			{
+				ImportSucceededHandler onComplete = (importGuid, importCount, contactCount) =>
+				{
+					session = new ImportContactSession(Api.WsService.AccountInfo.Id)
+					{
+						ImportGuid = importGuid,
+						NumContacts = contactCount,
+						Status = importGuid == Guid.Empty ? ContactImportStatus.Finished : ContactImportStatus.Inprogress,
+						PollIntervalSeconds = FirstPollIntervalSeconds
+					};
+					done.Set();
+				};
+				ImportFailedHandler onError = (importCount, importException) =>
+				{
+					Logger.LogException("Import " + importCount + " failed", importException);
+					failure = importException;
+					done.Set();
+				};
+				new ContactImportTask(Api, onComplete, onError, options, addressBookId, importId, contactList, populatedDataFields, header).Start();
+				done.WaitOne();
+			}
+
+			if (failure != null)
+			{
+				throw failure;
+			}
+
+			return session;
+		}
+
+		/// <summary>
+		/// The sessions with the state of each running import whose poll interval has passed;
+		/// one still running waits twice as long before the next poll, at most a minute.
+		/// </summary>
+		public ImportContactSessionCollection GetImportProgress(ImportContactSessionCollection sessions)
+		{
+			using (GetContactImportProgressCommand command = new GetContactImportProgressCommand(Api, sessions))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// What the import did: the contacts it added and updated, and the lines it could not take.
+		/// </summary>
+		public ImportReport GetImportReport(Guid importGuid)
+		{
+			using (ContactImportReportCommand command = new ContactImportReportCommand(Api, importGuid))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// The lines the import could not take, as the service's faults file.
+		/// </summary>
+		public ImportReport GetImportReportFaults(Guid importGuid)
+		{
+			using (ContactImportFaultsCommand command = new ContactImportFaultsCommand(Api, importGuid))
+			{
+				return command.Run();
+			}
+		}
+
+		/// <summary>
+		/// True for a value set since it was loaded, and not empty: the values the CSV carries.
+		/// </summary>
+		private static bool IsPopulated(DmDataFieldValue value)
+		{
+			return value != null && !value.IsEmpty && value.IsDirty;
 		}
 
 		/// <summary>
