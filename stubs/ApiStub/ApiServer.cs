@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -25,13 +26,14 @@ namespace ApiStub
         private const string ApiNs = "http://apiconnector.com";
 
         private static readonly Dictionary<string, XmlSerializer> serializers = new Dictionary<string, XmlSerializer>();
-        private readonly HttpListener listener = new HttpListener();
+        private readonly TcpListener listener;
         private readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
 
         public ApiServer(int port)
         {
-            // "*" also takes the absolute URL a client sends through an http_proxy setting.
-            listener.Prefixes.Add("http://*:" + port + "/");
+            // Any request line is taken, also the absolute URL a client sends through an
+            // http_proxy setting.
+            listener = new TcpListener(IPAddress.Any, port);
         }
 
         public void Start()
@@ -42,7 +44,7 @@ namespace ApiStub
 
         public void Stop()
         {
-            listener.Close();
+            listener.Stop();
         }
 
         public void AddAccount(Account account)
@@ -63,36 +65,102 @@ namespace ApiStub
         {
             while (true)
             {
-                HttpListenerContext context;
+                TcpClient client;
                 try
                 {
-                    context = listener.GetContext();
+                    client = listener.AcceptTcpClient();
                 }
-                catch (Exception) when (!listener.IsListening)
+                catch (SocketException)
                 {
                     return; // stopped
                 }
-                new Thread(() => Serve(context)) { IsBackground = true }.Start();
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }
 
-        private void Serve(HttpListenerContext context)
+        /// <summary>
+        /// Answers the HTTP/1.1 requests of one connection in turn. The connection stays open,
+        /// faults included, until the client closes it: Mono's client may reuse a connection the
+        /// server has closed, and that call would fail.
+        /// </summary>
+        private void Serve(TcpClient client)
         {
-            byte[] reply;
+            using (client)
+            using (NetworkStream stream = client.GetStream())
+            {
+                try
+                {
+                    string requestLine;
+                    while (!string.IsNullOrEmpty(requestLine = ReadLine(stream)))
+                    {
+                        int length = 0;
+                        string header;
+                        while ((header = ReadLine(stream)) != "")
+                        {
+                            if (header == null)
+                                return;
+                            string[] parts = header.Split(new[] { ':' }, 2);
+                            if (parts[0].Trim().Equals("Content-Length", StringComparison.OrdinalIgnoreCase))
+                                length = int.Parse(parts[1].Trim());
+                            else if (parts[0].Trim().Equals("Expect", StringComparison.OrdinalIgnoreCase))
+                                Write(stream, Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
+                        }
+                        var body = new byte[length];
+                        for (int read = 0; read < length; )
+                        {
+                            int n = stream.Read(body, read, length - read);
+                            if (n <= 0)
+                                return;
+                            read += n;
+                        }
+                        bool fault;
+                        byte[] reply = Answer(body, out fault);
+                        Write(stream, Encoding.ASCII.GetBytes((fault ? "HTTP/1.1 500 Internal Server Error" : "HTTP/1.1 200 OK")
+                            + "\r\nContent-Type: text/xml; charset=utf-8\r\nContent-Length: " + reply.Length + "\r\n\r\n"));
+                        Write(stream, reply);
+                    }
+                }
+                catch (IOException)
+                {
+                    // the client has gone away
+                }
+            }
+        }
+
+        private static string ReadLine(Stream stream)
+        {
+            var line = new StringBuilder();
+            int b;
+            while ((b = stream.ReadByte()) != '\n')
+            {
+                if (b < 0)
+                    return null;
+                if (b != '\r')
+                    line.Append((char)b);
+            }
+            return line.ToString();
+        }
+
+        private static void Write(Stream stream, byte[] bytes)
+        {
+            stream.Write(bytes, 0, bytes.Length);
+        }
+
+        private byte[] Answer(byte[] body, out bool fault)
+        {
+            fault = false;
             try
             {
                 var request = new XmlDocument();
-                // The whole body is read first, so the connection is left ready for the next call.
-                using (var body = new StreamReader(context.Request.InputStream))
-                    request.LoadXml(body.ReadToEnd());
-                reply = Call(request);
-                context.Response.StatusCode = 200;
+                request.Load(new MemoryStream(body));
+                return Call(request);
             }
             catch (Exception e)
             {
                 if (e is TargetInvocationException && e.InnerException != null)
                     e = e.InnerException;
-                reply = Envelope(writer =>
+                fault = true;
+                return Envelope(writer =>
                 {
                     writer.WriteStartElement("soap", "Fault", SoapNs);
                     writer.WriteElementString("faultcode", "soap:Server");
@@ -100,18 +168,6 @@ namespace ApiStub
                     writer.WriteElementString("detail", ""); // without it the client reports a header fault
                     writer.WriteEndElement();
                 });
-                context.Response.StatusCode = 500;
-            }
-            try
-            {
-                context.Response.ContentType = "text/xml; charset=utf-8";
-                context.Response.ContentLength64 = reply.Length;
-                context.Response.OutputStream.Write(reply, 0, reply.Length);
-                context.Response.Close();
-            }
-            catch (Exception)
-            {
-                // the client has gone away
             }
         }
 
