@@ -19,10 +19,7 @@ namespace alreTro.Sdk.AddressBook
 		/// </summary>
 		public DmAddressBook Create(IDmAddressBook addressBook)
 		{
-			using (CreateAddressBookCommand command = new CreateAddressBookCommand(Api, addressBook))
-			{
-				return command.Run();
-			}
+			return Run(new CreateAddressBookCommand(Api, addressBook));
 		}
 
 		/// <summary>

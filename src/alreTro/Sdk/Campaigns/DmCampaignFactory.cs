@@ -38,10 +38,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DateTime? GetServerTime()
 		{
-			using (ServerTimeLoader loader = new ServerTimeLoader(Api))
-			{
-				return loader.Run();
-			}
+			return Run(new ServerTimeLoader(Api));
 		}
 
 		/// <summary>
@@ -49,10 +46,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaign Create(IDmCampaign campaign)
 		{
-			using (CreateCampaignCommand command = new CreateCampaignCommand(Api, campaign))
-			{
-				return command.Run();
-			}
+			return Run(new CreateCampaignCommand(Api, campaign));
 		}
 
 		/// <summary>
@@ -60,10 +54,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public bool Save(IDmCampaign campaign)
 		{
-			using (UpdateCampaignCommand command = new UpdateCampaignCommand(Api, campaign))
-			{
-				return command.Run();
-			}
+			return Run(new UpdateCampaignCommand(Api, campaign));
 		}
 
 		/// <summary>
@@ -71,10 +62,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public bool SetCustomFromAddress(int campaignId, int fromAddressId)
 		{
-			using (SetFromAddressCommand command = new SetFromAddressCommand(Api, campaignId, fromAddressId))
-			{
-				return command.Run();
-			}
+			return Run(new SetFromAddressCommand(Api, campaignId, fromAddressId));
 		}
 
 		/// <summary>
@@ -99,10 +87,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignCollection ListCampaigns()
 		{
-			using (ListCampaignsCommand command = new ListCampaignsCommand(Api))
-			{
-				return command.Run();
-			}
+			return Run(new ListCampaignsCommand(Api));
 		}
 
 		/// <summary>
@@ -110,10 +95,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignCollection ListCampaignsForAddressBook(int addressBookId)
 		{
-			using (ListCampaignsForAddressBookCommand command = new ListCampaignsForAddressBookCommand(Api, addressBookId))
-			{
-				return command.Run();
-			}
+			return Run(new ListCampaignsForAddressBookCommand(Api, addressBookId));
 		}
 
 		/// <summary>
@@ -121,10 +103,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignCollection ListSentCampaigns(DateTime sinceDate)
 		{
-			using (ListSentCampaignsCommand command = new ListSentCampaignsCommand(Api, sinceDate))
-			{
-				return command.Run();
-			}
+			return Run(new ListSentCampaignsCommand(Api, sinceDate));
 		}
 
 		/// <summary>
@@ -148,10 +127,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignSummary GetCampaignSummary(int campaignId)
 		{
-			using (GetCampaignSummaryCommand command = new GetCampaignSummaryCommand(Api, campaignId))
-			{
-				return command.Run();
-			}
+			return Run(new GetCampaignSummaryCommand(Api, campaignId));
 		}
 
 		/// <summary>
@@ -159,10 +135,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public bool IsSplitTest(int campaignId)
 		{
-			using (IsSplitTestCommand command = new IsSplitTestCommand(Api, campaignId))
-			{
-				return command.Run();
-			}
+			return Run(new IsSplitTestCommand(Api, campaignId));
 		}
 
 		/// <summary>
@@ -170,10 +143,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignContactActivityCollection ListCampaignActivities(int campaignId)
 		{
-			using (ListCampaignActivitiesCommand command = new ListCampaignActivitiesCommand(Api, campaignId))
-			{
-				return command.Run();
-			}
+			return Run(new ListCampaignActivitiesCommand(Api, campaignId));
 		}
 
 		/// <summary>
@@ -181,10 +151,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignRoiDetailCollection ListCampaignRoiDetailSinceDate(int campaignId, DateTime sinceDate)
 		{
-			using (ListCampaignRoiDetailSinceDateCommand command = new ListCampaignRoiDetailSinceDateCommand(Api, campaignId, sinceDate))
-			{
-				return command.Run();
-			}
+			return Run(new ListCampaignRoiDetailSinceDateCommand(Api, campaignId, sinceDate));
 		}
 
 		/// <summary>
@@ -192,10 +159,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignContactRoiDetailCollection ListContactRoiDetails(int campaignId, int contactId)
 		{
-			using (ContactRoiDetailPager command = new ContactRoiDetailPager(Api, campaignId, contactId))
-			{
-				return command.Run();
-			}
+			return Run(new ContactRoiDetailPager(Api, campaignId, contactId));
 		}
 
 		/// <summary>
@@ -203,10 +167,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignPageViewCollection ListCampaignPageViews(int campaignId, DateTime sinceDate)
 		{
-			using (CampaignPageViewFetcher command = new CampaignPageViewFetcher(Api, campaignId, sinceDate))
-			{
-				return command.Run();
-			}
+			return Run(new CampaignPageViewFetcher(Api, campaignId, sinceDate));
 		}
 
 		/// <summary>
@@ -214,10 +175,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignContactReplyCollection GetContactReplies(int campaignId, int contactId)
 		{
-			using (CampaignContactRepliesPager command = new CampaignContactRepliesPager(Api, campaignId, contactId))
-			{
-				return command.Run();
-			}
+			return Run(new CampaignContactRepliesPager(Api, campaignId, contactId));
 		}
 
 		/// <summary>
@@ -225,10 +183,7 @@ namespace alreTro.Sdk.Campaigns
 		/// </summary>
 		public DmCampaignContactForward GetContactForwardInfo(int campaignId, int contactId, bool getEstimates)
 		{
-			using (CampaignContactForwardLoader command = new CampaignContactForwardLoader(Api, campaignId, contactId, getEstimates))
-			{
-				return command.Run();
-			}
+			return Run(new CampaignContactForwardLoader(Api, campaignId, contactId, getEstimates));
 		}
 
 		/// <summary>

@@ -53,10 +53,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public DmContactCollection ListContactsWithFullData(int addressBookId)
 		{
-			using (ListContactsWithFullDataCommand command = new ListContactsWithFullDataCommand(Api, addressBookId))
-			{
-				return command.Run();
-			}
+			return Run(new ListContactsWithFullDataCommand(Api, addressBookId));
 		}
 
 		/// <summary>
@@ -64,10 +61,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public DmContactCollection ListHardBouncingContacts(int addressBookId, string[] labels)
 		{
-			using (ListHardBouncingContactsCommand command = new ListHardBouncingContactsCommand(Api, addressBookId, labels))
-			{
-				return command.Run();
-			}
+			return Run(new ListHardBouncingContactsCommand(Api, addressBookId, labels));
 		}
 
 		/// <summary>
@@ -76,10 +70,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public DmContactCollection ListModifiedContacts(int addressBookId, DateTime modifiedSince)
 		{
-			using (ListModifiedContactsCommand command = new ListModifiedContactsCommand(Api, addressBookId, modifiedSince))
-			{
-				return command.Run();
-			}
+			return Run(new ListModifiedContactsCommand(Api, addressBookId, modifiedSince));
 		}
 
 		/// <summary>
@@ -87,10 +78,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public DmContactCollection ListModifiedContacts(DateTime modifiedSince)
 		{
-			using (ContactCollectionLoader loader = new ContactCollectionLoader(Api, modifiedSince))
-			{
-				return loader.Run();
-			}
+			return Run(new ContactCollectionLoader(Api, modifiedSince));
 		}
 
 		/// <summary>
@@ -98,10 +86,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public bool RemoveContactFromAddressBook(int addressBookId, string email, bool hardRemove, bool removeFromDatabase)
 		{
-			using (RemoveContactFromAddressBookCommand command = new RemoveContactFromAddressBookCommand(Api, addressBookId, email, hardRemove, removeFromDatabase))
-			{
-				return command.Run();
-			}
+			return Run(new RemoveContactFromAddressBookCommand(Api, addressBookId, email, hardRemove, removeFromDatabase));
 		}
 
 		/// <summary>
@@ -109,10 +94,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public bool Update(IDmContact contact)
 		{
-			using (UpdateContactAsyncOperation command = new UpdateContactAsyncOperation(Api, contact))
-			{
-				return command.Run();
-			}
+			return Run(new UpdateContactAsyncOperation(Api, contact));
 		}
 
 		/// <summary>
@@ -120,10 +102,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public DmDataFieldValueCollection GetDataFields(int contactId)
 		{
-			using (ContactDataFieldsFetcher fetcher = new ContactDataFieldsFetcher(Api, contactId))
-			{
-				return fetcher.Run();
-			}
+			return Run(new ContactDataFieldsFetcher(Api, contactId));
 		}
 
 		/// <summary>
@@ -236,10 +215,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public ImportContactSessionCollection GetImportProgress(ImportContactSessionCollection sessions)
 		{
-			using (GetContactImportProgressCommand command = new GetContactImportProgressCommand(Api, sessions))
-			{
-				return command.Run();
-			}
+			return Run(new GetContactImportProgressCommand(Api, sessions));
 		}
 
 		/// <summary>
@@ -247,10 +223,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public ImportReport GetImportReport(Guid importGuid)
 		{
-			using (ContactImportReportCommand command = new ContactImportReportCommand(Api, importGuid))
-			{
-				return command.Run();
-			}
+			return Run(new ContactImportReportCommand(Api, importGuid));
 		}
 
 		/// <summary>
@@ -258,10 +231,7 @@ namespace alreTro.Sdk.Contacts
 		/// </summary>
 		public ImportReport GetImportReportFaults(Guid importGuid)
 		{
-			using (ContactImportFaultsCommand command = new ContactImportFaultsCommand(Api, importGuid))
-			{
-				return command.Run();
-			}
+			return Run(new ContactImportFaultsCommand(Api, importGuid));
 		}
 
 		/// <summary>

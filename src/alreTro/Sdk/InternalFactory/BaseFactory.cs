@@ -1,4 +1,5 @@
 using alreTro.Common.Logging;
+using CommandCore;
 
 namespace alreTro.Sdk.InternalFactory
 {
@@ -15,6 +16,17 @@ namespace alreTro.Sdk.InternalFactory
 		{
 			Api = service;
 			Logger = new Logger(GetType().Name);
+		}
+
+		/// <summary>
+		/// Runs a command, waiting for its result, and disposes it.
+		/// </summary>
+		internal static T Run<T>(AsyncCommand<T> command)
+		{
+			using (command)
+			{
+				return command.Run();
+			}
 		}
 	}
 }

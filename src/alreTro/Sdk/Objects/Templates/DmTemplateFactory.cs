@@ -19,10 +19,7 @@ namespace alreTro.Sdk.Objects.Templates
 		/// </summary>
 		public APITemplate Create(APITemplate template)
 		{
-			using (CreateTemplateCommand command = new CreateTemplateCommand(Api, template))
-			{
-				return command.Run();
-			}
+			return Run(new CreateTemplateCommand(Api, template));
 		}
 
 		/// <summary>
@@ -30,10 +27,7 @@ namespace alreTro.Sdk.Objects.Templates
 		/// </summary>
 		public bool Update(APITemplate template)
 		{
-			using (UpdateTemplateCommand command = new UpdateTemplateCommand(Api, template))
-			{
-				return command.Run();
-			}
+			return Run(new UpdateTemplateCommand(Api, template));
 		}
 	}
 }
