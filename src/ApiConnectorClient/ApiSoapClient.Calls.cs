@@ -296,20 +296,6 @@ namespace ApiConnectorClient {
         }
         
         /// <remarks/>
-        public System.IAsyncResult BeginGetCampaign(string username, string password, int campaignId, System.AsyncCallback callback, object asyncState) {
-            return this.BeginInvoke("GetCampaign", new object[] {
-                        username,
-                        password,
-                        campaignId}, callback, asyncState);
-        }
-        
-        /// <remarks/>
-        public APICampaign EndGetCampaign(System.IAsyncResult asyncResult) {
-            object[] results = this.EndInvoke(asyncResult);
-            return ((APICampaign)(results[0]));
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/GetCampaignSummary", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public APICampaignSummary GetCampaignSummary(string username, string password, int campaignId) {
             object[] results = this.Invoke("GetCampaignSummary", new object[] {
@@ -702,38 +688,11 @@ namespace ApiConnectorClient {
         }
         
         /// <remarks/>
-        public System.IAsyncResult BeginGetContactByEmail(string username, string password, string email, System.AsyncCallback callback, object asyncState) {
-            return this.BeginInvoke("GetContactByEmail", new object[] {
-                        username,
-                        password,
-                        email}, callback, asyncState);
-        }
-        
-        /// <remarks/>
-        public APIContact EndGetContactByEmail(System.IAsyncResult asyncResult) {
-            object[] results = this.EndInvoke(asyncResult);
-            return ((APIContact)(results[0]));
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://apiconnector.com/ListContactDataLabels", RequestNamespace="http://apiconnector.com", ResponseNamespace="http://apiconnector.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ContactDataLabel[] ListContactDataLabels(string username, string password) {
             object[] results = this.Invoke("ListContactDataLabels", new object[] {
                         username,
                         password});
-            return ((ContactDataLabel[])(results[0]));
-        }
-        
-        /// <remarks/>
-        public System.IAsyncResult BeginListContactDataLabels(string username, string password, System.AsyncCallback callback, object asyncState) {
-            return this.BeginInvoke("ListContactDataLabels", new object[] {
-                        username,
-                        password}, callback, asyncState);
-        }
-        
-        /// <remarks/>
-        public ContactDataLabel[] EndListContactDataLabels(System.IAsyncResult asyncResult) {
-            object[] results = this.EndInvoke(asyncResult);
             return ((ContactDataLabel[])(results[0]));
         }
         

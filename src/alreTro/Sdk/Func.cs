@@ -3,5 +3,5 @@ namespace alreTro.Sdk
 	/// <summary>
 	/// A function with no arguments that gives a value.
 	/// </summary>
-	public delegate T Func<T>();
+	internal delegate T Func<T>();
 }
