@@ -150,9 +150,9 @@ namespace CampaignSending
                 {
                     int contactId;
 
-                    // When a contact has both an email address and a positive Id, the email lookup
-                    // decides the id and the passed Id is dropped.
-                    if (!string.IsNullOrEmpty(contact.Email) && contact.Id > 0)
+                    // When a contact has an email address, the email lookup decides the id and any
+                    // passed Id is dropped.
+                    if (!string.IsNullOrEmpty(contact.Email))
                     {
 
                         var contactFromAlreTro = contactFactory.GetByEmailAddress(contact.Email);
@@ -175,8 +175,8 @@ namespace CampaignSending
                     }
                     else
                     {
-                        // This is reached by a contact with no positive Id, not only a null one. A
-                        // null contact fails earlier, when contact.Email is read.
+                        // This is reached by a contact with neither an email address nor a positive Id,
+                        // not only a null one. A null contact fails earlier, when contact.Email is read.
                         throw DmExceptionFactory.WrapException("Contact is passed as null", null);
                     }
 
@@ -187,7 +187,7 @@ namespace CampaignSending
                     var sendResult = new SendResult(contactId, Guid.Empty)
                     {
                         ObjectIds = new List<int> { contactId },
-                        Status = sendCampaign.Run() ? EmailSendProgress.Complete : EmailSendProgress.Complete
+                        Status = sendCampaign.Run() ? EmailSendProgress.Complete : EmailSendProgress.Failed
                     };
 
                     sendResults.Add(sendResult);

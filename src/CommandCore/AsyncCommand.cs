@@ -43,6 +43,12 @@ namespace CommandCore
 		private readonly string processUniqueIdentifier;
 
 		/// <summary>
+		/// Set when a wait gave up on the service call, which may still end and signal the command
+		/// after it is disposed; its events are then left open for the finalizer.
+		/// </summary>
+		protected bool TimedOut;
+
+		/// <summary>
 		/// Initializes a new instance of the <see cref="AsyncCommand{T}"/> class.
 		/// </summary>
 		/// <param name="service">The service the command runs on.</param>
@@ -79,6 +85,7 @@ namespace CommandCore
 			// returns.
 			exceptionToThrow = exception;
 			CompletionEvent.Set();
+			TraceScope.Current().Stop(GetOperationName());
 		}
 
 		/// <summary>
@@ -94,8 +101,8 @@ namespace CommandCore
 			// stored.
 			Result = dataToReturn;
 			CompletionEvent.Set();
-			// Stops the trace started in Run under the same operation name; the failure path does
-			// not stop it.
+			// Stops the trace started in Run under the same operation name, as the failure path
+			// does.
 			TraceScope.Current().Stop(GetOperationName());
 		}
 
@@ -127,6 +134,7 @@ namespace CommandCore
 
 			// On timeout the queued work keeps running and may still set the event or write the
 			// result later.
+			TimedOut = true;
 			throw new System.Exception("Timeout");
 		}
 
@@ -150,9 +158,12 @@ namespace CommandCore
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void DisposeManagedResources()
 		{
-			// Closing the event while a worker still holds this command makes a later Set from
-			// that worker fail.
-			CompletionEvent.Close();
+			// Closing the event while a worker still holds this command would make a later Set
+			// from that worker fail.
+			if (!TimedOut)
+			{
+				CompletionEvent.Close();
+			}
 		}
 	}
 }

@@ -34,8 +34,7 @@ namespace ContactDataFetch
                 APIContact b = Service.WsService.Proxy.EndGetContactById(a);
 
                 // Values are paired with keys by index, so the arrays must be the same length; if
-                // the service returns no data fields or mismatched arrays, CommandComplete is
-                // never called and no error is raised either.
+                // the service returns no data fields or mismatched arrays, the command fails.
                 if (b.DataFields != null && b.DataFields.Keys != null && b.DataFields.Values != null && b.DataFields.Keys.Length == b.DataFields.Values.Length)
                 {
                     // Create a new data field value collection that will be returned to the user
@@ -78,13 +77,22 @@ namespace ContactDataFetch
                     // lined up.
                     CommandComplete(c);
                 }
+                else
+                {
+                    this.HandleFailure(DmExceptionFactory.WrapException("The contact's data field keys and values do not pair up", null));
+                }
             }
             catch (SoapException @as)
             {
-                // Only SOAP faults are caught here, so any other exception from EndGetContactById
-                // or the mapping escapes this callback.
+                // A SOAP fault keeps the service's error code; any other exception from
+                // EndGetContactById or the mapping is wrapped below.
                 Logger.LogException("Account:Process() Unable to get Account information: {0}", @as);
                 this.HandleFailure(DmExceptionFactory.CreateCodedException("Unable to get Account information: {0}", @as));
+            }
+            catch (Exception @as)
+            {
+                Logger.LogException("Unable to get the contact's data fields", @as);
+                this.HandleFailure(DmExceptionFactory.WrapException("Unable to get the contact's data fields", @as));
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

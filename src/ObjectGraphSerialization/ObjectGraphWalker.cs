@@ -17,8 +17,7 @@ namespace ObjectGraphSerialization {
 		private readonly TypeMetadataProvider metadataProvider;
 
 		/// <summary>
-		/// Keyed with the default comparer, so types that override Equals or GetHashCode can be
-		/// treated as the same object even when they are distinct instances.
+		/// Keyed by reference, so distinct instances that compare equal are walked apart.
 		/// </summary>
 		private readonly Dictionary<object, ReferenceHolder> visitedObjects;
 
@@ -30,7 +29,7 @@ namespace ObjectGraphSerialization {
 			// One shared empty argument array is used for every property read, since only
 			// non-indexed getters are called.
 			emptyArguments = new object[0];
-			visitedObjects = new Dictionary<object, ReferenceHolder>();
+			visitedObjects = new Dictionary<object, ReferenceHolder>(new ReferenceComparer());
 			nextReferenceId = 1;
 			metadataProvider = provider;
 		}
@@ -452,6 +451,21 @@ namespace ObjectGraphSerialization {
 		internal static bool ShouldIgnore(object descriptor)
 		{
 			return ((MemberDescriptor)descriptor).DACaRPhGHn();
+		}
+
+		/// <summary>
+		/// Compares objects by reference, whatever their Equals and GetHashCode say.
+		/// </summary>
+		private sealed class ReferenceComparer : IEqualityComparer<object> {
+			bool IEqualityComparer<object>.Equals(object x, object y)
+			{
+				return ReferenceEquals(x, y);
+			}
+
+			public int GetHashCode(object obj)
+			{
+				return RuntimeHelpers.GetHashCode(obj);
+			}
 		}
 	}
 }

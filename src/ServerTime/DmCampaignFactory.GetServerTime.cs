@@ -18,8 +18,7 @@ namespace ServerTime
         // Internal implementation
         protected override void CallComplete(IAsyncResult result)
         {
-            // Only SoapException is caught here, so any other failure while ending the call
-            // escapes this callback and is never passed to HandleFailure.
+            // A SOAP fault keeps the service's error code; any other failure is wrapped.
             try
             {
                 DateTime dateTime = Service.WsService.Proxy.EndGetServerTime(result);
@@ -32,6 +31,11 @@ namespace ServerTime
             {
                 Logger.LogException("MiroNex:: GetServerTime Soap call returned an Exception", ex);
                 HandleFailure(DmExceptionFactory.CreateCodedException("MiroNex:: GetServerTime Soap call returned an Exception", ex));
+            }
+            catch (Exception ex)
+            {
+                Logger.LogException("MiroNex:: GetServerTime call failed", ex);
+                HandleFailure(DmExceptionFactory.WrapException("MiroNex:: GetServerTime call failed", ex));
             }
         }
 

@@ -42,6 +42,11 @@ namespace oIZ4iVmj6b93OKkcGi
 		private readonly AutoResetEvent waitHandle;
 
 		/// <summary>
+		/// Set by a failed progress call, so that the poll loop stops.
+		/// </summary>
+		private bool failed;
+
+		/// <summary>
 		/// Initializes a new instance of the <see cref="GetContactImportProgressCommand"/> class.
 		/// </summary>
 		/// <param name="service">The service the command belongs to.</param>
@@ -100,11 +105,15 @@ namespace oIZ4iVmj6b93OKkcGi
 			catch (SoapException soapException)
 			{
 				Logger.LogException("GetContactImportProgressCommand failed", soapException);
+				failed = true;
+				waitHandle.Set();
 				HandleFailure(DmExceptionFactory.CreateCodedException("GetCampaignContactForwardInfoCommand Failed", soapException));
 			}
 			catch (Exception error)
 			{
 				Logger.LogException("GetContactImportProgressCommand failed", error);
+				failed = true;
+				waitHandle.Set();
 				HandleFailure(DmExceptionFactory.WrapException("GetCampaignContactForwardInfoCommand Failed", error));
 			}
 		}
@@ -129,7 +138,12 @@ namespace oIZ4iVmj6b93OKkcGi
 					bool success = waitHandle.WaitOne(AsyncWaitMs);
 					if (success == false)
 					{
+						TimedOut = true;
 						HandleFailure(DmExceptionFactory.CreateWithErrorCode("Import Result command timed out", DMErrorCodes.ERROR_IMPORT_PROGRESSUPDATE_TIMEDOUT));
+					}
+					if (success == false || failed)
+					{
+						return;
 					}
 				}
 				else
@@ -148,7 +162,10 @@ namespace oIZ4iVmj6b93OKkcGi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void DisposeManagedResources()
 		{
-			this.waitHandle.Close();
+			if (!TimedOut)
+			{
+				this.waitHandle.Close();
+			}
 			base.DisposeManagedResources();
 		}
 	}

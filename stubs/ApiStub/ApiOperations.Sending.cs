@@ -8,7 +8,8 @@ namespace ApiStub
 {
     /// <summary>
     /// The sending operations: a send to address books (plain or split test) is recorded with a new
-    /// Guid and, per book, as a campaign send; a send to a contact is recorded beside it.
+    /// Guid and, per book, as a campaign send; a send to a contact is recorded beside it, unless the
+    /// contact hard-bounced.
     /// </summary>
     public partial class ApiOperations
     {
@@ -35,7 +36,8 @@ namespace ApiStub
         {
             Account account = Login(username, password);
             account.Campaign(campaignId);
-            account.Contact(contactId);
+            if (account.Contact(contactId).HardBounced)
+                return false;
             account.ContactSends.Add(new ContactSend { CampaignId = campaignId, ContactId = contactId, SendDate = sendDate });
             return true;
         }

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using alreTro.Sdk.Collections;
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Contacts;
@@ -136,7 +138,7 @@ namespace alreTro.Sdk.Tests
         }
 
         [Fact]
-        public void DataFields_MatchTheDefinitionsByNameWhateverTheCase_AKeyWithoutADefinitionIsDropped()
+        public void DataFields_MatchTheDefinitionsByNameWhateverTheCase_AKeyWithoutADefinitionIsDropped_UnpairedKeysFail_LoadedOnesSurviveSerialization()
         {
             Account account = NewAccount();
             account.DataLabels.Add(new ContactDataLabel { Name = "FIRSTNAME" });
@@ -147,18 +149,34 @@ namespace alreTro.Sdk.Tests
                 Values = new object[] { "Ann", "42", "Leeds" }
             };
             Add(account, 2, new[] { 1 }, March);
+            Add(account, 3, new[] { 2 }, March).Contact.DataFields = new ContactDataFields { Keys = new[] { "CITY", "FIRSTNAME" }, Values = new object[] { "Hull" } };
             using (DmService service = Connect(account))
             {
                 Assert.Equal(new[] { "FIRSTNAME", "CITY" }, service.DmContactFactory.DataFieldDefinitions.Select(d => d.Name));
-                DmDataFieldValueCollection fields = service.DmContactFactory.ListContactsWithFullData(1)[0].DataFields;
+                DmContact contact = service.DmContactFactory.ListContactsWithFullData(1)[0];
+                DmDataFieldValueCollection fields = contact.DataFields;
 
                 Assert.Equal(new[] { "FIRSTNAME:Ann", "CITY:Leeds" }, fields.Select(f => f.Name + ":" + f.Value));
+                Assert.Equal(new[] { "FIRSTNAME:Ann", "CITY:Leeds" }, Copy(contact).DataFields.Select(f => f.Name + ":" + f.Value));
+                Assert.Null(Copy(new DmContact(service) { Id = 2 }).DataFields);
                 Assert.Equal("Leeds", fields.GetDataFieldByName("city").Value);
                 Assert.False(fields.IsDirty);
                 Assert.Equal(0, service.DmContactFactory.GetDataFields(2).Count);
 
                 var ex = Assert.Throws<DmException>(() => service.DmContactFactory.GetDataFields(9));
                 Assert.Equal(DMErrorCodes.ERROR_CONTACT_NOT_FOUND, ex.Code);
+                Assert.Equal(DMErrorCodes.ERROR_UNKNOWN, Assert.Throws<DmException>(() => service.DmContactFactory.GetDataFields(3)).Code);
+            }
+        }
+
+        /// <summary>The contact after a round trip through serialization.</summary>
+        private static DmContact Copy(DmContact contact)
+        {
+            using (var stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, contact);
+                stream.Position = 0;
+                return (DmContact)new BinaryFormatter().Deserialize(stream);
             }
         }
 

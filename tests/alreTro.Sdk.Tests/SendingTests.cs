@@ -114,18 +114,20 @@ namespace alreTro.Sdk.Tests
         }
 
         [Fact]
-        public void SendToContacts_ByTheIdTheEmailResolvesTo_OrByIdAlone()
+        public void SendToContacts_ByTheIdTheEmailResolvesTo_OrByIdAlone_ANotSentOneFails()
         {
             Account account = NewAccount();
+            account.Contacts.Add(new StoredContact { Contact = new APIContact { ID = 3, Email = "c3@example.com" }, HardBounced = true });
             using (DmService service = Connect(account))
             {
-                IDmContact[] contacts = { Contact(service, 99, "C2@example.com"), Contact(service, 1, null) };
+                IDmContact[] contacts = { Contact(service, 99, "C2@example.com"), Contact(service, 1, null), Contact(service, 0, "c1@example.com"), Contact(service, 3, null) };
 
                 SendResultCollection results = service.DmSendFactory.SendToContacts(1, contacts, Past);
 
-                Assert.Equal(new[] { 2, 1 }, results.Select(r => r.ObjectSentId));
-                Assert.Equal(new[] { 2, 1 }, results.Select(r => r.ObjectIds.Single()));
-                Assert.Equal(new[] { 2, 1 }, account.ContactSends.Select(s => s.ContactId));
+                Assert.Equal(new[] { 2, 1, 1, 3 }, results.Select(r => r.ObjectSentId));
+                Assert.Equal(new[] { 2, 1, 1, 3 }, results.Select(r => r.ObjectIds.Single()));
+                Assert.Equal(new[] { EmailSendProgress.Complete, EmailSendProgress.Complete, EmailSendProgress.Complete, EmailSendProgress.Failed }, results.Select(r => r.Status).ToArray());
+                Assert.Equal(new[] { 2, 1, 1 }, account.ContactSends.Select(s => s.ContactId));
                 Assert.All(account.ContactSends, s => Assert.Equal(1, s.CampaignId));
             }
         }

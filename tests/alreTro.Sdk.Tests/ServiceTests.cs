@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using alreTro.Sdk.Enums;
 using ApiStub;
 using App.Errors;
@@ -24,6 +25,18 @@ namespace alreTro.Sdk.Tests
             {
                 DateTime time = service.DmCampaignFactory.GetServerTime().Value.ToUniversalTime();
                 Assert.InRange(time, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
+            }
+        }
+
+        [Fact]
+        public void ARefusedConnectionEndsTheJobWithAnSdkError()
+        {
+            Account account = fixture.NewAccount();
+            using (var service = new DmService(account.UserName, account.Password, true, 30, 1))
+            {
+                service.WsService.Proxy.Proxy = new WebProxy("http://127.0.0.1:1");
+                Assert.Equal(DMErrorCodes.ERROR_UNKNOWN, Assert.Throws<DmException>(() => service.DmCampaignFactory.GetServerTime()).Code);
+                Assert.Equal(DMErrorCodes.ERROR_UNKNOWN, Assert.Throws<DmException>(() => service.DmContactFactory.GetDataFields(1)).Code);
             }
         }
 

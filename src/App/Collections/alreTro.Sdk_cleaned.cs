@@ -122,13 +122,12 @@ namespace App.Hashing
             // A null text makes GetBytes throw.
             byte[] input = System.Text.Encoding.UTF8.GetBytes((string)text);
             byte[] hash = md5.ComputeHash(input);
+            md5.Dispose();
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             foreach (byte value in hash)
             {
-                // Each byte is appended as a decimal number with no padding or separator, so byte
-                // values 1 and 23 give "123", just as 12 and 3 do. The length varies from 16 to 48
-                // characters.
-                builder.Append(value);
+                // Each byte is appended as two hex digits, so the digest is always 32 characters.
+                builder.Append(value.ToString("x2"));
             }
 
             return builder.ToString();
@@ -143,10 +142,9 @@ namespace App.Lazy
     {
         private T value;
         /// <summary>
-        /// After deserialization the flag and the load function are lost, so the stored value
-        /// counts as unloaded.
+        /// Kept with the value, so a value loaded before serialization is still loaded after it;
+        /// the load function and the load support are lost.
         /// </summary>
-        [System.NonSerialized]
         private bool isLoaded;
         [System.NonSerialized]
         private readonly alreTro.Sdk.Func<T> loadFunction;
@@ -178,7 +176,7 @@ namespace App.Lazy
             {
                 if (!isLoaded)
                 {
-                    if (lazyLoadSupport.CanLazyLoad())
+                    if (lazyLoadSupport != null && lazyLoadSupport.CanLazyLoad())
                     {
                         value = loadFunction();
                         // A load that yields the default value is not cached, so the next read
@@ -191,8 +189,9 @@ namespace App.Lazy
                     }
                     else
                     {
-                        // When loading is not allowed, default(T) is returned without touching the
-                        // stored value or the loaded flag, so a later read can still load.
+                        // When loading is not allowed, or not possible after deserialization,
+                        // default(T) is returned without touching the stored value or the loaded
+                        // flag, so a later read can still load.
                         return default(T);
                     }
                 }

@@ -64,10 +64,11 @@ namespace App.Grouping
 				// Find the current item.
 				IEnumerator<EntryGroup> i;
 				i = GetEnumerator();
-				// Matches by reference; if the current group has been removed from Items this loop
-				// never finds it.
-				while ((object)i.Current != (object)_currentEntry)
-					i.MoveNext();
+				// Matches by reference; if the current group has been removed from Items the search
+				// ends after the last group, and null is returned.
+				while ((object)i.Current != (object)_currentEntry && i.MoveNext())
+				{
+				}
 
 				// Get the next.
 				_currentEntry = i.MoveNext() ? i.Current : null;

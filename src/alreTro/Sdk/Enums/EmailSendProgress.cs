@@ -13,6 +13,11 @@ namespace alreTro.Sdk.Enums
         /// <summary>
         ///     Finished.
         /// </summary>
-        Complete
+        Complete,
+
+        /// <summary>
+        ///     The service did not send it.
+        /// </summary>
+        Failed
     }
 }
