@@ -12,7 +12,7 @@ using alreTro.Sdk.Contacts;
 using alreTro.Sdk.Interfaces;
 using alreTro.Common.Logging;
 using alreTro.Sdk;
-using p8LDwxGepUmWkxdI2jv;
+using MessageTables;
 
 namespace CampaignSending
 {

@@ -6,7 +6,7 @@ using alreTro.Sdk;
 using alreTro.Sdk.Collections;
 using alreTro.Sdk.com.apiconnector;
 using CommandCore;
-using p8LDwxGepUmWkxdI2jv;
+using MessageTables;
 
 namespace MemberDescriptors
 {

@@ -52,7 +52,7 @@ namespace App.Retry
 
         public override string ToString()
         {
-            return string.Format((string)p8LDwxGepUmWkxdI2jv.MessageTable.GetString(17330), new object[] { GetType().Name, Retries, Priority, IsActive });
+            return string.Format((string)MessageTables.MessageTable.GetString(17330), new object[] { GetType().Name, Retries, Priority, IsActive });
         }
     }
 }

@@ -1,7 +1,7 @@
 using alreTro.Sdk.com.apiconnector;
 using alreTro.Sdk.Interfaces;
 using alreTro.Sdk.InternalFactory;
-using noW5aUHd2yrfloPkSM;
+using AddressBookCommands;
 
 namespace alreTro.Sdk.AddressBook
 {

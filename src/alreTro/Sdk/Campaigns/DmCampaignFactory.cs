@@ -12,7 +12,7 @@ using CampaignRoiCommands;
 using ContactReplyCommands;
 using ContactRoiPaging;
 using FromAddressCommands;
-using O78BInxFAUfdL27Zedr;
+using ContactForwardCommands;
 using ServerTime;
 using SplitTestCommands;
 using UpdateCommands;

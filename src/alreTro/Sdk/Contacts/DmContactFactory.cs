@@ -20,8 +20,8 @@ using ContactDataFetch;
 using ContactImport;
 using ContactUpdates;
 using Delegates;
-using MOaelkfEExKTsanlNG;
-using oIZ4iVmj6b93OKkcGi;
+using ContactImportReports;
+using ContactImportProgress;
 
 namespace alreTro.Sdk.Contacts
 {

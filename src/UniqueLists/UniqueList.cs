@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-namespace Collections2
+namespace UniqueLists
 {
 	/// <summary>
 	/// Helper that caches responses of complex object types to help ensure that two identical responses are not returned.

@@ -8,7 +8,7 @@ using alreTro.Sdk.Interfaces;
 using App.Errors;
 using CommandCore;
 
-namespace noW5aUHd2yrfloPkSM
+namespace AddressBookCommands
 {
 	/// <summary>
 	/// Creates an Address Book.

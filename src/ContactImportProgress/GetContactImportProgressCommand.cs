@@ -9,7 +9,7 @@ using alreTro.Sdk.Enums;
 using App.Errors;
 using CommandCore;
 
-namespace oIZ4iVmj6b93OKkcGi
+namespace ContactImportProgress
 {
 	/// <summary>
 	/// Gets the status of the import.

@@ -1,4 +1,4 @@
-namespace p8LDwxGepUmWkxdI2jv
+namespace MessageTables
 {
 	/// <summary>
 	/// Stand-in for the obfuscator's encrypted string table, which is not decoded: a string is

@@ -1,6 +1,6 @@
 using System;
 
-namespace MOaelkfEExKTsanlNG
+namespace ContactImportReports
 {
     /// <summary>
     /// Fetches one import report by its id in a single asynchronous call; no paging is involved.

@@ -1,4 +1,4 @@
-namespace O78BInxFAUfdL27Zedr
+namespace ContactForwardCommands
 {
 	using System;
     using System.Web.Services.Protocols;
