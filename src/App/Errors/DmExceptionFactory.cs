@@ -1,0 +1,54 @@
+namespace App.Errors
+{
+    internal static class DmExceptionFactory
+    {
+        public static alreTro.Sdk.DmException CreateCodedException(object message, object innerException)
+        {
+            alreTro.Sdk.DmException exception = new alreTro.Sdk.DmException((string)message, (System.Exception)innerException);
+            // Tries codes 0 to 35 in order and keeps the first whose enum name appears in the
+            // inner message, so a code whose name is contained in a later name wins when both
+            // match. If none match, Code keeps the value the DmException constructor gives it.
+            for (int code = 0; code < 36; code++)
+            {
+                alreTro.Sdk.Enums.DMErrorCodes errorCode = (alreTro.Sdk.Enums.DMErrorCodes)code;
+                // innerException must be a non-null Exception here, or the cast or the Message
+                // access throws instead of building the result.
+                if (((System.Exception)innerException).Message.Contains(errorCode.ToString()))
+                {
+                    exception.Code = errorCode;
+                    break;
+                }
+            }
+
+            return exception;
+        }
+
+        public static alreTro.Sdk.DmException WrapException(object message, object innerException)
+        {
+            // An existing DmException is returned as it is, so its own code and message are kept
+            // and the message argument is dropped.
+            if (innerException is alreTro.Sdk.DmException)
+            {
+                return innerException as alreTro.Sdk.DmException;
+            }
+
+            alreTro.Sdk.DmException exception = new alreTro.Sdk.DmException((string)message, (System.Exception)innerException);
+            exception.Code = alreTro.Sdk.Enums.DMErrorCodes.ERROR_UNKNOWN;
+            return exception;
+        }
+
+        public static alreTro.Sdk.DmException CreateWithErrorCode(object message, alreTro.Sdk.Enums.DMErrorCodes errorCode)
+        {
+            alreTro.Sdk.DmException exception = new alreTro.Sdk.DmException((string)message, (System.Exception)null);
+            exception.Code = errorCode;
+            return exception;
+        }
+
+        public static alreTro.Sdk.DmException WrapWithErrorCode(object message, object innerException, alreTro.Sdk.Enums.DMErrorCodes errorCode)
+        {
+            alreTro.Sdk.DmException exception = new alreTro.Sdk.DmException((string)message, (System.Exception)innerException);
+            exception.Code = errorCode;
+            return exception;
+        }
+    }
+}
