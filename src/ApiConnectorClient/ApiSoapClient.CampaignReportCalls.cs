@@ -12,17 +12,17 @@ namespace ApiConnectorClient {
         /// including any error, is discarded without being raised.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignContactRepliesCompleted(object a) {
+        private void OnListCampaignContactRepliesCompleted(object arg) {
             // The handler field is read twice, once here and once at the call. Unsubscribing on
             // another thread in between would leave the call with a null delegate.
             if ((this.listCampaignContactRepliesCompleted != null)) {
                 // The argument is always the InvokeCompletedEventArgs that InvokeAsync built, so
                 // this cast only fails if the method is posted from somewhere else.
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged. Reading the typed
                 // result on the new args rethrows Error when it is set, so handlers should check
                 // Error before reading the result.
-                this.listCampaignContactRepliesCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactRepliesCompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                this.listCampaignContactRepliesCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactRepliesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -117,11 +117,11 @@ namespace ApiConnectorClient {
         /// handler, so completions never cross between operations.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignContactClicksCompleted(object a) {
+        private void OnListCampaignContactClicksCompleted(object arg) {
             if ((this.listCampaignContactClicksCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
-                // Passing b.Error along here is the only way a failed async call is reported.
-                this.listCampaignContactClicksCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactClicksCompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                // Passing invokeArgs.Error along here is the only way a failed async call is reported.
+                this.listCampaignContactClicksCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactClicksCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -197,14 +197,14 @@ namespace ApiConnectorClient {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignContactClicks2Completed(object a) {
+        private void OnListCampaignContactClicks2Completed(object arg) {
             // The completion of ListCampaignContactClicks2 is raised only through listCampaignContactClicks2Completed. If
             // listCampaignContactClicks2Completed is null, the result and any error are dropped.
             if ((this.listCampaignContactClicks2Completed != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged. Reading the result
                 // rethrows Error when it is set.
-                this.listCampaignContactClicks2Completed(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactClicks2CompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                this.listCampaignContactClicks2Completed(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactClicks2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,11 +270,11 @@ namespace ApiConnectorClient {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignContactPageViewsCompleted(object a) {
+        private void OnListCampaignContactPageViewsCompleted(object arg) {
             // With no handler subscribed, the result and any error are dropped.
             if ((this.listCampaignContactPageViewsCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
-                this.listCampaignContactPageViewsCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactPageViewsCompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.listCampaignContactPageViewsCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactPageViewsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,11 +341,11 @@ namespace ApiConnectorClient {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignPageViewsCompleted(object a) {
+        private void OnListCampaignPageViewsCompleted(object arg) {
             // With no handler subscribed, completions are dropped.
             if ((this.listCampaignPageViewsCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
-                this.listCampaignPageViewsCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignPageViewsCompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.listCampaignPageViewsCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignPageViewsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -408,11 +408,11 @@ namespace ApiConnectorClient {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignContactOpensCompleted(object a) {
+        private void OnListCampaignContactOpensCompleted(object arg) {
             // With no handler subscribed, the result and any error are dropped.
             if ((this.listCampaignContactOpensCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
-                this.listCampaignContactOpensCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactOpensCompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.listCampaignContactOpensCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactOpensCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -476,11 +476,11 @@ namespace ApiConnectorClient {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignContactRoiDetailCompleted(object a) {
+        private void OnListCampaignContactRoiDetailCompleted(object arg) {
             // With no handler subscribed, completions are dropped.
             if ((this.listCampaignContactRoiDetailCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
-                this.listCampaignContactRoiDetailCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactRoiDetailCompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.listCampaignContactRoiDetailCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactRoiDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -543,11 +543,11 @@ namespace ApiConnectorClient {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignRoiDetailSinceDateCompleted(object a) {
+        private void OnListCampaignRoiDetailSinceDateCompleted(object arg) {
             // With no handler subscribed, the result and any error are dropped.
             if ((this.listCampaignRoiDetailSinceDateCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
-                this.listCampaignRoiDetailSinceDateCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignRoiDetailSinceDateCompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.listCampaignRoiDetailSinceDateCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignRoiDetailSinceDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -610,11 +610,11 @@ namespace ApiConnectorClient {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnGetCampaignContactForwardInfoCompleted(object a) {
+        private void OnGetCampaignContactForwardInfoCompleted(object arg) {
             // With no handler subscribed, completions are dropped.
             if ((this.getCampaignContactForwardInfoCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
-                this.getCampaignContactForwardInfoCompleted(this, new alreTro.Sdk.com.apiconnector.GetCampaignContactForwardInfoCompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.getCampaignContactForwardInfoCompleted(this, new alreTro.Sdk.com.apiconnector.GetCampaignContactForwardInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -677,11 +677,11 @@ namespace ApiConnectorClient {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignContactSocialBookmarkViewsCompleted(object a) {
+        private void OnListCampaignContactSocialBookmarkViewsCompleted(object arg) {
             // With no handler subscribed, the result and any error are dropped.
             if ((this.listCampaignContactSocialBookmarkViewsCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
-                this.listCampaignContactSocialBookmarkViewsCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactSocialBookmarkViewsCompletedEventArgs(b.Results, b.Error, b.Cancelled, b.UserState));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.listCampaignContactSocialBookmarkViewsCompleted(this, new alreTro.Sdk.com.apiconnector.ListCampaignContactSocialBookmarkViewsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -747,11 +747,11 @@ namespace ApiConnectorClient {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnListCampaignSocialBookmarkViewsCompleted(object a) {
+        private void OnListCampaignSocialBookmarkViewsCompleted(object arg) {
             // With no handler subscribed, the result and any error are dropped.
             if ((this.listCampaignSocialBookmarkViewsCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs b = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(a));
-                this.listCampaignSocialBookmarkViewsCompleted(this, b);
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.listCampaignSocialBookmarkViewsCompleted(this, invokeArgs);
             }
         }
     }
