@@ -15,43 +15,43 @@ namespace ApiConnectorClient {
         public event ListNewContactsCompletedEventHandler ListNewContactsCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListNewContactsCompletedEventHandler a;
-                ListNewContactsCompletedEventHandler b;
-                a = this.listNewContactsCompletedHandler;
+                ListNewContactsCompletedEventHandler current;
+                ListNewContactsCompletedEventHandler previous;
+                current = this.listNewContactsCompletedHandler;
                 // This loop is a compare-and-swap retry. Take a snapshot, build a new delegate
                 // from it, and publish the result only if the field still holds that snapshot. A
                 // plain read-modify-write would lose a handler when two threads subscribe at once.
                 // For example, threads adding H1 and H2 to an empty field both read null. One
                 // stores H1. The other's exchange then returns H1, which differs from its
-                // snapshot, so it loops with b = H1 and stores H1+H2.
+                // snapshot, so it loops with previous = H1 and stores H1+H2.
                 do {
-                    b = a;
+                    previous = current;
                     // Delegates are immutable, so Combine returns a new invocation list and never
-                    // alters b. Code that has already read the old field value and is invoking it
-                    // keeps its own list. Combine(null, value) yields value, and Combine(b, null)
-                    // yields b, so subscribing null leaves the list unchanged. Adding the same
+                    // alters previous. Code that has already read the old field value and is invoking it
+                    // keeps its own list. Combine(null, value) yields value, and Combine(previous, null)
+                    // yields previous, so subscribing null leaves the list unchanged. Adding the same
                     // handler twice makes it run twice per completion.
-                    ListNewContactsCompletedEventHandler c = ((ListNewContactsCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    // CompareExchange writes c only if the field still equals b, and always
+                    ListNewContactsCompletedEventHandler combined = ((ListNewContactsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    // CompareExchange writes combined only if the field still equals previous, and always
                     // returns the value it found. That returned value becomes the next snapshot
                     // when the write did not happen.
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listNewContactsCompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listNewContactsCompletedHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListNewContactsCompletedEventHandler a;
-                ListNewContactsCompletedEventHandler b;
-                a = this.listNewContactsCompletedHandler;
+                ListNewContactsCompletedEventHandler current;
+                ListNewContactsCompletedEventHandler previous;
+                current = this.listNewContactsCompletedHandler;
                 do {
-                    b = a;
+                    previous = current;
                     // Remove takes out the last occurrence of value only. Removing a handler that
-                    // is absent, or null, returns b unchanged, so the exchange succeeds and
+                    // is absent, or null, returns previous unchanged, so the exchange succeeds and
                     // nothing changes. Removing the only handler yields null, which leaves the
                     // event with no subscribers. A handler added twice needs two removals.
-                    ListNewContactsCompletedEventHandler c = ((ListNewContactsCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listNewContactsCompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    ListNewContactsCompletedEventHandler remaining = ((ListNewContactsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listNewContactsCompletedHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -62,25 +62,25 @@ namespace ApiConnectorClient {
         public event ListModifiedContactsInAddressBookCompletedEventHandler ListModifiedContactsInAddressBookCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListModifiedContactsInAddressBookCompletedEventHandler a;
-                ListModifiedContactsInAddressBookCompletedEventHandler b;
-                a = this.listModifiedContactsInAddressBookCompletedHandler;
+                ListModifiedContactsInAddressBookCompletedEventHandler current;
+                ListModifiedContactsInAddressBookCompletedEventHandler previous;
+                current = this.listModifiedContactsInAddressBookCompletedHandler;
                 do {
-                    b = a;
-                    ListModifiedContactsInAddressBookCompletedEventHandler c = ((ListModifiedContactsInAddressBookCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listModifiedContactsInAddressBookCompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListModifiedContactsInAddressBookCompletedEventHandler combined = ((ListModifiedContactsInAddressBookCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listModifiedContactsInAddressBookCompletedHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListModifiedContactsInAddressBookCompletedEventHandler a;
-                ListModifiedContactsInAddressBookCompletedEventHandler b;
-                a = this.listModifiedContactsInAddressBookCompletedHandler;
+                ListModifiedContactsInAddressBookCompletedEventHandler current;
+                ListModifiedContactsInAddressBookCompletedEventHandler previous;
+                current = this.listModifiedContactsInAddressBookCompletedHandler;
                 do {
-                    b = a;
-                    ListModifiedContactsInAddressBookCompletedEventHandler c = ((ListModifiedContactsInAddressBookCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listModifiedContactsInAddressBookCompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListModifiedContactsInAddressBookCompletedEventHandler remaining = ((ListModifiedContactsInAddressBookCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listModifiedContactsInAddressBookCompletedHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -92,25 +92,25 @@ namespace ApiConnectorClient {
         public event ListModifiedContactsInAddressBook2CompletedEventHandler ListModifiedContactsInAddressBook2Completed {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListModifiedContactsInAddressBook2CompletedEventHandler a;
-                ListModifiedContactsInAddressBook2CompletedEventHandler b;
-                a = this.listModifiedContactsInAddressBook2CompletedHandler;
+                ListModifiedContactsInAddressBook2CompletedEventHandler current;
+                ListModifiedContactsInAddressBook2CompletedEventHandler previous;
+                current = this.listModifiedContactsInAddressBook2CompletedHandler;
                 do {
-                    b = a;
-                    ListModifiedContactsInAddressBook2CompletedEventHandler c = ((ListModifiedContactsInAddressBook2CompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listModifiedContactsInAddressBook2CompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListModifiedContactsInAddressBook2CompletedEventHandler combined = ((ListModifiedContactsInAddressBook2CompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listModifiedContactsInAddressBook2CompletedHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListModifiedContactsInAddressBook2CompletedEventHandler a;
-                ListModifiedContactsInAddressBook2CompletedEventHandler b;
-                a = this.listModifiedContactsInAddressBook2CompletedHandler;
+                ListModifiedContactsInAddressBook2CompletedEventHandler current;
+                ListModifiedContactsInAddressBook2CompletedEventHandler previous;
+                current = this.listModifiedContactsInAddressBook2CompletedHandler;
                 do {
-                    b = a;
-                    ListModifiedContactsInAddressBook2CompletedEventHandler c = ((ListModifiedContactsInAddressBook2CompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listModifiedContactsInAddressBook2CompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListModifiedContactsInAddressBook2CompletedEventHandler remaining = ((ListModifiedContactsInAddressBook2CompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listModifiedContactsInAddressBook2CompletedHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -122,25 +122,25 @@ namespace ApiConnectorClient {
         public event ListHardBouncingContactsCompletedEventHandler ListHardBouncingContactsCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListHardBouncingContactsCompletedEventHandler a;
-                ListHardBouncingContactsCompletedEventHandler b;
-                a = this.hardBouncingContactsHandler;
+                ListHardBouncingContactsCompletedEventHandler current;
+                ListHardBouncingContactsCompletedEventHandler previous;
+                current = this.hardBouncingContactsHandler;
                 do {
-                    b = a;
-                    ListHardBouncingContactsCompletedEventHandler c = ((ListHardBouncingContactsCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingContactsHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListHardBouncingContactsCompletedEventHandler combined = ((ListHardBouncingContactsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingContactsHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListHardBouncingContactsCompletedEventHandler a;
-                ListHardBouncingContactsCompletedEventHandler b;
-                a = this.hardBouncingContactsHandler;
+                ListHardBouncingContactsCompletedEventHandler current;
+                ListHardBouncingContactsCompletedEventHandler previous;
+                current = this.hardBouncingContactsHandler;
                 do {
-                    b = a;
-                    ListHardBouncingContactsCompletedEventHandler c = ((ListHardBouncingContactsCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingContactsHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListHardBouncingContactsCompletedEventHandler remaining = ((ListHardBouncingContactsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingContactsHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -151,25 +151,25 @@ namespace ApiConnectorClient {
         public event ListHardBouncesContacts2CompletedEventHandler ListHardBouncesContacts2Completed {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListHardBouncesContacts2CompletedEventHandler a;
-                ListHardBouncesContacts2CompletedEventHandler b;
-                a = this.hardBouncesContacts2Handler;
+                ListHardBouncesContacts2CompletedEventHandler current;
+                ListHardBouncesContacts2CompletedEventHandler previous;
+                current = this.hardBouncesContacts2Handler;
                 do {
-                    b = a;
-                    ListHardBouncesContacts2CompletedEventHandler c = ((ListHardBouncesContacts2CompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.hardBouncesContacts2Handler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListHardBouncesContacts2CompletedEventHandler combined = ((ListHardBouncesContacts2CompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.hardBouncesContacts2Handler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListHardBouncesContacts2CompletedEventHandler a;
-                ListHardBouncesContacts2CompletedEventHandler b;
-                a = this.hardBouncesContacts2Handler;
+                ListHardBouncesContacts2CompletedEventHandler current;
+                ListHardBouncesContacts2CompletedEventHandler previous;
+                current = this.hardBouncesContacts2Handler;
                 do {
-                    b = a;
-                    ListHardBouncesContacts2CompletedEventHandler c = ((ListHardBouncesContacts2CompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.hardBouncesContacts2Handler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListHardBouncesContacts2CompletedEventHandler remaining = ((ListHardBouncesContacts2CompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.hardBouncesContacts2Handler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -180,25 +180,25 @@ namespace ApiConnectorClient {
         public event ListHardBouncingContactsWithLabelsCompletedEventHandler ListHardBouncingContactsWithLabelsCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListHardBouncingContactsWithLabelsCompletedEventHandler a;
-                ListHardBouncingContactsWithLabelsCompletedEventHandler b;
-                a = this.hardBouncingWithLabelsHandler;
+                ListHardBouncingContactsWithLabelsCompletedEventHandler current;
+                ListHardBouncingContactsWithLabelsCompletedEventHandler previous;
+                current = this.hardBouncingWithLabelsHandler;
                 do {
-                    b = a;
-                    ListHardBouncingContactsWithLabelsCompletedEventHandler c = ((ListHardBouncingContactsWithLabelsCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingWithLabelsHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListHardBouncingContactsWithLabelsCompletedEventHandler combined = ((ListHardBouncingContactsWithLabelsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingWithLabelsHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListHardBouncingContactsWithLabelsCompletedEventHandler a;
-                ListHardBouncingContactsWithLabelsCompletedEventHandler b;
-                a = this.hardBouncingWithLabelsHandler;
+                ListHardBouncingContactsWithLabelsCompletedEventHandler current;
+                ListHardBouncingContactsWithLabelsCompletedEventHandler previous;
+                current = this.hardBouncingWithLabelsHandler;
                 do {
-                    b = a;
-                    ListHardBouncingContactsWithLabelsCompletedEventHandler c = ((ListHardBouncingContactsWithLabelsCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingWithLabelsHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListHardBouncingContactsWithLabelsCompletedEventHandler remaining = ((ListHardBouncingContactsWithLabelsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingWithLabelsHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -209,25 +209,25 @@ namespace ApiConnectorClient {
         public event ListHardBouncingContactsWithLabels2CompletedEventHandler ListHardBouncingContactsWithLabels2Completed {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListHardBouncingContactsWithLabels2CompletedEventHandler a;
-                ListHardBouncingContactsWithLabels2CompletedEventHandler b;
-                a = this.hardBouncingWithLabels2Handler;
+                ListHardBouncingContactsWithLabels2CompletedEventHandler current;
+                ListHardBouncingContactsWithLabels2CompletedEventHandler previous;
+                current = this.hardBouncingWithLabels2Handler;
                 do {
-                    b = a;
-                    ListHardBouncingContactsWithLabels2CompletedEventHandler c = ((ListHardBouncingContactsWithLabels2CompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingWithLabels2Handler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListHardBouncingContactsWithLabels2CompletedEventHandler combined = ((ListHardBouncingContactsWithLabels2CompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingWithLabels2Handler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListHardBouncingContactsWithLabels2CompletedEventHandler a;
-                ListHardBouncingContactsWithLabels2CompletedEventHandler b;
-                a = this.hardBouncingWithLabels2Handler;
+                ListHardBouncingContactsWithLabels2CompletedEventHandler current;
+                ListHardBouncingContactsWithLabels2CompletedEventHandler previous;
+                current = this.hardBouncingWithLabels2Handler;
                 do {
-                    b = a;
-                    ListHardBouncingContactsWithLabels2CompletedEventHandler c = ((ListHardBouncingContactsWithLabels2CompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingWithLabels2Handler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListHardBouncingContactsWithLabels2CompletedEventHandler remaining = ((ListHardBouncingContactsWithLabels2CompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.hardBouncingWithLabels2Handler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -238,25 +238,25 @@ namespace ApiConnectorClient {
         public event ListCampaignActivitiesCompletedEventHandler ListCampaignActivitiesCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListCampaignActivitiesCompletedEventHandler a;
-                ListCampaignActivitiesCompletedEventHandler b;
-                a = this.campaignActivitiesHandler;
+                ListCampaignActivitiesCompletedEventHandler current;
+                ListCampaignActivitiesCompletedEventHandler previous;
+                current = this.campaignActivitiesHandler;
                 do {
-                    b = a;
-                    ListCampaignActivitiesCompletedEventHandler c = ((ListCampaignActivitiesCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignActivitiesHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignActivitiesCompletedEventHandler combined = ((ListCampaignActivitiesCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignActivitiesHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListCampaignActivitiesCompletedEventHandler a;
-                ListCampaignActivitiesCompletedEventHandler b;
-                a = this.campaignActivitiesHandler;
+                ListCampaignActivitiesCompletedEventHandler current;
+                ListCampaignActivitiesCompletedEventHandler previous;
+                current = this.campaignActivitiesHandler;
                 do {
-                    b = a;
-                    ListCampaignActivitiesCompletedEventHandler c = ((ListCampaignActivitiesCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignActivitiesHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignActivitiesCompletedEventHandler remaining = ((ListCampaignActivitiesCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignActivitiesHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -267,25 +267,25 @@ namespace ApiConnectorClient {
         public event ListCampaignOpenersCompletedEventHandler ListCampaignOpenersCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListCampaignOpenersCompletedEventHandler a;
-                ListCampaignOpenersCompletedEventHandler b;
-                a = this.campaignOpenersHandler;
+                ListCampaignOpenersCompletedEventHandler current;
+                ListCampaignOpenersCompletedEventHandler previous;
+                current = this.campaignOpenersHandler;
                 do {
-                    b = a;
-                    ListCampaignOpenersCompletedEventHandler c = ((ListCampaignOpenersCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignOpenersHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignOpenersCompletedEventHandler combined = ((ListCampaignOpenersCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignOpenersHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListCampaignOpenersCompletedEventHandler a;
-                ListCampaignOpenersCompletedEventHandler b;
-                a = this.campaignOpenersHandler;
+                ListCampaignOpenersCompletedEventHandler current;
+                ListCampaignOpenersCompletedEventHandler previous;
+                current = this.campaignOpenersHandler;
                 do {
-                    b = a;
-                    ListCampaignOpenersCompletedEventHandler c = ((ListCampaignOpenersCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignOpenersHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignOpenersCompletedEventHandler remaining = ((ListCampaignOpenersCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignOpenersHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -296,25 +296,25 @@ namespace ApiConnectorClient {
         public event ListCampaignClickersCompletedEventHandler ListCampaignClickersCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListCampaignClickersCompletedEventHandler a;
-                ListCampaignClickersCompletedEventHandler b;
-                a = this.campaignClickersHandler;
+                ListCampaignClickersCompletedEventHandler current;
+                ListCampaignClickersCompletedEventHandler previous;
+                current = this.campaignClickersHandler;
                 do {
-                    b = a;
-                    ListCampaignClickersCompletedEventHandler c = ((ListCampaignClickersCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignClickersHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignClickersCompletedEventHandler combined = ((ListCampaignClickersCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignClickersHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListCampaignClickersCompletedEventHandler a;
-                ListCampaignClickersCompletedEventHandler b;
-                a = this.campaignClickersHandler;
+                ListCampaignClickersCompletedEventHandler current;
+                ListCampaignClickersCompletedEventHandler previous;
+                current = this.campaignClickersHandler;
                 do {
-                    b = a;
-                    ListCampaignClickersCompletedEventHandler c = ((ListCampaignClickersCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignClickersHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignClickersCompletedEventHandler remaining = ((ListCampaignClickersCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignClickersHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -325,25 +325,25 @@ namespace ApiConnectorClient {
         public event ListCampaignClickers2CompletedEventHandler ListCampaignClickers2Completed {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListCampaignClickers2CompletedEventHandler a;
-                ListCampaignClickers2CompletedEventHandler b;
-                a = this.campaignClickers2Handler;
+                ListCampaignClickers2CompletedEventHandler current;
+                ListCampaignClickers2CompletedEventHandler previous;
+                current = this.campaignClickers2Handler;
                 do {
-                    b = a;
-                    ListCampaignClickers2CompletedEventHandler c = ((ListCampaignClickers2CompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignClickers2Handler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignClickers2CompletedEventHandler combined = ((ListCampaignClickers2CompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignClickers2Handler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListCampaignClickers2CompletedEventHandler a;
-                ListCampaignClickers2CompletedEventHandler b;
-                a = this.campaignClickers2Handler;
+                ListCampaignClickers2CompletedEventHandler current;
+                ListCampaignClickers2CompletedEventHandler previous;
+                current = this.campaignClickers2Handler;
                 do {
-                    b = a;
-                    ListCampaignClickers2CompletedEventHandler c = ((ListCampaignClickers2CompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignClickers2Handler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignClickers2CompletedEventHandler remaining = ((ListCampaignClickers2CompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignClickers2Handler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -354,25 +354,25 @@ namespace ApiConnectorClient {
         public event ListCampaignActivitiesSinceDateCompletedEventHandler ListCampaignActivitiesSinceDateCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListCampaignActivitiesSinceDateCompletedEventHandler a;
-                ListCampaignActivitiesSinceDateCompletedEventHandler b;
-                a = this.campaignActivitiesSinceDateHandler;
+                ListCampaignActivitiesSinceDateCompletedEventHandler current;
+                ListCampaignActivitiesSinceDateCompletedEventHandler previous;
+                current = this.campaignActivitiesSinceDateHandler;
                 do {
-                    b = a;
-                    ListCampaignActivitiesSinceDateCompletedEventHandler c = ((ListCampaignActivitiesSinceDateCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignActivitiesSinceDateHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignActivitiesSinceDateCompletedEventHandler combined = ((ListCampaignActivitiesSinceDateCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignActivitiesSinceDateHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListCampaignActivitiesSinceDateCompletedEventHandler a;
-                ListCampaignActivitiesSinceDateCompletedEventHandler b;
-                a = this.campaignActivitiesSinceDateHandler;
+                ListCampaignActivitiesSinceDateCompletedEventHandler current;
+                ListCampaignActivitiesSinceDateCompletedEventHandler previous;
+                current = this.campaignActivitiesSinceDateHandler;
                 do {
-                    b = a;
-                    ListCampaignActivitiesSinceDateCompletedEventHandler c = ((ListCampaignActivitiesSinceDateCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignActivitiesSinceDateHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignActivitiesSinceDateCompletedEventHandler remaining = ((ListCampaignActivitiesSinceDateCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignActivitiesSinceDateHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -383,25 +383,25 @@ namespace ApiConnectorClient {
         public event ListCampaignContactActivityCompletedEventHandler ListCampaignContactActivityCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListCampaignContactActivityCompletedEventHandler a;
-                ListCampaignContactActivityCompletedEventHandler b;
-                a = this.campaignContactActivityHandler;
+                ListCampaignContactActivityCompletedEventHandler current;
+                ListCampaignContactActivityCompletedEventHandler previous;
+                current = this.campaignContactActivityHandler;
                 do {
-                    b = a;
-                    ListCampaignContactActivityCompletedEventHandler c = ((ListCampaignContactActivityCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignContactActivityHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignContactActivityCompletedEventHandler combined = ((ListCampaignContactActivityCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignContactActivityHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListCampaignContactActivityCompletedEventHandler a;
-                ListCampaignContactActivityCompletedEventHandler b;
-                a = this.campaignContactActivityHandler;
+                ListCampaignContactActivityCompletedEventHandler current;
+                ListCampaignContactActivityCompletedEventHandler previous;
+                current = this.campaignContactActivityHandler;
                 do {
-                    b = a;
-                    ListCampaignContactActivityCompletedEventHandler c = ((ListCampaignContactActivityCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.campaignContactActivityHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListCampaignContactActivityCompletedEventHandler remaining = ((ListCampaignContactActivityCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.campaignContactActivityHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -412,25 +412,25 @@ namespace ApiConnectorClient {
         public event ListUnsubscribersCompletedEventHandler ListUnsubscribersCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListUnsubscribersCompletedEventHandler a;
-                ListUnsubscribersCompletedEventHandler b;
-                a = this.listUnsubscribersCompletedHandler;
+                ListUnsubscribersCompletedEventHandler current;
+                ListUnsubscribersCompletedEventHandler previous;
+                current = this.listUnsubscribersCompletedHandler;
                 do {
-                    b = a;
-                    ListUnsubscribersCompletedEventHandler c = ((ListUnsubscribersCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listUnsubscribersCompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListUnsubscribersCompletedEventHandler combined = ((ListUnsubscribersCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listUnsubscribersCompletedHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListUnsubscribersCompletedEventHandler a;
-                ListUnsubscribersCompletedEventHandler b;
-                a = this.listUnsubscribersCompletedHandler;
+                ListUnsubscribersCompletedEventHandler current;
+                ListUnsubscribersCompletedEventHandler previous;
+                current = this.listUnsubscribersCompletedHandler;
                 do {
-                    b = a;
-                    ListUnsubscribersCompletedEventHandler c = ((ListUnsubscribersCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listUnsubscribersCompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListUnsubscribersCompletedEventHandler remaining = ((ListUnsubscribersCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listUnsubscribersCompletedHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
         
@@ -441,29 +441,29 @@ namespace ApiConnectorClient {
         public event ListSuppressedContactsCompletedEventHandler ListSuppressedContactsCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                ListSuppressedContactsCompletedEventHandler a;
-                ListSuppressedContactsCompletedEventHandler b;
+                ListSuppressedContactsCompletedEventHandler current;
+                ListSuppressedContactsCompletedEventHandler previous;
                 // This reads the field once before the loop. Each retry after that reuses the
                 // value CompareExchange returned rather than reading the field again.
-                a = this.listSuppressedContactsCompletedHandler;
+                current = this.listSuppressedContactsCompletedHandler;
                 do {
-                    b = a;
-                    ListSuppressedContactsCompletedEventHandler c = ((ListSuppressedContactsCompletedEventHandler)(System.Delegate.Combine(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listSuppressedContactsCompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListSuppressedContactsCompletedEventHandler combined = ((ListSuppressedContactsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listSuppressedContactsCompletedHandler, combined, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                ListSuppressedContactsCompletedEventHandler a;
-                ListSuppressedContactsCompletedEventHandler b;
+                ListSuppressedContactsCompletedEventHandler current;
+                ListSuppressedContactsCompletedEventHandler previous;
                 // The snapshot is taken the same way as in add, so a handler added concurrently is
                 // kept rather than dropped by this removal.
-                a = this.listSuppressedContactsCompletedHandler;
+                current = this.listSuppressedContactsCompletedHandler;
                 do {
-                    b = a;
-                    ListSuppressedContactsCompletedEventHandler c = ((ListSuppressedContactsCompletedEventHandler)(System.Delegate.Remove(b, value)));
-                    a = System.Threading.Interlocked.CompareExchange(ref this.listSuppressedContactsCompletedHandler, c, b);
-                } while ((ReferenceEquals(a, b) == false));
+                    previous = current;
+                    ListSuppressedContactsCompletedEventHandler remaining = ((ListSuppressedContactsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.listSuppressedContactsCompletedHandler, remaining, previous);
+                } while ((ReferenceEquals(current, previous) == false));
             }
         }
     }
