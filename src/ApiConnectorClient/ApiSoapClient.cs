@@ -198,7 +198,7 @@ namespace ApiConnectorClient
 
 		private SendOrPostCallback sendSingleSmsMessageCompletedCallback;
 
-		private bool urlOverridden;
+		private bool useDefaultCredentialsSetExplicitly;
 
 		private ListContactsInAddressBookCompletedEventHandler listContactsInAddressBookCompletedHandler;
 
@@ -608,9 +608,9 @@ namespace ApiConnectorClient
 			if ( IsLocalFileSystemWebService(GetServiceUrl()) )
 			{
 				SetUseDefaultCredentials(true);
-				urlOverridden = false;
+				useDefaultCredentialsSetExplicitly = false;
 			}
-			else { urlOverridden = true; }
+			else { useDefaultCredentialsSetExplicitly = true; }
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
@@ -620,13 +620,13 @@ namespace ApiConnectorClient
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public void SetServiceUrl(string a)
+		public void SetServiceUrl(string url)
 		{
-			if ( IsLocalFileSystemWebService(Url) && !urlOverridden && !IsLocalFileSystemWebService(a) )
+			if ( IsLocalFileSystemWebService(Url) && !useDefaultCredentialsSetExplicitly && !IsLocalFileSystemWebService(url) )
 			{
 				base.UseDefaultCredentials = false;
 			}
-			Url = a;
+			Url = url;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
@@ -636,10 +636,10 @@ namespace ApiConnectorClient
 		}
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void SetUseDefaultCredentials(bool a)
+		public void SetUseDefaultCredentials(bool useDefaultCredentials)
 		{
-			base.UseDefaultCredentials = a;
-			urlOverridden = true;
+			base.UseDefaultCredentials = useDefaultCredentials;
+			useDefaultCredentialsSetExplicitly = true;
 		}
 	}
 }
