@@ -2,11 +2,11 @@ namespace App.Hashing
 {
     internal static class Md5Hasher
     {
-        public static string ComputeMd5Hash(object text)
+        public static string ComputeMd5Hash(string text)
         {
             System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();
             // A null text makes GetBytes throw.
-            byte[] input = System.Text.Encoding.UTF8.GetBytes((string)text);
+            byte[] input = System.Text.Encoding.UTF8.GetBytes(text);
             byte[] hash = md5.ComputeHash(input);
             md5.Dispose();
             System.Text.StringBuilder builder = new System.Text.StringBuilder();

@@ -32,7 +32,7 @@ namespace App.Retry
 
         public override string ToString()
         {
-            return string.Format((string)MessageTables.MessageTable.GetString(17330), new object[] { GetType().Name, Retries, Priority, IsActive });
+            return string.Format(MessageTables.MessageTable.GetString(17330), GetType().Name, Retries, Priority, IsActive);
         }
     }
 }
