@@ -52,7 +52,7 @@ namespace MemberDescriptors
 		/// Gets whether the field can be written to.
 		/// </summary>
 		/// <returns>true if the field can be written to, otherwise false.</returns>
-		public bool IsEnabled()
+		public bool CanWrite()
 		{
 			return canWrite;
 		}
@@ -61,7 +61,7 @@ namespace MemberDescriptors
 		/// Gets whether the field can be read from.
 		/// </summary>
 		/// <returns>true if the field can be read, otherwise false.</returns>
-		public bool IsVisible()
+		public bool CanRead()
 		{
 			return canRead;
 		}
@@ -70,7 +70,7 @@ namespace MemberDescriptors
 		/// Gets whether the field should have control characters removed inside it before it is further processed.
 		/// </summary>
 		/// <returns>true if the control characters should be removed, otherwise false.</returns>
-		public bool IsCached()
+		public bool DoNotTrim()
 		{
 			// Returns the doNotTrim flag as stored, so true means control characters are kept,
 			// despite this method's summary.
