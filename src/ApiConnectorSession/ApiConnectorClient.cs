@@ -12,7 +12,7 @@ namespace ApiConnectorSession
 	/// </summary>
 	internal class ApiConnectorClient : alreTro.Common.DisposeHelper
 	{
-		private readonly Logger traceSource;
+		private readonly Logger logger;
 
 		private readonly ApiSoapClient proxy;
 
@@ -95,7 +95,7 @@ namespace ApiConnectorSession
 		public ApiConnectorClient(string userName, string password, bool disableSsl, int timeoutSeconds, int maxAttempts)
 		{
 			this.useSsl = true;
-			this.traceSource = new Logger("WsService");
+			this.logger = new Logger("WsService");
 			this.UserName = userName;
 			this.Password = password;
 			this.TimeoutSeconds = timeoutSeconds;
@@ -144,7 +144,7 @@ namespace ApiConnectorSession
 						catch (Exception e)
 						{
 							this.IsValid = false;
-							traceSource.LogException("Validation failed", e);
+							logger.LogException("Validation failed", e);
 							this.LastException = e;
 						}
 					}

@@ -38,9 +38,9 @@ namespace CommandCore
 		protected T Result;
 
 		/// <summary>
-		/// The process identifier
+		/// The operation name, used for logging and timing.
 		/// </summary>
-		private readonly string processUniqueIdentifier;
+		private readonly string operationName;
 
 		/// <summary>
 		/// Set when a wait gave up on the service call, which may still end and signal the command
@@ -56,21 +56,21 @@ namespace CommandCore
 		protected AsyncCommand(DmService service, string operationName)
 		{
 			Service = service;
-			processUniqueIdentifier = operationName;
+			this.operationName = operationName;
 			Logger = new Logger(operationName);
 			CompletionEvent = new AutoResetEvent(false);
 		}
 
 		/// <summary>
-		/// Gets the process unique identifier.
+		/// Gets the operation name.
 		/// </summary>
 		/// <returns>
-		/// The process unique identifier.
+		/// The operation name.
 		/// </returns>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected string GetOperationName()
 		{
-			return processUniqueIdentifier;
+			return operationName;
 		}
 
 		/// <summary>
