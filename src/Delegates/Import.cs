@@ -7,13 +7,13 @@ namespace Delegates
     /// <summary>
     /// Called when an error occurs during importing.
     /// </summary>
-    /// <param name="importCount">
+    /// <param name="importId">
     /// The id of the current import.
     /// </param>
     /// <param name="importException">
     /// The exception.
     /// </param>
-    internal delegate void ImportFailedHandler(long importCount, Exception importException);
+    internal delegate void ImportFailedHandler(long importId, Exception importException);
 
     /// <summary>
     /// Called when the contacts of an import were sent, or the upload was skipped.
@@ -21,11 +21,11 @@ namespace Delegates
     /// <param name="importGuid">
     /// The service's id of the import; all zero when nothing was sent.
     /// </param>
-    /// <param name="importCount">
+    /// <param name="importId">
     /// The id of the current import.
     /// </param>
     /// <param name="contactCount">
     /// The number of contacts in the import.
     /// </param>
-    internal delegate void ImportSucceededHandler(Guid importGuid, long importCount, int contactCount);
+    internal delegate void ImportSucceededHandler(Guid importGuid, long importId, int contactCount);
 }
