@@ -1,7 +1,7 @@
 namespace MessageTables
 {
 	/// <summary>
-	/// Stand-in for the obfuscator's encrypted string table, which is not decoded: a string is
+	/// The SDK's string table, looked up by id: a string is
 	/// given back as the id it was asked for.
 	/// </summary>
 	internal static class MessageTable
