@@ -49,9 +49,9 @@ namespace CampaignRoiCommands
 		#region PagedCommandBase Methods
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected override void GetPage(Int32 offset, Int32 count)
+		protected override void GetPage(Int32 select, Int32 skip)
 		{
-			Service.WsService.Proxy.BeginListCampaignRoiDetailSinceDate(Service.WsService.UserName, Service.WsService.Password, campaignId, fromDate, offset, count, CallComplete, null);
+			Service.WsService.Proxy.BeginListCampaignRoiDetailSinceDate(Service.WsService.UserName, Service.WsService.Password, campaignId, fromDate, select, skip, CallComplete, null);
 		}
 
 		/// <summary>

@@ -21,10 +21,10 @@ namespace App.Commands.AddressBookCampaigns
 	    {
 		    try
 		    {
-			    alreTro.Sdk.com.apiconnector.APICampaign[] r = this.Service.WsService.Proxy.EndListCampaignsForAddressBook(result);
+			    alreTro.Sdk.com.apiconnector.APICampaign[] apiCampaigns = this.Service.WsService.Proxy.EndListCampaignsForAddressBook(result);
 
 			    // The whole response array is converted in one step by the campaign factory.
-			    this.CommandComplete(this.Service.DmCampaignFactory.CreateCampaigns(r));
+			    this.CommandComplete(this.Service.DmCampaignFactory.CreateCampaigns(apiCampaigns));
 		    }
 		    catch (System.Web.Services.Protocols.SoapException soapException)
 		    {

@@ -21,26 +21,26 @@ namespace App.Commands.AddressBookContacts
             this.Results = new alreTro.Sdk.Collections.DmContactCollection(service);
         }
 
-	    protected override void GetPage(int startIndex, int pageSize)
+	    protected override void GetPage(int select, int skip)
 	    {
-		    this.Logger.Log("GetPage {0}:{1}", new object[]{ startIndex, pageSize } );
+		    this.Logger.Log("GetPage {0}:{1}", new object[]{ select, skip } );
 
-            this.Service.WsService.Proxy.BeginListContactsInAddressBookWithFullData( this.Service.WsService.UserName, this.Service.WsService.Password, this.addressBookId, startIndex, pageSize, new AsyncCallback( this.CallComplete ), null );
+            this.Service.WsService.Proxy.BeginListContactsInAddressBookWithFullData( this.Service.WsService.UserName, this.Service.WsService.Password, this.addressBookId, select, skip, new AsyncCallback( this.CallComplete ), null );
 	    }
 
 	    protected override void GetPageComplete(IAsyncResult result)
 	    {
 		    try
 		    {
-                alreTro.Sdk.com.apiconnector.APIContact[] r = this.Service.WsService.Proxy.EndListContactsInAddressBookWithFullData(result);
+                alreTro.Sdk.com.apiconnector.APIContact[] apiContacts = this.Service.WsService.Proxy.EndListContactsInAddressBookWithFullData(result);
 
-		        if(r != null)
+		        if(apiContacts != null)
 		        {
-				    this.Logger.Log("Page Received {0}", new object[]{r.Length} );
+				    this.Logger.Log("Page Received {0}", new object[]{apiContacts.Length} );
 
-				    if(r.Length > 0)
+				    if(apiContacts.Length > 0)
 				    {
-					    foreach(alreTro.Sdk.com.apiconnector.APIContact apiContact in r)
+					    foreach(alreTro.Sdk.com.apiconnector.APIContact apiContact in apiContacts)
 					    {
 						    this.Results.Add(this.Service.DmContactFactory.CreateContact( apiContact ));
 					    }
@@ -48,7 +48,7 @@ namespace App.Commands.AddressBookContacts
 
 				    // A short page means the last page was reached. A full page asks for the next
 				    // one, so an exact multiple of the page size costs one extra, empty request.
-				    if(r.Length < this.PageSize)
+				    if(apiContacts.Length < this.PageSize)
 				    {
 					    this.CommandComplete(this.Results);
 				    }

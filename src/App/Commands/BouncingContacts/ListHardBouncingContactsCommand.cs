@@ -24,29 +24,29 @@ namespace App.Commands.BouncingContacts
             this.Results = new alreTro.Sdk.Collections.DmContactCollection(service);
         }
 
-        protected override void GetPage(int startIndex, int pageSize)
+        protected override void GetPage(int select, int skip)
         {
-            this.Logger.Log("GetPage {0}:{1}", new object[] { startIndex, pageSize });
+            this.Logger.Log("GetPage {0}:{1}", new object[] { select, skip });
 
             // The labels come after the paging arguments in this request, unlike the other paged
             // listings.
             this.Service.WsService.Proxy.BeginListHardBouncingContactsWithLabels2(this.Service.WsService.UserName, this.Service.WsService.Password,
-                this.addressBookId, startIndex, pageSize, this.labels, new AsyncCallback( this.CallComplete ), null );
+                this.addressBookId, select, skip, this.labels, new AsyncCallback( this.CallComplete ), null );
         }
 
         protected override void GetPageComplete(IAsyncResult result)
         {
             try
             {
-                alreTro.Sdk.com.apiconnector.APIContact[] r = this.Service.WsService.Proxy.EndListHardBouncingContactsWithLabels2(result);
+                alreTro.Sdk.com.apiconnector.APIContact[] apiContacts = this.Service.WsService.Proxy.EndListHardBouncingContactsWithLabels2(result);
 
-                if (r != null)
+                if (apiContacts != null)
                 {
-                    this.Logger.Log("Page Received {0}", new object[] { r.Length });
+                    this.Logger.Log("Page Received {0}", new object[] { apiContacts.Length });
 
-                    if (r.Length > 0)
+                    if (apiContacts.Length > 0)
                     {
-                        foreach (alreTro.Sdk.com.apiconnector.APIContact apiContact in r)
+                        foreach (alreTro.Sdk.com.apiconnector.APIContact apiContact in apiContacts)
                         {
                             this.Results.Add(this.Service.DmContactFactory.CreateContact( apiContact ));
                         }
@@ -54,7 +54,7 @@ namespace App.Commands.BouncingContacts
 
                     // The end of data is detected by a page shorter than the page size. A server
                     // that always returns full pages would keep this loop requesting.
-                    if (r.Length < this.PageSize)
+                    if (apiContacts.Length < this.PageSize)
                     {
                         this.CommandComplete(this.Results);
                     }

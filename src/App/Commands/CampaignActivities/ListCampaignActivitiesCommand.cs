@@ -19,23 +19,23 @@ namespace App.Commands.CampaignActivities
             this.Results = new alreTro.Sdk.Collections.DmCampaignContactActivityCollection();
         }
 
-        protected override void GetPage(int startIndex, int pageSize)
+        protected override void GetPage(int select, int skip)
         {
             this.Service.WsService.Proxy.BeginListCampaignActivities( this.Service.WsService.UserName, this.Service.WsService.Password,
-                this.campaignId, startIndex, pageSize, new AsyncCallback(this.CallComplete), null );
+                this.campaignId, select, skip, new AsyncCallback(this.CallComplete), null );
         }
 
         protected override void GetPageComplete(IAsyncResult result)
         {
             try
             {
-                alreTro.Sdk.com.apiconnector.APICampaignContactSummary[] r = this.Service.WsService.Proxy.EndListCampaignActivities(result);
+                alreTro.Sdk.com.apiconnector.APICampaignContactSummary[] apiActivities = this.Service.WsService.Proxy.EndListCampaignActivities(result);
 
-                if (r != null)
+                if (apiActivities != null)
                 {
-                    if (r.Length > 0)
+                    if (apiActivities.Length > 0)
                     {
-                        foreach (alreTro.Sdk.com.apiconnector.APICampaignContactSummary apiActivity in r)
+                        foreach (alreTro.Sdk.com.apiconnector.APICampaignContactSummary apiActivity in apiActivities)
                         {
                             // Each summary is wrapped directly rather than going through a
                             // factory.
@@ -44,7 +44,7 @@ namespace App.Commands.CampaignActivities
                     }
 
                     // A page shorter than the page size marks the last page.
-                    if (r.Length < this.PageSize)
+                    if (apiActivities.Length < this.PageSize)
                     {
                         this.CommandComplete(this.Results);
                     }

@@ -17,27 +17,27 @@ namespace App.Commands.CampaignListing
         this.Results = new alreTro.Sdk.Collections.DmCampaignCollection( service );
         }
 
-        protected override void GetPage(int startIndex, int pageSize)
+        protected override void GetPage(int select, int skip)
         {
             this.Service.WsService.Proxy.BeginListCampaigns( this.Service.WsService.UserName, this.Service.WsService.Password,
-                startIndex, pageSize, new AsyncCallback( this.CallComplete ), null );
+                select, skip, new AsyncCallback( this.CallComplete ), null );
         }
 
         protected override void GetPageComplete(IAsyncResult result)
         {
             try
             {
-                alreTro.Sdk.com.apiconnector.APICampaign[] r = this.Service.WsService.Proxy.EndListCampaigns(result);
+                alreTro.Sdk.com.apiconnector.APICampaign[] apiCampaigns = this.Service.WsService.Proxy.EndListCampaigns(result);
 
-                if(r != null)
+                if(apiCampaigns != null)
                 {
-                    if(r.Length > 0)
+                    if(apiCampaigns.Length > 0)
                     {
 		                // Each non-empty page is converted as a batch and appended in order.
-		                this.Results.AddRange( this.Service.DmCampaignFactory.CreateCampaigns(r) );
+		                this.Results.AddRange( this.Service.DmCampaignFactory.CreateCampaigns(apiCampaigns) );
                     }
 
-                    if(r.Length < this.PageSize)
+                    if(apiCampaigns.Length < this.PageSize)
                     {
                         this.CommandComplete(this.Results);
                     }

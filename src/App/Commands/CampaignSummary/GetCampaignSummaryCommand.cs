@@ -22,11 +22,11 @@ namespace App.Commands.CampaignSummary
         {
             try
             {
-                alreTro.Sdk.com.apiconnector.APICampaignSummary r = this.Service.WsService.Proxy.EndGetCampaignSummary( result );
+                alreTro.Sdk.com.apiconnector.APICampaignSummary apiSummary = this.Service.WsService.Proxy.EndGetCampaignSummary( result );
 
                 // The factory is given the requested campaign id alongside the response, so the
                 // result is tied to the id this command asked for.
-                this.CommandComplete( this.Service.DmCampaignFactory.CreateCampaignSummary(this.campaignId, r) );
+                this.CommandComplete( this.Service.DmCampaignFactory.CreateCampaignSummary(this.campaignId, apiSummary) );
             }
             catch (System.Web.Services.Protocols.SoapException soapException)
             {

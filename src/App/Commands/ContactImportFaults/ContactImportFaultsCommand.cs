@@ -18,15 +18,15 @@ namespace App.Commands.ContactImportFaults
 	    {
 		    try
 		    {
-			    Byte[] r = this.Service.WsService.Proxy.EndGetContactImportReportFaults(result);
+			    Byte[] faults = this.Service.WsService.Proxy.EndGetContactImportReportFaults(result);
 
 			    alreTro.Sdk.Contacts.Importing.ImportReport report = new alreTro.Sdk.Contacts.Importing.ImportReport();
 
                 // A null payload still completes with an empty report rather than failing the
                 // command.
-                if (r != null)
+                if (faults != null)
                 {
-                    report.LoadFaults(r);
+                    report.LoadFaults(faults);
                 }
 
 			    this.CommandComplete(report);

@@ -29,24 +29,24 @@ namespace App.Commands.ModifiedContacts
             this.Results = new alreTro.Sdk.Collections.DmContactCollection(service);
         }
 
-        protected override void GetPage(int startIndex, int pageSize)
+        protected override void GetPage(int select, int skip)
         {
             // The converted date goes with every page request, so all pages share one cutoff.
             this.Service.WsService.Proxy.BeginListModifiedContactsInAddressBook2( this.Service.WsService.UserName, this.Service.WsService.Password,
-                this.addressBookId, this.modifiedSince, startIndex, pageSize, new AsyncCallback(this.CallComplete), null );
+                this.addressBookId, this.modifiedSince, select, skip, new AsyncCallback(this.CallComplete), null );
         }
 
         protected override void GetPageComplete(IAsyncResult result)
         {
 	        try
 	        {
-		        alreTro.Sdk.com.apiconnector.APIContact[] r = this.Service.WsService.Proxy.EndListModifiedContactsInAddressBook2(result);
+		        alreTro.Sdk.com.apiconnector.APIContact[] apiContacts = this.Service.WsService.Proxy.EndListModifiedContactsInAddressBook2(result);
 
-		        if(r != null)
+		        if(apiContacts != null)
 		        {
-			        if(r.Length > 0)
+			        if(apiContacts.Length > 0)
 			        {
-				        foreach(alreTro.Sdk.com.apiconnector.APIContact apiContact in r)
+				        foreach(alreTro.Sdk.com.apiconnector.APIContact apiContact in apiContacts)
 				        {
 					        this.Results.Add(this.Service.DmContactFactory.CreateContact( apiContact ));
 				        }
@@ -54,7 +54,7 @@ namespace App.Commands.ModifiedContacts
 
 			        // Fewer rows than the page size ends paging; a full page triggers another
 			        // request.
-			        if(r.Length < this.PageSize)
+			        if(apiContacts.Length < this.PageSize)
 			        {
 				        this.CommandComplete(this.Results);
 			        }

@@ -28,7 +28,7 @@ namespace App.Commands.SentCampaigns
         {
             try
             {
-                alreTro.Sdk.com.apiconnector.APICampaign[] r = this.Service.WsService.Proxy.EndListSentCampaignsWithActivitySinceDate( result );
+                alreTro.Sdk.com.apiconnector.APICampaign[] apiCampaigns = this.Service.WsService.Proxy.EndListSentCampaignsWithActivitySinceDate( result );
 
                 // A fresh collection is built for each completion because this command does not
                 // page.
@@ -36,7 +36,7 @@ namespace App.Commands.SentCampaigns
 
 		        // The response array goes straight to the campaign factory without a null check
 		        // here.
-		        campaigns.AddRange( this.Service.DmCampaignFactory.CreateCampaigns(r) );
+		        campaigns.AddRange( this.Service.DmCampaignFactory.CreateCampaigns(apiCampaigns) );
 		
 		        this.CommandComplete(campaigns);
             }
