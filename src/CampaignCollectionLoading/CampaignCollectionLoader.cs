@@ -30,12 +30,12 @@ namespace CampaignCollectionLoading
         #endregion
 
         #region Callback methods
-        protected override void GetPageComplete(IAsyncResult a)
+        protected override void GetPageComplete(IAsyncResult result)
         {
             try
             {
                 // TASK:  return the results
-				APICampaign[] campaigns = (APICampaign[])Service.WsService.Proxy.EndListCampaigns2(a);
+				APICampaign[] campaigns = Service.WsService.Proxy.EndListCampaigns2(result);
 
 				// Campaigns from every page gather in Results and are handed over once, at
 				// completion.

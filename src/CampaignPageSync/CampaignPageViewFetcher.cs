@@ -51,24 +51,24 @@ namespace CampaignPageSync
         /// <summary>
         /// Results of the call to the API
         /// </summary>
-        /// <param name="r">Result from the asyc call</param>
-        protected override void GetPageComplete(IAsyncResult r)
+        /// <param name="result">Result from the asyc call</param>
+        protected override void GetPageComplete(IAsyncResult result)
         {
             try
             {
                 // Must be called on the same API object that began the request, with the same
                 // async result.
-                var data = (APICampaignPageView[])this.Service.WsService.Proxy.EndListCampaignPageViews(r);
+                var data = this.Service.WsService.Proxy.EndListCampaignPageViews(result);
 
                 if (data != null)
                 {
                     if (data.Length > 0)
                     {
-                        foreach (APICampaignPageView _APICampaignPageView in data)
+                        foreach (APICampaignPageView apiPageView in data)
                         {
                             // Each record is stamped with the current account Id and this campaign
                             // Id, which the API rows are not read for here.
-                            this.Results.Add(new DmCampaignPageView(this.Service.WsService.AccountInfo.Id, this._campaignId, _APICampaignPageView));
+                            this.Results.Add(new DmCampaignPageView(this.Service.WsService.AccountInfo.Id, this._campaignId, apiPageView));
                         }
                     }
                     // A page shorter than the batch size is taken as the last one; a full page

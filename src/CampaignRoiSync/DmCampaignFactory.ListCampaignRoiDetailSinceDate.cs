@@ -50,10 +50,9 @@ namespace CampaignRoiSync
                         }
                     }
 
-                    int page = apiCampaignRoiDetailArray.Length;
                     // A page shorter than PageSize is taken as the last one. When a full page comes
                     // back, one more request is made, which can come back empty.
-                    if (page < PageSize)
+                    if (apiCampaignRoiDetailArray.Length < PageSize)
                     {
                         CommandComplete(Results);
                     }
