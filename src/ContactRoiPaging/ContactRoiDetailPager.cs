@@ -33,13 +33,13 @@ namespace ContactRoiPaging
 		/// <summary>
 		/// Method to fetch a page of Campaign Contact ROI Details, it is used internally to support paging.
 		/// </summary>
-		/// <param name="skip">The number of Campaign Contact ROI Details to skip.</param>
 		/// <param name="select">The number of Campaign Contact ROI Details requested to return.</param>
-		protected override void GetPage(int skip, int select)
+		/// <param name="skip">The number of Campaign Contact ROI Details to skip.</param>
+		protected override void GetPage(int select, int skip)
 		{
 			// Starts an asynchronous call with the stored campaign and contact, sending the
 			// credentials on every page. GetPageComplete receives the reply through CallComplete.
-			Service.WsService.Proxy.BeginListCampaignContactRoiDetail(Service.WsService.UserName, Service.WsService.Password, campaignId, contactId, skip, select, new AsyncCallback(CallComplete), null);
+			Service.WsService.Proxy.BeginListCampaignContactRoiDetail(Service.WsService.UserName, Service.WsService.Password, campaignId, contactId, select, skip, new AsyncCallback(CallComplete), null);
 		}
 
 		/// <summary>
