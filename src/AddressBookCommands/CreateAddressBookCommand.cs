@@ -23,7 +23,7 @@ namespace AddressBookCommands
 		/// <summary>
 		/// Contains the address book used to create the new address book.
 		/// </summary>
-		private readonly IDmAddressBook address;
+		private readonly IDmAddressBook addressBook;
 		#endregion // End of Fields
 
 		#region Construction/Destruction
@@ -36,7 +36,7 @@ namespace AddressBookCommands
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CreateAddressBookCommand(DmService service, IDmAddressBook addressBookToCreate) : base(service, "CreateAddressBookCommand")
 		{
-			this.address = addressBookToCreate;
+			this.addressBook = addressBookToCreate;
 		}
 
 		#endregion // End of Construction/Destruction
@@ -79,8 +79,8 @@ namespace AddressBookCommands
 		protected override void ThreadPoolExecute(Object stateObject)
 		{
 			APIAddressBook apiAddBook = new APIAddressBook();
-			apiAddBook.Name = address.Name;
-			apiAddBook.ID = address.Id;
+			apiAddBook.Name = addressBook.Name;
+			apiAddBook.ID = addressBook.Id;
 
 			Service.WsService.Proxy.BeginCreateAddressBook(Service.WsService.UserName, Service.WsService.Password, apiAddBook, CallComplete, null);
 		}

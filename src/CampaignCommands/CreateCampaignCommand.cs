@@ -20,17 +20,17 @@ namespace CampaignCommands
 		/// <summary>
 		/// Calls the complete.
 		/// </summary>
-		/// <param name="state">The state.</param>
+		/// <param name="result">The result of the async call.</param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected override void CallComplete(System.IAsyncResult state)
+		protected override void CallComplete(System.IAsyncResult result)
 		{
 			try
 			{
 				// EndCreateCampaign rethrows any failure of the SOAP call here, on the callback
 				// thread.
-				APICampaign result = Service.WsService.Proxy.EndCreateCampaign(state);
+				APICampaign apiCampaign = Service.WsService.Proxy.EndCreateCampaign(result);
 
-				CommandComplete(Service.DmCampaignFactory.Create(result));
+				CommandComplete(Service.DmCampaignFactory.Create(apiCampaign));
 			}
 
 			catch (System.Web.Services.Protocols.SoapException ex)

@@ -36,12 +36,12 @@ namespace ContactCollectionLoading
         #endregion
 
         #region Callback methods
-        protected override void GetPageComplete(IAsyncResult a)
+        protected override void GetPageComplete(IAsyncResult result)
         {
             try
             {
                 // TASK:  return the results
-                APIContact[] contacts = (APIContact[])Service.WsService.Proxy.EndListModifiedContacts2(a);
+                APIContact[] contacts = Service.WsService.Proxy.EndListModifiedContacts2(result);
 
                 // Results from earlier pages remain in Results, so a failure on a later page
                 // discards them through HandleFailure.

@@ -21,7 +21,7 @@ namespace ContactDataFetch
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void CallComplete(IAsyncResult a)
+        protected override void CallComplete(IAsyncResult result)
         {
             if (!MessageTable.IsReady(60))
             {
@@ -31,72 +31,72 @@ namespace ContactDataFetch
             try
             {
                 // Get the API contact from the call back
-                APIContact b = Service.WsService.Proxy.EndGetContactById(a);
+                APIContact apiContact = Service.WsService.Proxy.EndGetContactById(result);
 
                 // Values are paired with keys by index, so the arrays must be the same length; if
                 // the service returns no data fields or mismatched arrays, the command fails.
-                if (b.DataFields != null && b.DataFields.Keys != null && b.DataFields.Values != null && b.DataFields.Keys.Length == b.DataFields.Values.Length)
+                if (apiContact.DataFields != null && apiContact.DataFields.Keys != null && apiContact.DataFields.Values != null && apiContact.DataFields.Keys.Length == apiContact.DataFields.Values.Length)
                 {
                     // Create a new data field value collection that will be returned to the user
-                    DmDataFieldValueCollection c = new DmDataFieldValueCollection();
+                    DmDataFieldValueCollection values = new DmDataFieldValueCollection();
 
                     // Loop through each key field which contains the name of the field that we need to look up
-                    for (int d = 0; d < b.DataFields.Keys.Length; d++)
+                    for (int i = 0; i < apiContact.DataFields.Keys.Length; i++)
                     {
-                        DmDataFieldDefinition e = null;
+                        DmDataFieldDefinition definition = null;
 
                         // Search the local data field definitions for the corresponding name
-                        foreach (DmDataFieldDefinition o in Service.DmContactFactory.DataFieldDefinitions)
+                        foreach (DmDataFieldDefinition candidate in Service.DmContactFactory.DataFieldDefinitions)
                         {
                             // Names are matched case-insensitively using the current culture, so
                             // the first local definition whose uppercased name equals the key
                             // wins.
-                            if (o.Name.ToUpper(CultureInfo.CurrentCulture) != b.DataFields.Keys[d].ToUpper(CultureInfo.CurrentCulture))
+                            if (candidate.Name.ToUpper(CultureInfo.CurrentCulture) != apiContact.DataFields.Keys[i].ToUpper(CultureInfo.CurrentCulture))
                             {
                                 continue;
                             }
                             // Set the data field definition object based on the found definition
-                            e = o;
+                            definition = candidate;
                             break;
                         }
 
                         // Keys with no matching local definition are dropped silently, so the
                         // collection can hold fewer values than the service returned, or none at
                         // all.
-                        if (e != null)
+                        if (definition != null)
                         {
                             // Create a new data field value object from the retrieved definition and API contact as they are directly mapped
-                            DmDataFieldValue s = new DmDataFieldValue(b.DataFields.Values[d], e);
+                            DmDataFieldValue value = new DmDataFieldValue(apiContact.DataFields.Values[i], definition);
                             // The account info is fetched again for every value that is added.
-                            s.AccountId = Service.WsService.AccountInfo.Id;
-                            c.Add(s);
+                            value.AccountId = Service.WsService.AccountInfo.Id;
+                            values.Add(value);
                         }
                     }
 
                     // Runs even when the collection is empty, as long as the key and value arrays
                     // lined up.
-                    CommandComplete(c);
+                    CommandComplete(values);
                 }
                 else
                 {
                     this.HandleFailure(DmExceptionFactory.WrapException("The contact's data field keys and values do not pair up", null));
                 }
             }
-            catch (SoapException @as)
+            catch (SoapException ex)
             {
                 // A SOAP fault keeps the service's error code; any other exception from
                 // EndGetContactById or the mapping is wrapped below.
-                Logger.LogException("Account:Process() Unable to get Account information: {0}", @as);
-                this.HandleFailure(DmExceptionFactory.CreateCodedException("Unable to get Account information: {0}", @as));
+                Logger.LogException("Account:Process() Unable to get Account information: {0}", ex);
+                this.HandleFailure(DmExceptionFactory.CreateCodedException("Unable to get Account information: {0}", ex));
             }
-            catch (Exception @as)
+            catch (Exception ex)
             {
-                Logger.LogException("Unable to get the contact's data fields", @as);
-                this.HandleFailure(DmExceptionFactory.WrapException("Unable to get the contact's data fields", @as));
+                Logger.LogException("Unable to get the contact's data fields", ex);
+                this.HandleFailure(DmExceptionFactory.WrapException("Unable to get the contact's data fields", ex));
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void ThreadPoolExecute(object a)
+        protected override void ThreadPoolExecute(object state)
         {
             // The call is asynchronous, and CallComplete receives its result on completion.
             Service.WsService.Proxy.BeginGetContactById(Service.WsService.UserName, Service.WsService.Password, contactId, CallComplete, null);

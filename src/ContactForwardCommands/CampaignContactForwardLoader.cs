@@ -24,21 +24,19 @@ namespace ContactForwardCommands
 		}
 
         #region Callback methods
-        protected override void CallComplete(IAsyncResult a)
+        protected override void CallComplete(IAsyncResult result)
         {
             // Every failure path ends in HandleFailure, so callers get exactly one terminal
             // outcome: CommandComplete or failure.
             try
             {
-            	var stats = Service.WsService.Proxy.EndGetCampaignContactForwardInfo(a);
+            	var stats = Service.WsService.Proxy.EndGetCampaignContactForwardInfo(result);
 
                 if (stats != null)
                 {
             		// Only the forward count is carried over from the service result; the rest of
             		// the summary is dropped.
-            		var cf = new DmCampaignContactForward(stats.numForwards);
-            		
-					CommandComplete(cf);
+            		CommandComplete(new DmCampaignContactForward(stats.numForwards));
                 }
                 else
                 {
@@ -67,7 +65,7 @@ namespace ContactForwardCommands
         #region Asynchronous operation execute
         // call the server side method asynchronously
 
-        protected override void ThreadPoolExecute(object a)
+        protected override void ThreadPoolExecute(object state)
 
         {
 			// Credentials go with every call; CallComplete runs on completion, and no async state

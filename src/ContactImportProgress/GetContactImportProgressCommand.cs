@@ -126,12 +126,12 @@ namespace ContactImportProgress
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void ThreadPoolExecute(Object state)
 		{
-			TimeSpan sr;
+			TimeSpan sinceLastProgress;
 			foreach (ImportContactSession session in this.sessionsToPoll)
 			{
-				sr = DateTime.Now - session.LastProgressReturned;
+				sinceLastProgress = DateTime.Now - session.LastProgressReturned;
 				if (session.ImportGuid != Guid.Empty
-				    && sr.TotalSeconds >= session.PollIntervalSeconds
+				    && sinceLastProgress.TotalSeconds >= session.PollIntervalSeconds
 				    && session.Status == ContactImportStatus.Inprogress)
 				{
 					Service.WsService.Proxy.BeginGetContactImportProgress(Service.WsService.UserName, Service.WsService.Password, session.ImportGuid, CallComplete, session.ImportGuid);

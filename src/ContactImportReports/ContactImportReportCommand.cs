@@ -20,9 +20,9 @@ namespace ContactImportReports
 		    {
 			    // Ending the call here rethrows any server fault, which lands in the SoapException
 			    // handler below.
-			    alreTro.Sdk.com.apiconnector.APIImportReport r = this.Service.WsService.Proxy.EndGetContactImportReport(result);
+			    alreTro.Sdk.com.apiconnector.APIImportReport apiReport = this.Service.WsService.Proxy.EndGetContactImportReport(result);
 
-			    this.CommandComplete(new alreTro.Sdk.Contacts.Importing.ImportReport(r));
+			    this.CommandComplete(new alreTro.Sdk.Contacts.Importing.ImportReport(apiReport));
 		    }
 		    catch (System.Web.Services.Protocols.SoapException soapException)
 		    {

@@ -40,7 +40,7 @@ namespace ContactUpdates
             }
         }
 
-        protected override void ThreadPoolExecute(object asyncCommand)
+        protected override void ThreadPoolExecute(object state)
         {
             // The begin call returns at once; CallComplete runs when the service responds.
             Service.WsService.Proxy.BeginUpdateContact(Service.WsService.UserName, Service.WsService.Password,
