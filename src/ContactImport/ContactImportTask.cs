@@ -99,7 +99,7 @@ namespace ContactImport
                                 switch (fieldName)
                                 {
                                     case "audience":
-                                        line.Append(Convert.ToString((ContactAudienceTypes) contact.Audience));
+                                        line.Append(Convert.ToString(contact.Audience));
                                         break;
                                     case "email":
                                         line.Append(contact.Email);
@@ -118,7 +118,7 @@ namespace ContactImport
                                         }
                                         break;
                                     case "optin":
-                                        line.Append(Convert.ToString((ContactOptInTypes) contact.OptIn));
+                                        line.Append(Convert.ToString(contact.OptIn));
                                         break;
                                     case "notes":
                                         // Notes are always quoted with inner quotes doubled, so a

@@ -46,11 +46,7 @@ namespace TemplateCommands
 		{
 			try
 			{
-				APITemplate apiTemplate;
-
-				apiTemplate = Service.WsService.Proxy.EndCreateTemplate(result);
-
-				CommandComplete(apiTemplate);
+				CommandComplete(Service.WsService.Proxy.EndCreateTemplate(result));
 			}
 			catch (SoapException soapException)
 			{
