@@ -35,8 +35,8 @@ namespace alreTro.Sdk.Collections
                 // depend on the thread's culture. The first match wins, and null is returned when
                 // nothing matches.
                 foreach (DmDataFieldDefinition item in Items)
-                    if (((DmDataFieldDefinition)item).Name.ToUpper(CultureInfo.CurrentCulture) == name.ToUpper(CultureInfo.CurrentCulture))
-                        return (DmDataFieldDefinition)item;
+                    if (item.Name.ToUpper(CultureInfo.CurrentCulture) == name.ToUpper(CultureInfo.CurrentCulture))
+                        return item;
                 return null;
             }
         }
