@@ -47,11 +47,11 @@ namespace alreTro.Sdk.Collections
         {
             // Matching items go into a new collection that holds the same item references; an
             // address with no activity yields an empty collection, never null.
-            var coll = new DmCampaignContactActivityCollection();
+            var activities = new DmCampaignContactActivityCollection();
             foreach (DmCampaignContactActivity item in Items)
                 if (item.ContactEmail == emailaddress)
-                    coll.Add(item);
-            return coll;
+                    activities.Add(item);
+            return activities;
         }
     }
 }

@@ -180,7 +180,7 @@ namespace alreTro.Sdk.Contacts
 			Exception failure = null;
 			using (ManualResetEvent done = new ManualResetEvent(false))
 			{
-				ImportSucceededHandler onComplete = (importGuid, importCount, contactCount) =>
+				ImportSucceededHandler onComplete = (importGuid, sentImportId, contactCount) =>
 				{
 					session = new ImportContactSession(Api.WsService.AccountInfo.Id)
 					{
@@ -191,9 +191,9 @@ namespace alreTro.Sdk.Contacts
 					};
 					done.Set();
 				};
-				ImportFailedHandler onError = (importCount, importException) =>
+				ImportFailedHandler onError = (failedImportId, importException) =>
 				{
-					Logger.LogException("Import " + importCount + " failed", importException);
+					Logger.LogException("Import " + failedImportId + " failed", importException);
 					failure = importException;
 					done.Set();
 				};
