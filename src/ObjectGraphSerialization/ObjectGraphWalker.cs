@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using MessageTables;
 
 namespace ObjectGraphSerialization {
 	/// <summary>
@@ -44,7 +45,7 @@ namespace ObjectGraphSerialization {
 				return new CyclicReference(name);
 			}
 
-			MemberDescriptor descriptor = MemberDescriptor.NLpaJCsiSC(value);
+			MemberDescriptor descriptor = MemberDescriptor.ForValue(value);
 			// Values the descriptor marks as ignored are wrapped as a leaf holding the raw value
 			// and skip reference tracking entirely.
 			ValueNode simpleNode = (ValueNode)CreateComplexNodeUntyped(name, descriptor, value);
@@ -62,7 +63,7 @@ namespace ObjectGraphSerialization {
 			if (visitedObjects.TryGetValue(value, out existing))
 			{
 				object counter = GetReference(existing);
-				((ReferenceCounter)counter).usNOw2gHYe(GetCount(counter) + 1);
+				((ReferenceCounter)counter).SetCount(GetCount(counter) + 1);
 				LinkReference(node, existing);
 				return node;
 			}
@@ -74,7 +75,7 @@ namespace ObjectGraphSerialization {
 			// moves on, so ids start at 1 and are never reused within one walker. With
 			// nextReferenceId at 3, this object gets id 3 and the next new object gets 4.
 			nextReferenceId = (id = nextReferenceId) + 1;
-			reference.GcDO2fwkrK(id);
+			reference.SetId(id);
 			holder.Reference = reference;
 			// The object is registered before its members are walked, so a cycle back to it finds
 			// it in visitedObjects and is linked instead of recursing forever.
@@ -90,7 +91,7 @@ namespace ObjectGraphSerialization {
 
 			// Reached only if CreateNode produced a node type that none of the populate methods
 			// handle.
-			throw new InvalidOperationException(string.Format(LocalizedStrings.gDjGxX3F4S(54928), node));
+			throw new InvalidOperationException(string.Format(MessageTable.GetString(54928), node));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -142,7 +143,7 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PopulateProperties(ObjectNode node, MemberDescriptor descriptor, object value)
 		{
-			IList<PropertyInfo> properties = metadataProvider.O2o4QRv2Cn(descriptor);
+			IList<PropertyInfo> properties = metadataProvider.GetProperties(descriptor);
 
 			IEnumerator<PropertyInfo> enumerator = properties.GetEnumerator();
 			try
@@ -226,7 +227,7 @@ namespace ObjectGraphSerialization {
 		private void PopulateDictionaryEntries(DictionaryNode node, MemberDescriptor descriptor, object value)
 		{
 			SetDictionaryKeyType(node, descriptor.aR0aQL1w6O());
-			node.BO2NWxpNmc(GetNodeType(descriptor));
+			node.SetValueType(GetItemType(descriptor));
 			IDictionary dictionary = (IDictionary)value;
 			IDictionaryEnumerator enumerator = (IDictionaryEnumerator)GetDictionaryEnumerator(dictionary);
 			try
@@ -260,12 +261,12 @@ namespace ObjectGraphSerialization {
 				return false;
 			}
 
-			node.OhGNElmfWM(descriptor.fEVac8Gr2A());
+			node.SetItemType(descriptor.fEVac8Gr2A());
 			EnumerableWrapper wrapper = new EnumerableWrapper(value);
 			// The dimension bounds are recorded before any elements, so a reader can size the
 			// array ahead of time.
-			node.Q1nNVH6Mbh(wrapper.enWenW3DrW().ab0eHXlQ9i());
-			IEnumerator<int[]> enumerator = wrapper.XNue0O13GI().GetEnumerator();
+			node.SetDimensions(wrapper.GetDimensions().ab0eHXlQ9i());
+			IEnumerator<int[]> enumerator = wrapper.GetIndices().GetEnumerator();
 			try
 			{
 				while (enumerator.MoveNext())
@@ -298,13 +299,13 @@ namespace ObjectGraphSerialization {
 				return false;
 			}
 
-			node.SRLNmRV3cd(descriptor.fEVac8Gr2A());
+			node.SetItemType(descriptor.fEVac8Gr2A());
 			EnumerableWrapper wrapper = new EnumerableWrapper(value);
 			// Only the first dimension is read, which is valid because lists are made only for
 			// rank-1 arrays.
-			SequenceNode dimension = ((ArrayDimensionsWrapper)GetEntries(wrapper)).ab0eHXlQ9i()[0];
-			SetLength(node, dimension.I9ZND8vm1f());
-			IEnumerator<object> enumerator = wrapper.OjDeBANtyj().GetEnumerator();
+			SequenceNode dimension = ((ArrayDimensionsWrapper)GetDimensions(wrapper)).ab0eHXlQ9i()[0];
+			SetLength(node, dimension.GetLength());
+			IEnumerator<object> enumerator = wrapper.GetItems().GetEnumerator();
 			try
 			{
 				while (AdvanceEnumerator(enumerator))
@@ -332,7 +333,7 @@ namespace ObjectGraphSerialization {
 			if (ShouldIgnore(descriptor))
 			{
 				ComplexNode node = new ComplexNode(name, GetMemberType(descriptor));
-				node.Kx5NOgIKvn(value);
+				node.SetValue(value);
 				return node;
 			}
 
@@ -354,13 +355,13 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetCount(object counter)
 		{
-			return ((ReferenceCounter)counter).m6AOj4oqWo();
+			return ((ReferenceCounter)counter).GetCount();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LinkReference(object holder, object target)
 		{
-			((ReferenceHolder)holder).ccBgDSdHCd((ReferenceHolder)target);
+			((ReferenceHolder)holder).LinkTo((ReferenceHolder)target);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -396,7 +397,7 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetItemType(object node, Type type)
 		{
-			((CollectionNode)node).XnvNTLXphR(type);
+			((CollectionNode)node).SetItemType(type);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -414,11 +415,11 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetDictionaryKeyType(object node, Type type)
 		{
-			((DictionaryNode)node).ddYN4BYTAs(type);
+			((DictionaryNode)node).SetKeyType(type);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Type GetNodeType(object descriptor)
+		internal static Type GetItemType(object descriptor)
 		{
 			return ((MemberDescriptor)descriptor).fEVac8Gr2A();
 		}
@@ -436,15 +437,15 @@ namespace ObjectGraphSerialization {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetEntries(object wrapper)
+		internal static object GetDimensions(object wrapper)
 		{
-			return ((EnumerableWrapper)wrapper).enWenW3DrW();
+			return ((EnumerableWrapper)wrapper).GetDimensions();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetLength(object node, int length)
 		{
-			((ListNode)node).VuRNopJQLT(length);
+			((ListNode)node).SetLength(length);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
