@@ -68,7 +68,6 @@ namespace ObjectGraphSerialization {
 				return node;
 			}
 
-			ReferenceHolder holder = node;
 			ReferenceCounter reference = new ReferenceCounter();
 			int id;
 			// Post-increment: the current counter value becomes this object's id and the counter
@@ -76,7 +75,7 @@ namespace ObjectGraphSerialization {
 			// nextReferenceId at 3, this object gets id 3 and the next new object gets 4.
 			nextReferenceId = (id = nextReferenceId) + 1;
 			reference.SetId(id);
-			holder.Reference = reference;
+			node.Reference = reference;
 			// The object is registered before its members are walked, so a cycle back to it finds
 			// it in visitedObjects and is linked instead of recursing forever.
 			visitedObjects.Add(value, node);
@@ -154,7 +153,7 @@ namespace ObjectGraphSerialization {
 					// Getter exceptions are not caught, so one failing property aborts the whole
 					// walk.
 					object propertyValue = GetPropertyValue(property, value, emptyArguments);
-					ValueNode propertyNode = ProcessValue((string)GetMemberName(property), propertyValue);
+					ValueNode propertyNode = ProcessValue(GetMemberName(property), propertyValue);
 					((Collection<ValueNode>)GetProperties(node)).Add(propertyNode);
 				}
 			}
@@ -188,7 +187,7 @@ namespace ObjectGraphSerialization {
 		{
 			SetItemType(node, descriptor.fEVac8Gr2A());
 			ICollection collection = (ICollection)value;
-			IEnumerator enumerator = (IEnumerator)GetItemEnumerator(collection);
+			IEnumerator enumerator = GetItemEnumerator(collection);
 			try
 			{
 				while (AdvanceEnumerator(enumerator))
@@ -229,7 +228,7 @@ namespace ObjectGraphSerialization {
 			SetDictionaryKeyType(node, descriptor.aR0aQL1w6O());
 			node.SetValueType(GetItemType(descriptor));
 			IDictionary dictionary = (IDictionary)value;
-			IDictionaryEnumerator enumerator = (IDictionaryEnumerator)GetDictionaryEnumerator(dictionary);
+			IDictionaryEnumerator enumerator = GetDictionaryEnumerator(dictionary);
 			try
 			{
 				while (AdvanceEnumerator(enumerator))
@@ -347,9 +346,9 @@ namespace ObjectGraphSerialization {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetReference(object holder)
+		internal static object GetReference(ReferenceHolder holder)
 		{
-			return ((ReferenceHolder)holder).Reference;
+			return holder.Reference;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -359,99 +358,99 @@ namespace ObjectGraphSerialization {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void LinkReference(object holder, object target)
+		internal static void LinkReference(ReferenceHolder holder, ReferenceHolder target)
 		{
-			((ReferenceHolder)holder).LinkTo((ReferenceHolder)target);
+			holder.LinkTo(target);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Type GetMemberType(object descriptor)
+		internal static Type GetMemberType(MemberDescriptor descriptor)
 		{
-			return ((MemberDescriptor)descriptor).fLHadIBBWx();
+			return descriptor.fLHadIBBWx();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPropertyValue(object property, object target, object arguments)
+		internal static object GetPropertyValue(PropertyInfo property, object target, object[] arguments)
 		{
-			return ((PropertyInfo)property).GetValue(target, (object[])arguments);
+			return property.GetValue(target, arguments);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetMemberName(object member)
+		internal static string GetMemberName(MemberInfo member)
 		{
-			return ((MemberInfo)member).Name;
+			return member.Name;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetProperties(object node)
+		internal static object GetProperties(ObjectNode node)
 		{
-			return ((ObjectNode)node).Properties;
+			return node.Properties;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool AdvanceEnumerator(object enumerator)
+		internal static bool AdvanceEnumerator(IEnumerator enumerator)
 		{
-			return ((IEnumerator)enumerator).MoveNext();
+			return enumerator.MoveNext();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetItemType(object node, Type type)
+		internal static void SetItemType(CollectionNode node, Type type)
 		{
-			((CollectionNode)node).SetItemType(type);
+			node.SetItemType(type);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetItemEnumerator(object collection)
+		internal static IEnumerator GetItemEnumerator(IEnumerable collection)
 		{
-			return ((IEnumerable)collection).GetEnumerator();
+			return collection.GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeResource(object resource)
+		internal static void DisposeResource(IDisposable resource)
 		{
-			((IDisposable)resource).Dispose();
+			resource.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetDictionaryKeyType(object node, Type type)
+		internal static void SetDictionaryKeyType(DictionaryNode node, Type type)
 		{
-			((DictionaryNode)node).SetKeyType(type);
+			node.SetKeyType(type);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Type GetItemType(object descriptor)
+		internal static Type GetItemType(MemberDescriptor descriptor)
 		{
-			return ((MemberDescriptor)descriptor).fEVac8Gr2A();
+			return descriptor.fEVac8Gr2A();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDictionaryEnumerator(object dictionary)
+		internal static IDictionaryEnumerator GetDictionaryEnumerator(IDictionary dictionary)
 		{
-			return ((IDictionary)dictionary).GetEnumerator();
+			return dictionary.GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetArrayValue(object array, object indices)
+		internal static object GetArrayValue(Array array, int[] indices)
 		{
-			return ((Array)array).GetValue((int[])indices);
+			return array.GetValue(indices);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDimensions(object wrapper)
+		internal static object GetDimensions(EnumerableWrapper wrapper)
 		{
-			return ((EnumerableWrapper)wrapper).GetDimensions();
+			return wrapper.GetDimensions();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetLength(object node, int length)
+		internal static void SetLength(ListNode node, int length)
 		{
-			((ListNode)node).SetLength(length);
+			node.SetLength(length);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ShouldIgnore(object descriptor)
+		internal static bool ShouldIgnore(MemberDescriptor descriptor)
 		{
-			return ((MemberDescriptor)descriptor).DACaRPhGHn();
+			return descriptor.DACaRPhGHn();
 		}
 
 		/// <summary>
