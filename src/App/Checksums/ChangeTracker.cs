@@ -20,9 +20,9 @@ namespace App.Checksums
         private void SetSnapshot(long value) { _snapshot = value; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ChangeTracker(Supplier<System.Collections.Generic.List<object>> function)
+        public ChangeTracker(Supplier<System.Collections.Generic.List<object>> listProvider)
         {
-            _listProvider = function;
+            _listProvider = listProvider;
             // The snapshot is taken here, so the supplier is called once during construction and
             // must already return a usable list.
             SetSnapshot(ComputeCurrent());

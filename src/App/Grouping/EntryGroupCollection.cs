@@ -62,16 +62,16 @@ namespace App.Grouping
 			else
 			{
 				// Find the current item.
-				IEnumerator<EntryGroup> i;
-				i = GetEnumerator();
+				IEnumerator<EntryGroup> enumerator;
+				enumerator = GetEnumerator();
 				// Matches by reference; if the current group has been removed from Items the search
 				// ends after the last group, and null is returned.
-				while ((object)i.Current != (object)_currentEntry && i.MoveNext())
+				while ((object)enumerator.Current != (object)_currentEntry && enumerator.MoveNext())
 				{
 				}
 
 				// Get the next.
-				_currentEntry = i.MoveNext() ? i.Current : null;
+				_currentEntry = enumerator.MoveNext() ? enumerator.Current : null;
 			} // if (_currentEntry == null).
 
 			return _currentEntry;

@@ -5,7 +5,7 @@ namespace Gurock.SmartInspect.DebugTrace
 {
 	public class SmartInspectTraceListener : TraceListener
 	{
-		private int myIndentValuenent = 0;
+		private int openMethodBlocks = 0;
 		private Object sync = null;
 		private Session si = null;
 
@@ -36,20 +36,20 @@ namespace Gurock.SmartInspect.DebugTrace
 		private void ManageIndentation()
 		{
 			// Negative indent levels are treated as zero.
-			int compareValue = Math.Max(IndentLevel, 0);
+			int targetLevel = Math.Max(IndentLevel, 0);
 
 			// Mirrors the trace indent level as nested SmartInspect method blocks, leaving or
 			// entering one per level until the counts match.
-			while (myIndentValuenent > compareValue)
+			while (openMethodBlocks > targetLevel)
 			{
-				myIndentValuenent--;
+				openMethodBlocks--;
 				si.LeaveMethod(String.Empty);
 			}
 
-			while (myIndentValuenent < compareValue)
+			while (openMethodBlocks < targetLevel)
 			{
 				si.EnterMethod(String.Empty);
-				myIndentValuenent++;
+				openMethodBlocks++;
 			}
 		}
 

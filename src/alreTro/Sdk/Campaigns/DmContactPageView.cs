@@ -45,12 +45,12 @@ namespace alreTro.Sdk.Campaigns
 					{
 						// Snapshot of every field that counts toward dirtiness; a new property
 						// left out of this list never marks the object dirty.
-						List<object> lo = new List<object>
+						List<object> fields = new List<object>
 						                  	{
 						                  		Url,
 						                  		DateViewed
 						                  	};
-						return lo;
+						return fields;
 					});
 		}
 
