@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using MessageTables;
 
 namespace ObjectGraphSerialization {
 	/// <summary>
@@ -44,7 +45,7 @@ namespace ObjectGraphSerialization {
 				return new CyclicReference(name);
 			}
 
-			MemberDescriptor descriptor = MemberDescriptor.NLpaJCsiSC(value);
+			MemberDescriptor descriptor = MemberDescriptor.ForValue(value);
 			// Values the descriptor marks as ignored are wrapped as a leaf holding the raw value
 			// and skip reference tracking entirely.
 			ValueNode simpleNode = (ValueNode)CreateComplexNodeUntyped(name, descriptor, value);
@@ -62,20 +63,19 @@ namespace ObjectGraphSerialization {
 			if (visitedObjects.TryGetValue(value, out existing))
 			{
 				object counter = GetReference(existing);
-				((ReferenceCounter)counter).usNOw2gHYe(GetCount(counter) + 1);
+				((ReferenceCounter)counter).SetCount(GetCount(counter) + 1);
 				LinkReference(node, existing);
 				return node;
 			}
 
-			ReferenceHolder holder = node;
 			ReferenceCounter reference = new ReferenceCounter();
 			int id;
 			// Post-increment: the current counter value becomes this object's id and the counter
 			// moves on, so ids start at 1 and are never reused within one walker. With
 			// nextReferenceId at 3, this object gets id 3 and the next new object gets 4.
 			nextReferenceId = (id = nextReferenceId) + 1;
-			reference.GcDO2fwkrK(id);
-			holder.Reference = reference;
+			reference.SetId(id);
+			node.Reference = reference;
 			// The object is registered before its members are walked, so a cycle back to it finds
 			// it in visitedObjects and is linked instead of recursing forever.
 			visitedObjects.Add(value, node);
@@ -90,7 +90,7 @@ namespace ObjectGraphSerialization {
 
 			// Reached only if CreateNode produced a node type that none of the populate methods
 			// handle.
-			throw new InvalidOperationException(string.Format(LocalizedStrings.gDjGxX3F4S(54928), node));
+			throw new InvalidOperationException(string.Format(MessageTable.GetString(54928), node));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -142,7 +142,7 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PopulateProperties(ObjectNode node, MemberDescriptor descriptor, object value)
 		{
-			IList<PropertyInfo> properties = metadataProvider.O2o4QRv2Cn(descriptor);
+			IList<PropertyInfo> properties = metadataProvider.GetProperties(descriptor);
 
 			IEnumerator<PropertyInfo> enumerator = properties.GetEnumerator();
 			try
@@ -153,7 +153,7 @@ namespace ObjectGraphSerialization {
 					// Getter exceptions are not caught, so one failing property aborts the whole
 					// walk.
 					object propertyValue = GetPropertyValue(property, value, emptyArguments);
-					ValueNode propertyNode = ProcessValue((string)GetMemberName(property), propertyValue);
+					ValueNode propertyNode = ProcessValue(GetMemberName(property), propertyValue);
 					((Collection<ValueNode>)GetProperties(node)).Add(propertyNode);
 				}
 			}
@@ -187,7 +187,7 @@ namespace ObjectGraphSerialization {
 		{
 			SetItemType(node, descriptor.fEVac8Gr2A());
 			ICollection collection = (ICollection)value;
-			IEnumerator enumerator = (IEnumerator)GetItemEnumerator(collection);
+			IEnumerator enumerator = GetItemEnumerator(collection);
 			try
 			{
 				while (AdvanceEnumerator(enumerator))
@@ -226,9 +226,9 @@ namespace ObjectGraphSerialization {
 		private void PopulateDictionaryEntries(DictionaryNode node, MemberDescriptor descriptor, object value)
 		{
 			SetDictionaryKeyType(node, descriptor.aR0aQL1w6O());
-			node.BO2NWxpNmc(GetNodeType(descriptor));
+			node.SetValueType(GetItemType(descriptor));
 			IDictionary dictionary = (IDictionary)value;
-			IDictionaryEnumerator enumerator = (IDictionaryEnumerator)GetDictionaryEnumerator(dictionary);
+			IDictionaryEnumerator enumerator = GetDictionaryEnumerator(dictionary);
 			try
 			{
 				while (AdvanceEnumerator(enumerator))
@@ -260,12 +260,12 @@ namespace ObjectGraphSerialization {
 				return false;
 			}
 
-			node.OhGNElmfWM(descriptor.fEVac8Gr2A());
+			node.SetItemType(descriptor.fEVac8Gr2A());
 			EnumerableWrapper wrapper = new EnumerableWrapper(value);
 			// The dimension bounds are recorded before any elements, so a reader can size the
 			// array ahead of time.
-			node.Q1nNVH6Mbh(wrapper.enWenW3DrW().ab0eHXlQ9i());
-			IEnumerator<int[]> enumerator = wrapper.XNue0O13GI().GetEnumerator();
+			node.SetDimensions(wrapper.GetDimensions().ab0eHXlQ9i());
+			IEnumerator<int[]> enumerator = wrapper.GetIndices().GetEnumerator();
 			try
 			{
 				while (enumerator.MoveNext())
@@ -298,13 +298,13 @@ namespace ObjectGraphSerialization {
 				return false;
 			}
 
-			node.SRLNmRV3cd(descriptor.fEVac8Gr2A());
+			node.SetItemType(descriptor.fEVac8Gr2A());
 			EnumerableWrapper wrapper = new EnumerableWrapper(value);
 			// Only the first dimension is read, which is valid because lists are made only for
 			// rank-1 arrays.
-			SequenceNode dimension = ((ArrayDimensionsWrapper)GetEntries(wrapper)).ab0eHXlQ9i()[0];
-			SetLength(node, dimension.I9ZND8vm1f());
-			IEnumerator<object> enumerator = wrapper.OjDeBANtyj().GetEnumerator();
+			SequenceNode dimension = ((ArrayDimensionsWrapper)GetDimensions(wrapper)).ab0eHXlQ9i()[0];
+			SetLength(node, dimension.GetLength());
+			IEnumerator<object> enumerator = wrapper.GetItems().GetEnumerator();
 			try
 			{
 				while (AdvanceEnumerator(enumerator))
@@ -332,7 +332,7 @@ namespace ObjectGraphSerialization {
 			if (ShouldIgnore(descriptor))
 			{
 				ComplexNode node = new ComplexNode(name, GetMemberType(descriptor));
-				node.Kx5NOgIKvn(value);
+				node.SetValue(value);
 				return node;
 			}
 
@@ -346,111 +346,111 @@ namespace ObjectGraphSerialization {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetReference(object holder)
+		internal static object GetReference(ReferenceHolder holder)
 		{
-			return ((ReferenceHolder)holder).Reference;
+			return holder.Reference;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetCount(object counter)
 		{
-			return ((ReferenceCounter)counter).m6AOj4oqWo();
+			return ((ReferenceCounter)counter).GetCount();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void LinkReference(object holder, object target)
+		internal static void LinkReference(ReferenceHolder holder, ReferenceHolder target)
 		{
-			((ReferenceHolder)holder).ccBgDSdHCd((ReferenceHolder)target);
+			holder.LinkTo(target);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Type GetMemberType(object descriptor)
+		internal static Type GetMemberType(MemberDescriptor descriptor)
 		{
-			return ((MemberDescriptor)descriptor).fLHadIBBWx();
+			return descriptor.fLHadIBBWx();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPropertyValue(object property, object target, object arguments)
+		internal static object GetPropertyValue(PropertyInfo property, object target, object[] arguments)
 		{
-			return ((PropertyInfo)property).GetValue(target, (object[])arguments);
+			return property.GetValue(target, arguments);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetMemberName(object member)
+		internal static string GetMemberName(MemberInfo member)
 		{
-			return ((MemberInfo)member).Name;
+			return member.Name;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetProperties(object node)
+		internal static object GetProperties(ObjectNode node)
 		{
-			return ((ObjectNode)node).Properties;
+			return node.Properties;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool AdvanceEnumerator(object enumerator)
+		internal static bool AdvanceEnumerator(IEnumerator enumerator)
 		{
-			return ((IEnumerator)enumerator).MoveNext();
+			return enumerator.MoveNext();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetItemType(object node, Type type)
+		internal static void SetItemType(CollectionNode node, Type type)
 		{
-			((CollectionNode)node).XnvNTLXphR(type);
+			node.SetItemType(type);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetItemEnumerator(object collection)
+		internal static IEnumerator GetItemEnumerator(IEnumerable collection)
 		{
-			return ((IEnumerable)collection).GetEnumerator();
+			return collection.GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeResource(object resource)
+		internal static void DisposeResource(IDisposable resource)
 		{
-			((IDisposable)resource).Dispose();
+			resource.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetDictionaryKeyType(object node, Type type)
+		internal static void SetDictionaryKeyType(DictionaryNode node, Type type)
 		{
-			((DictionaryNode)node).ddYN4BYTAs(type);
+			node.SetKeyType(type);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Type GetNodeType(object descriptor)
+		internal static Type GetItemType(MemberDescriptor descriptor)
 		{
-			return ((MemberDescriptor)descriptor).fEVac8Gr2A();
+			return descriptor.fEVac8Gr2A();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDictionaryEnumerator(object dictionary)
+		internal static IDictionaryEnumerator GetDictionaryEnumerator(IDictionary dictionary)
 		{
-			return ((IDictionary)dictionary).GetEnumerator();
+			return dictionary.GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetArrayValue(object array, object indices)
+		internal static object GetArrayValue(Array array, int[] indices)
 		{
-			return ((Array)array).GetValue((int[])indices);
+			return array.GetValue(indices);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetEntries(object wrapper)
+		internal static object GetDimensions(EnumerableWrapper wrapper)
 		{
-			return ((EnumerableWrapper)wrapper).enWenW3DrW();
+			return wrapper.GetDimensions();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetLength(object node, int length)
+		internal static void SetLength(ListNode node, int length)
 		{
-			((ListNode)node).VuRNopJQLT(length);
+			node.SetLength(length);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ShouldIgnore(object descriptor)
+		internal static bool ShouldIgnore(MemberDescriptor descriptor)
 		{
-			return ((MemberDescriptor)descriptor).DACaRPhGHn();
+			return descriptor.DACaRPhGHn();
 		}
 
 		/// <summary>
