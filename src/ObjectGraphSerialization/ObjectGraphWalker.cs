@@ -98,9 +98,9 @@ namespace ObjectGraphSerialization {
 		{
 			// Arrays of rank 2 or more become ArrayNode with explicit indices, while rank-1 arrays
 			// become ListNode with a length.
-			if (descriptor.xXUafeqruG())
+			if (descriptor.IsArray())
 			{
-				if (descriptor.hCOaS8ImDH() >= 2)
+				if (descriptor.ArrayRank() >= 2)
 				{
 					return new ArrayNode(name, GetMemberType(descriptor));
 				}
@@ -108,7 +108,7 @@ namespace ObjectGraphSerialization {
 				return new ListNode(name, GetMemberType(descriptor));
 			}
 
-			if (descriptor.YARaWXMkVI())
+			if (descriptor.IsDictionary())
 			{
 				return new DictionaryNode(name, GetMemberType(descriptor));
 			}
@@ -124,7 +124,7 @@ namespace ObjectGraphSerialization {
 			}
 
 			// Anything not matched above is treated as a plain object whose properties are walked.
-			return new ObjectNode(name, descriptor.fLHadIBBWx());
+			return new ObjectNode(name, descriptor.MemberType());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -185,7 +185,7 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PopulateCollectionItems(CollectionNode node, MemberDescriptor descriptor, object value)
 		{
-			SetItemType(node, descriptor.fEVac8Gr2A());
+			SetItemType(node, descriptor.ItemType());
 			ICollection collection = (ICollection)value;
 			IEnumerator enumerator = GetItemEnumerator(collection);
 			try
@@ -225,7 +225,7 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PopulateDictionaryEntries(DictionaryNode node, MemberDescriptor descriptor, object value)
 		{
-			SetDictionaryKeyType(node, descriptor.aR0aQL1w6O());
+			SetDictionaryKeyType(node, descriptor.KeyType());
 			node.SetValueType(GetItemType(descriptor));
 			IDictionary dictionary = (IDictionary)value;
 			IDictionaryEnumerator enumerator = GetDictionaryEnumerator(dictionary);
@@ -260,7 +260,7 @@ namespace ObjectGraphSerialization {
 				return false;
 			}
 
-			node.SetItemType(descriptor.fEVac8Gr2A());
+			node.SetItemType(descriptor.ItemType());
 			EnumerableWrapper wrapper = new EnumerableWrapper(value);
 			// The dimension bounds are recorded before any elements, so a reader can size the
 			// array ahead of time.
@@ -298,7 +298,7 @@ namespace ObjectGraphSerialization {
 				return false;
 			}
 
-			node.SetItemType(descriptor.fEVac8Gr2A());
+			node.SetItemType(descriptor.ItemType());
 			EnumerableWrapper wrapper = new EnumerableWrapper(value);
 			// Only the first dimension is read, which is valid because lists are made only for
 			// rank-1 arrays.
@@ -366,7 +366,7 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Type GetMemberType(MemberDescriptor descriptor)
 		{
-			return descriptor.fLHadIBBWx();
+			return descriptor.MemberType();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -420,7 +420,7 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Type GetItemType(MemberDescriptor descriptor)
 		{
-			return descriptor.fEVac8Gr2A();
+			return descriptor.ItemType();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -450,7 +450,7 @@ namespace ObjectGraphSerialization {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ShouldIgnore(MemberDescriptor descriptor)
 		{
-			return descriptor.DACaRPhGHn();
+			return descriptor.IsIgnored();
 		}
 
 		/// <summary>
