@@ -1,8 +1,8 @@
 namespace MessageTables
 {
 	/// <summary>
-	/// The SDK's string table, looked up by id: a string is
-	/// given back as the id it was asked for.
+	/// Stand-in for the SDK's encrypted string table, which is not decoded: a string is given
+	/// back as the id it was asked for.
 	/// </summary>
 	internal static class MessageTable
 	{

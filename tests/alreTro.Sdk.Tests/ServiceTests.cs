@@ -29,7 +29,7 @@ namespace alreTro.Sdk.Tests
         }
 
         [Fact]
-        public void ARefusedConnectionEndsTheJobWithAnSdkError()
+        public void ARefusedConnectionEndsTheCallWithAnSdkError()
         {
             Account account = fixture.NewAccount();
             using (var service = new DmService(account.UserName, account.Password, true, 30, 1))

@@ -8,7 +8,7 @@ using alreTro.Sdk.Objects.Templates;
 namespace alreTro.Sdk
 {
 	/// <summary>
-	/// The entry point of the SDK: holds the API login and gives the factories that run the jobs.
+	/// The entry point of the SDK: holds the API login and gives the factories that run the operations.
 	/// </summary>
 	public sealed class DmService : DisposeHelper
 	{

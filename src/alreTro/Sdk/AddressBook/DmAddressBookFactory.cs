@@ -6,7 +6,7 @@ using AddressBookCommands;
 namespace alreTro.Sdk.AddressBook
 {
 	/// <summary>
-	/// The address book jobs, and the conversion of the service's address book type.
+	/// The address book operations, and the conversion of the service's address book type.
 	/// </summary>
 	public sealed class DmAddressBookFactory : BaseFactory
 	{

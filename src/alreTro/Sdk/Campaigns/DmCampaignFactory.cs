@@ -25,7 +25,7 @@ using alreTro.Sdk.com.apiconnector;
 namespace alreTro.Sdk.Campaigns
 {
 	/// <summary>
-	/// The campaign jobs, and the conversions of the service's campaign types.
+	/// The campaign operations, and the conversions of the service's campaign types.
 	/// </summary>
 	public sealed class DmCampaignFactory : BaseFactory
 	{

@@ -26,7 +26,7 @@ using ContactImportProgress;
 namespace alreTro.Sdk.Contacts
 {
 	/// <summary>
-	/// The contact jobs, and the conversions of the service's contact types.
+	/// The contact operations, and the conversions of the service's contact types.
 	/// </summary>
 	public sealed class DmContactFactory : BaseFactory
 	{

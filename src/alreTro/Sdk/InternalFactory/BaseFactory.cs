@@ -4,7 +4,7 @@ using CommandCore;
 namespace alreTro.Sdk.InternalFactory
 {
 	/// <summary>
-	/// Base of the factories: the service they run their jobs on, and their logger.
+	/// Base of the factories: the service they run their operations on, and their logger.
 	/// </summary>
 	public abstract class BaseFactory
 	{

@@ -6,7 +6,7 @@ using TemplateCommands;
 namespace alreTro.Sdk.Objects.Templates
 {
 	/// <summary>
-	/// The template jobs.
+	/// The template operations.
 	/// </summary>
 	public sealed class DmTemplateFactory : BaseFactory
 	{
