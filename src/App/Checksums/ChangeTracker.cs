@@ -10,7 +10,7 @@ namespace App.Checksums
     [Serializable]
     internal class ChangeTracker
     {
-        private readonly Supplier<System.Collections.Generic.List<object>> _listProvider;
+        private readonly Func<System.Collections.Generic.List<object>> _listProvider;
         private long _snapshot;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -20,7 +20,7 @@ namespace App.Checksums
         private void SetSnapshot(long value) { _snapshot = value; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ChangeTracker(Supplier<System.Collections.Generic.List<object>> listProvider)
+        public ChangeTracker(Func<System.Collections.Generic.List<object>> listProvider)
         {
             _listProvider = listProvider;
             // The snapshot is taken here, so the supplier is called once during construction and

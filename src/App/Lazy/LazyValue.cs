@@ -10,11 +10,11 @@ namespace App.Lazy
         /// </summary>
         private bool isLoaded;
         [System.NonSerialized]
-        private readonly alreTro.Sdk.Func<T> loadFunction;
+        private readonly System.Func<T> loadFunction;
         [System.NonSerialized]
         private readonly alreTro.Sdk.Base.LazyLoadSupport lazyLoadSupport;
 
-        public LazyValue(alreTro.Sdk.Base.LazyLoadSupport support, alreTro.Sdk.Func<T> loadFunction)
+        public LazyValue(alreTro.Sdk.Base.LazyLoadSupport support, System.Func<T> loadFunction)
         {
             this.loadFunction = loadFunction;
             value = default(T);
