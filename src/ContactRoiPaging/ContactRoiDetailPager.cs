@@ -74,9 +74,8 @@ namespace ContactRoiPaging
 						}
 						else
 						{
-							// Queues the next page on the thread pool rather than requesting it
-							// inside this callback, so each page's completion starts the following
-							// fetch.
+							// Asks for the next page from inside this callback, so each page's
+							// completion starts the following fetch.
 							base.ThreadPoolExecute(null);
 						}
 					}
