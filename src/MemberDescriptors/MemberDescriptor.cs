@@ -28,7 +28,7 @@ namespace MemberDescriptors
 		private readonly bool canRead;
 
 		/// <summary>
-		/// Specifies whether the field should have control characters removed before processing. Set to true if it should.
+		/// Specifies whether the field keeps its control characters rather than having them removed before processing. Set to true if it does.
 		/// </summary>
 		private readonly bool doNotTrim;
 
@@ -67,13 +67,11 @@ namespace MemberDescriptors
 		}
 
 		/// <summary>
-		/// Gets whether the field should have control characters removed inside it before it is further processed.
+		/// Gets whether the field keeps the control characters inside it rather than having them removed before it is further processed.
 		/// </summary>
-		/// <returns>true if the control characters should be removed, otherwise false.</returns>
+		/// <returns>true if the control characters are kept, otherwise false.</returns>
 		public bool DoNotTrim()
 		{
-			// Returns the doNotTrim flag as stored, so true means control characters are kept,
-			// despite this method's summary.
 			return doNotTrim;
 		}
 
